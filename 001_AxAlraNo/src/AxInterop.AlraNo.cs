@@ -232,7 +232,7 @@ namespace AxAlraNo
                 if (((this.ocx != null) 
                             && this.PropsValid()))
                 {
-                    return GetFontFromIFont(this.ocx.Font);
+                    return GetFontFromIFont(this.ocx.get_Font());
                 }
                 return base.Font;
             }

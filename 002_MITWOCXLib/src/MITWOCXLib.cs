@@ -94,6 +94,11 @@ namespace MITWOCXLib
     [ComImport]
     public class MITWOCXClass : _DMITWOCX, MITWOCX, _DMITWOCXEvents_Event
     {
+        public virtual extern event _DMITWOCXEvents_PreAcquireEventHandler PreAcquire;
+        public virtual extern event _DMITWOCXEvents_PreScanEveryPageEventHandler PreScanEveryPage;
+        public virtual extern event _DMITWOCXEvents_PostScanEveryPageEventHandler PostScanEveryPage;
+        public virtual extern event _DMITWOCXEvents_PostAcquireEventHandler PostAcquire;
+
         /// <summary>
         /// PreserveSig means an int return is whatever value the control itself returns, and no
         /// exception is raised for it. Callers must check results themselves, for example through

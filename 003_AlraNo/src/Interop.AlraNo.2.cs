@@ -23,6 +23,19 @@ namespace AlraNo
     [ComImport]
     public class SyvanoClass : ISyvano, Syvano, ISyvanoEvents_Event
     {
+        #region Events
+
+        public virtual extern event ISyvanoEvents_OnActivateEventHandler OnActivate;
+        public virtual extern event ISyvanoEvents_OnClickEventHandler OnClick;
+        public virtual extern event ISyvanoEvents_OnCreateEventHandler OnCreate;
+        public virtual extern event ISyvanoEvents_OnDblClickEventHandler OnDblClick;
+        public virtual extern event ISyvanoEvents_OnDestroyEventHandler OnDestroy;
+        public virtual extern event ISyvanoEvents_OnDeactivateEventHandler OnDeactivate;
+        public virtual extern event ISyvanoEvents_OnKeyPressEventHandler OnKeyPress;
+        public virtual extern event ISyvanoEvents_OnPaintEventHandler OnPaint;
+
+        #endregion
+
         #region Methods
 
         // AboutBox
@@ -391,6 +404,82 @@ namespace AlraNo
         #endregion
 
         #region Properties
+
+        // Visible
+        [DispId(201)]
+        public virtual extern bool Visible { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        // AutoScroll
+        [DispId(202)]
+        public virtual extern bool AutoScroll { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        // AutoSize
+        [DispId(203)]
+        public virtual extern bool AutoSize { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        // AxBorderStyle
+        [DispId(204)]
+        public virtual extern TxActiveFormBorderStyle AxBorderStyle { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        // Caption
+        [DispId(-518)]
+        public virtual extern string Caption { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        // Color
+        [DispId(-501)]
+        public virtual extern uint Color { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        // KeyPreview
+        [DispId(205)]
+        public virtual extern bool KeyPreview { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        // PixelsPerInch
+        [DispId(206)]
+        public virtual extern int PixelsPerInch { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        // PrintScale
+        [DispId(207)]
+        public virtual extern TxPrintScale PrintScale { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        // Scaled
+        [DispId(208)]
+        public virtual extern bool Scaled { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        // Active
+        [DispId(209)]
+        public virtual extern bool Active { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        // DropTarget
+        [DispId(210)]
+        public virtual extern bool DropTarget { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        // HelpFile
+        [DispId(211)]
+        public virtual extern string HelpFile { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        // ScreenSnap
+        [DispId(212)]
+        public virtual extern bool ScreenSnap { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        // SnapBuffer
+        [DispId(213)]
+        public virtual extern int SnapBuffer { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        // DoubleBuffered
+        [DispId(214)]
+        public virtual extern bool DoubleBuffered { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        // AlignDisabled
+        [DispId(215)]
+        public virtual extern bool AlignDisabled { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        // VisibleDockClientCount
+        [DispId(216)]
+        public virtual extern int VisibleDockClientCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        // Enabled
+        [DispId(-514)]
+        public virtual extern bool Enabled { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
         // Font
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -33,6 +33,49 @@ namespace AlraNo
 		void set_Font([In][MarshalAs(UnmanagedType.Interface)][ComAliasName("stdole.IFontDisp")] ref stdole.IFontDisp Value);
 
 		/// <summary>
+		/// The ActiveForm's own properties (DispIds 201-216 and the stock ids); in the control's vtable
+		/// they come before AboutBox, in this order.
+		/// </summary>
+		[DispId(201)]
+		bool Visible { get; set; }
+		[DispId(202)]
+		bool AutoScroll { get; set; }
+		[DispId(203)]
+		bool AutoSize { get; set; }
+		[DispId(204)]
+		TxActiveFormBorderStyle AxBorderStyle { get; set; }
+		[DispId(-518)]
+		string Caption { get; set; }
+		[DispId(-501)]
+		uint Color { get; set; }
+		[DispId(205)]
+		bool KeyPreview { get; set; }
+		[DispId(206)]
+		int PixelsPerInch { get; set; }
+		[DispId(207)]
+		TxPrintScale PrintScale { get; set; }
+		[DispId(208)]
+		bool Scaled { get; set; }
+		[DispId(209)]
+		bool Active { get; }
+		[DispId(210)]
+		bool DropTarget { get; set; }
+		[DispId(211)]
+		string HelpFile { get; set; }
+		[DispId(212)]
+		bool ScreenSnap { get; set; }
+		[DispId(213)]
+		int SnapBuffer { get; set; }
+		[DispId(214)]
+		bool DoubleBuffered { get; set; }
+		[DispId(215)]
+		bool AlignDisabled { get; }
+		[DispId(216)]
+		int VisibleDockClientCount { get; }
+		[DispId(-514)]
+		bool Enabled { get; set; }
+
+		/// <summary>
 		/// DispId -552 is the standard OLE AboutBox id, so host property pages and tools can invoke
 		/// it by id.
 		/// </summary>

@@ -113,9 +113,13 @@ namespace Infragistics.Win
         public ValueListItem Add(ValueListItem item) { items.Add(item); OnChanged(); return item; }
         public ValueListItem Add(object dataValue, string displayText) { return Add(new ValueListItem(dataValue, displayText)); }
         public void AddRange(ValueListItem[] newItems) { items.AddRange(newItems); OnChanged(); }
+        public ValueListItem Insert(int index, ValueListItem item) { items.Insert(index, item); OnChanged(); return item; }
+        public ValueListItem Insert(int index, object dataValue, string displayText) { return Insert(index, new ValueListItem(dataValue, displayText)); }
+        public void Remove(ValueListItem item) { if (items.Remove(item)) OnChanged(); }
+        public void RemoveAt(int index) { items.RemoveAt(index); OnChanged(); }
         public void Clear() { items.Clear(); OnChanged(); }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
-        internal int IndexOf(ValueListItem item) { return items.IndexOf(item); }
+        public int IndexOf(ValueListItem item) { return items.IndexOf(item); }
 
         // First item whose DataValue matches loosely (an int 4 matches "4").
         internal int IndexOfValue(object value)

@@ -139,7 +139,7 @@ namespace Maticsoft.DBUtility
         /// DELETE without FROM (an alias becomes the table name), and CONNECT BY PRIOR ... START WITH
         /// (into a recursive WITH).
         /// </summary>
-        public static string Rewrite(string sql)
+        private static string Rewrite(string sql)
         {
             Regex toChar = new Regex(@"\bTO_CHAR\s*\(", RegexOptions.IgnoreCase);
             for (Match m = toChar.Match(sql); m.Success; m = toChar.Match(sql, m.Index + 1))

@@ -96,9 +96,9 @@ INSERT INTO SYS_PAGEINFO (ID, VC_PAGENAME, VC_PAGEURL, I_PARENTID, I_SHOWINDEX, 
   (901, '报表测试', 'TestForm.Form2', 9, 1, NULL, '1'),
   (902, '控件测试', 'SystemForm.FormTest2', 9, 2, NULL, '1');
 
--- Toolbar functions per page: VC_FUNCNO is the key the screen's ToolClick switches on, I_LEVEL the toolbar
+-- Toolbar functions per page: VC_FUNCNO is the key the screen's ToolClick switches on, I_TOOLBARNO the toolbar
 -- (1 the list; 2 and 3 the dialogs a list opens with its own page: edit forms, car types, car use dates, item aids)
-INSERT INTO SYS_FUNCINFO (ID, I_PAGEID, VC_FUNCNO, VC_FUNCNAME, I_LEVEL, I_SHOWINDEX) VALUES
+INSERT INTO SYS_FUNCINFO (ID, I_PAGEID, VC_FUNCNO, VC_FUNCNAME, I_TOOLBARNO, I_SHOWINDEX) VALUES
   (10201, 102, 'fun_add', '添加', 1, 1), (10202, 102, 'fun_edit', '修改', 1, 2),
   (10203, 102, 'fun_drop', '删除', 1, 3), (10204, 102, 'fun_examine', '审核', 1, 4),
   (10301, 103, 'addtype', '新增流程', 1, 1), (10302, 103, 'edittype', '修改流程', 1, 2),

@@ -24,11 +24,11 @@ namespace ServiceLib
 
         public static byte[] QueryByte(string sql)
         {
-            DataTable dt = Query(sql).Tables[0];
-            dt.RemotingFormat = SerializationFormat.Binary;
+            DataSet ds = Query(sql);
+            ds.RemotingFormat = SerializationFormat.Binary;
             using (MemoryStream ms = new MemoryStream())
             {
-                new BinaryFormatter().Serialize(ms, dt);
+                new BinaryFormatter().Serialize(ms, ds.Tables[0]);
                 return ms.ToArray();
             }
         }

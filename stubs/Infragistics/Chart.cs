@@ -97,7 +97,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
         readonly AxisLabelAppearance labels = new AxisLabelAppearance();
         readonly GridLinesAppearance majorGridLines = new GridLinesAppearance();
         readonly GridLinesAppearance minorGridLines = new GridLinesAppearance();
-        public AxisItem(bool visible) { Visible = visible; LineThickness = 1; majorGridLines.Visible = true; }
+        internal AxisItem(bool visible) { Visible = visible; LineThickness = 1; majorGridLines.Visible = true; }
         public AxisLabelAppearance Labels { get { return labels; } }
         public int LineThickness { get; set; }
         public GridLinesAppearance MajorGridLines { get { return majorGridLines; } }

@@ -337,10 +337,18 @@ namespace Infragistics.Win.UltraWinToolbars
             }
         }
 
+        int contentHeight;
+
         void Resize0()
         {
-            if (strips.Count > 0) return;
-            if (position == DockedPosition.Left || position == DockedPosition.Right) Width = 0; else Height = 0;
+            if (position == DockedPosition.Left || position == DockedPosition.Right) Width = 0; else Height = contentHeight;
+        }
+
+        // The area is as high as its toolbars (Left and Right hold none), whatever size the designer gave it.
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (position == DockedPosition.Left || position == DockedPosition.Right) width = 0; else height = contentHeight;
+            base.SetBoundsCore(x, y, width, height, specified);
         }
 
         internal void Rebuild(UltraToolbarsCollection toolbars)
@@ -359,15 +367,25 @@ namespace Infragistics.Win.UltraWinToolbars
                     strip.Dock = DockStyle.Top;
                     strip.Text = tb.Text;
                     foreach (ToolBase tool in tb.Tools) strip.Items.Add(CreateItem(tool));
+                    strip.SizeChanged += Strip_SizeChanged;
                     strips.Add(strip);
                     height += strip.Height;
                 }
                 // Controls docked Top stack from the last added, so add in reverse to keep toolbar order.
                 for (int i = strips.Count - 1; i >= 0; i--) Controls.Add(strips[i]);
             }
-            if (position == DockedPosition.Top || position == DockedPosition.Bottom) Height = height;
-            else Width = 0;
+            contentHeight = height;
+            Resize0();
             ResumeLayout(true);
+        }
+
+        void Strip_SizeChanged(object sender, EventArgs e)
+        {
+            int height = 0;
+            foreach (ToolStrip s in strips) height += s.Height;
+            if (height == contentHeight) return;
+            contentHeight = height;
+            Resize0();
         }
 
         ToolStripItem CreateItem(ToolBase tool)

@@ -220,6 +220,7 @@ namespace melmeLix.UI
         /// <summary>附件窗口：show 为 true 时打开表 table 中记录 id 的附件</summary>
         public static void OpenFileForm(string table, string mode, string id, bool show)
         {
+            if (show) new WinForm.SystemForm.FormAttachInfo { str_table = table, str_ywid = id }.ShowDialog();
         }
 
         /// <summary>读取当前会计月份（PublicFuncEx.str_month）并显示在主窗口状态栏</summary>

@@ -30,7 +30,6 @@ namespace melmeLix.UI.WinForm.SystemForm
             // 
             // uce_iscontinueAdd
             // 
-            this.uce_iscontinueAdd.BackColor = Color.Transparent;
             this.uce_iscontinueAdd.Location = new Point(0, 0);
             this.uce_iscontinueAdd.Name = "uce_iscontinueAdd";
             this.uce_iscontinueAdd.Size = new Size(80, 20);

@@ -10,7 +10,7 @@ namespace melmeLix.UI.WinForm.SystemForm
 {
     /// <summary>
     /// 选择打印模板并打印单据：str_billTypeNo 为单据类型（MONEY 费用、MONEYIN 其他收入、TICKET 票款），
-    /// str_id 为单据 ID（逗号分隔，末尾可带逗号）；每张单据一页，列出单据各字段（字段说明取自 USER_COL_COMMENTS）
+    /// str_id 为单据 ID（逗号分隔，末尾可带逗号）；每张单据一页，列出单据各字段（字段说明取自 USER_COL_COMMENTS，没有说明的以字段名作标题）
     /// </summary>
     public class FormReportChooseTemplate : Form
     {
@@ -109,18 +109,11 @@ namespace melmeLix.UI.WinForm.SystemForm
             dt_bill = ServiceLib.serviceDbHelper.Query(string.Format("SELECT * FROM {0} WHERE ID IN ({1}) ORDER BY ID", str_tableName, str_ids)).Tables[0];
 
             dic_caption = new Dictionary<string, string>();
-            try
+            DataTable dt = ServiceLib.serviceDbHelper.Query(string.Format("SELECT COLUMN_NAME,COMMENTS FROM USER_COL_COMMENTS WHERE TABLE_NAME = '{0}'", str_tableName)).Tables[0];
+            foreach (DataRow row in dt.Rows)
             {
-                DataTable dt = ServiceLib.serviceDbHelper.Query(string.Format("SELECT COLUMN_NAME,COMMENTS FROM USER_COL_COMMENTS WHERE TABLE_NAME = '{0}'", str_tableName)).Tables[0];
-                foreach (DataRow row in dt.Rows)
-                {
-                    if (row["COMMENTS"].ToString() != "")
-                        dic_caption[row["COLUMN_NAME"].ToString().ToUpper()] = row["COMMENTS"].ToString();
-                }
-            }
-            catch (Exception)
-            {
-                // 没有字段说明时以字段名作标题
+                if (row["COMMENTS"].ToString() != "")
+                    dic_caption[row["COLUMN_NAME"].ToString().ToUpper()] = row["COMMENTS"].ToString();
             }
 
             PrintDocument doc = new PrintDocument();
@@ -173,10 +166,17 @@ namespace melmeLix.UI.WinForm.SystemForm
             PrintDocument doc = CreateDocument();
             if (doc == null)
                 return;
-            using (PrintPreviewDialog dlg = new PrintPreviewDialog())
+            try
             {
-                dlg.Document = doc;
-                dlg.ShowDialog(this);
+                using (PrintPreviewDialog dlg = new PrintPreviewDialog())
+                {
+                    dlg.Document = doc;
+                    dlg.ShowDialog(this);
+                }
+            }
+            catch (InvalidPrinterException ex)
+            {
+                Msg.Alert(ex.Message);
             }
         }
 
@@ -185,13 +185,21 @@ namespace melmeLix.UI.WinForm.SystemForm
             PrintDocument doc = CreateDocument();
             if (doc == null)
                 return;
-            using (PrintDialog dlg = new PrintDialog())
+            try
             {
-                dlg.Document = doc;
-                if (dlg.ShowDialog(this) != DialogResult.OK)
-                    return;
+                using (PrintDialog dlg = new PrintDialog())
+                {
+                    dlg.Document = doc;
+                    if (dlg.ShowDialog(this) != DialogResult.OK)
+                        return;
+                }
+                doc.Print();
             }
-            doc.Print();
+            catch (InvalidPrinterException ex)
+            {
+                Msg.Alert(ex.Message);
+                return;
+            }
             this.DialogResult = DialogResult.OK;
             this.Close();
         }

@@ -21,7 +21,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal UltraGridCell editingCell, listCell, changeCell;
         internal string listText;
         internal TextBox editBox;
-        internal bool suppressChange, valueSetDuringChange;
+        internal bool suppressChange, valueSetDuringChange, committing;
 
         public UltraGrid()
         {
@@ -78,10 +78,10 @@ namespace Infragistics.Win.UltraWinGrid
             UltraGridRow top = row;
             while (top != null && top.Band.Index != 0) top = top.ParentRow;
             if (top != childParent) { childParent = top; child.Sync(true); }
-            main.ShowActive(); child.ShowActive();
+            main.ShowActive(); child.ShowActive(); main.Grid.Invalidate(); child.Grid.Invalidate();
         }
 
-        internal override void OnSelectionChanged() { if (main != null) { main.ShowSelection(); child.ShowSelection(); } }
+        internal override void OnSelectionChanged() { if (main != null) { main.ShowSelection(); child.ShowSelection(); main.Grid.Invalidate(); child.Grid.Invalidate(); } }
 
         internal override string EditingText(UltraGridCell cell)
         {
@@ -96,7 +96,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal override void OnCellValueSet(UltraGridCell cell)
         {
             if (cell == changeCell) valueSetDuringChange = true;
-            if (cell == editingCell && editBox != null)
+            if (cell == editingCell && editBox != null && !committing)
             {
                 suppressChange = true;
                 try { editBox.Text = cell.DisplayText(cell.Value); editBox.SelectionStart = editBox.Text.Length; }
@@ -107,7 +107,9 @@ namespace Infragistics.Win.UltraWinGrid
         internal override void CommitEdit()
         {
             if (editingCell == null || editBox == null) return;
+            committing = true;
             try { editingCell.SetText(editBox.Text); } catch (Exception) { }
+            finally { committing = false; }
         }
 
         internal override void EndEdit(bool commit)
@@ -356,7 +358,9 @@ namespace Infragistics.Win.UltraWinGrid
         {
             var cell = CellAt(e.RowIndex, e.ColumnIndex);
             if (cell == null || shown[e.ColumnIndex].IsCheckBox) return;
+            owner.committing = true;
             try { cell.SetText(e.Value as string ?? Convert.ToString(e.Value)); } catch (Exception) { }
+            finally { owner.committing = false; }
         }
 
         static bool Truthy(object v)
@@ -481,6 +485,7 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (ValueListItem it in items) list.Items.Add(it);
             list.SelectedIndex = items.IndexOfValue(cell.Value);
             list.Width = Math.Max(rect.Width, 80);
+            list.ItemHeight = Math.Max(list.ItemHeight, list.Font.Height + 4);
             list.Height = Math.Min(items.Count, 10) * list.ItemHeight + 4;
             var drop = new ToolStripDropDown { AutoSize = false, Padding = Padding.Empty };
             var host = new ToolStripControlHost(list) { AutoSize = false, Size = list.Size, Margin = Padding.Empty, Padding = Padding.Empty };
@@ -588,11 +593,18 @@ namespace Infragistics.Win.UltraWinGrid
         {
             var cell = CellAt(e.RowIndex, e.ColumnIndex);
             if (cell == null) return;
+            // The highlight follows the grid's own selection and active row, not the list's.
+            if (!cell.Row.Selected && owner.ActiveRow != cell.Row)
+            {
+                e.CellStyle.SelectionBackColor = e.CellStyle.BackColor;
+                e.CellStyle.SelectionForeColor = e.CellStyle.ForeColor;
+            }
             var own = cell.AppearanceIfSet; var col = cell.Column.CellAppearance;
             Color back = own != null && !own.BackColor.IsEmpty ? own.BackColor : col.BackColor;
             Color fore = own != null && !own.ForeColor.IsEmpty ? own.ForeColor : col.ForeColor;
-            if (!back.IsEmpty && back.A > 0) e.CellStyle.BackColor = back;
-            if (!fore.IsEmpty) e.CellStyle.ForeColor = fore;
+            bool plain = !cell.Row.Selected && owner.ActiveRow != cell.Row;
+            if (!back.IsEmpty && back.A > 0) { e.CellStyle.BackColor = back; if (plain) e.CellStyle.SelectionBackColor = back; }
+            if (!fore.IsEmpty) { e.CellStyle.ForeColor = fore; if (plain) e.CellStyle.SelectionForeColor = fore; }
             if (cell.Activation == Activation.Disabled) e.CellStyle.ForeColor = SystemColors.GrayText;
             HAlign ha = own != null && own.TextHAlign != HAlign.Default ? own.TextHAlign : col.TextHAlign;
             if (ha == HAlign.Left) e.CellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;

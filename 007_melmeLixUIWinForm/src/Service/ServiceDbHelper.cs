@@ -15,7 +15,7 @@ namespace melmeLix.UI.ServiceDbHelper
 
     public enum OracleType { VarChar, Int32, Number }
 
-    public enum ParameterDirection { Input, Output, InputOutput }
+    public enum ParameterDirection { Input, Output }
 
     public enum DbType { String, AnsiStringFixedLength }
 }

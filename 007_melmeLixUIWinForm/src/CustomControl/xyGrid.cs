@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using melmeLix.UI.ServicePageData;
@@ -36,6 +37,7 @@ namespace melmeLix.UI.CustomControl
         private readonly ToolTip tip = new ToolTip();
         private DataTable dtData;
         private int pageIndex = 1, totalCount;
+        private bool isAllowUpdate = true;
 
         public xyGrid()
         {
@@ -67,7 +69,12 @@ namespace melmeLix.UI.CustomControl
             set { primaryKeyValuesDeleted = value ?? new List<string>(); }
         }
 
-        public bool IsAllowUpdate { get; set; } = true;
+        /// <summary>false 时表格只读</summary>
+        public bool IsAllowUpdate
+        {
+            get { return isAllowUpdate; }
+            set { isAllowUpdate = value; ultraGrid.DisplayLayout.Override.AllowUpdate = value ? DefaultableBoolean.Default : DefaultableBoolean.False; }
+        }
         public bool IsAllowMultiLine { get; set; }
         public bool IsAllowMultiLineCheckBox { get; set; }
         /// <summary>勾选状态跨页、跨查询保留，直到 ClearSaveMultiLineCheckBoxStatus</summary>

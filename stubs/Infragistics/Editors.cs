@@ -566,12 +566,13 @@ namespace Infragistics.Win.UltraWinEditors
             int x = itemOrigin.X, y = itemOrigin.Y;
             for (int k = 0; k < items.Count; k++)
             {
-                var b = new RadioButton { Text = items[k].DisplayText, AutoSize = true, Location = new Point(x, y), AutoCheck = false, TabStop = k == 0 };
+                int w = TextRenderer.MeasureText(items[k].DisplayText, Font).Width + 22;
+                var b = new RadioButton { Text = items[k].DisplayText, AutoSize = false, Location = new Point(x, y), Size = new Size(w, Math.Max(16, Height - y)), AutoCheck = false, TabStop = k == 0 };
                 int index = k;
                 b.Click += (s, e) => { if (Enabled) { pendingValue = null; SetChecked(index); } OnClick(e); };
                 Controls.Add(b);
                 buttons.Add(b);
-                x += b.PreferredSize.Width + 6;
+                x += w + 6;
             }
             ResumeLayout();
             if (pendingValue != null && items.Count > 0) { object v = pendingValue; pendingValue = null; SetChecked(items.IndexOfValue(v)); }
@@ -580,6 +581,7 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); foreach (var b in buttons) b.Enabled = Enabled; }
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); Build(); }
     }
 
     public class UltraPictureBox : Control

@@ -820,6 +820,8 @@ namespace Infragistics.Win.UltraWinGrid
             if (Loose.IsEmpty(v)) return "";
             var items = UltraGridBase.ValueItemsOf(column);
             if (items != null) { int i = items.IndexOfValue(v); if (i >= 0) return items[i].DisplayText; }
+            var combo = column.EditorControl as UltraCombo;
+            if (combo != null && combo != Grid) { string t = combo.TextFor(v); if (t != null) return t; }
             string fmt = column.Format;
             if (string.IsNullOrEmpty(fmt))
             {

@@ -12,7 +12,7 @@ namespace Infragistics.Win.UltraWinGrid
     public class UltraCombo : UltraGridBase
     {
         readonly TextBox box = new TextBox { BorderStyle = BorderStyle.None };
-        readonly Button button = new Button { Text = "▼", Dock = DockStyle.Right, Width = 18, FlatStyle = FlatStyle.Flat, TabStop = false };
+        readonly Button button = new Button { Dock = DockStyle.Right, Width = 18, FlatStyle = FlatStyle.Flat, TabStop = false };
         UltraGridRow selectedRow;
         object value;
         bool settingText;
@@ -34,6 +34,7 @@ namespace Infragistics.Win.UltraWinGrid
             box.KeyPress += (s, e) => OnKeyPress(e);
             box.Click += (s, e) => OnClick(e);
             button.Click += (s, e) => ToggleDropdown();
+            button.Paint += (s, e) => ControlPaint.DrawComboButton(e.Graphics, button.ClientRectangle, button.Enabled ? ButtonState.Flat : ButtonState.Inactive);
         }
         public UltraCombo(IContainer container) : this() { if (container != null) container.Add(this); }
 
@@ -112,6 +113,13 @@ namespace Infragistics.Win.UltraWinGrid
             value = FieldOf(r, ValueMember);
             SetText(Loose.Text(FieldOf(r, DisplayMember ?? ValueMember)));
             Select(r, true);
+        }
+
+        // Display text of the row holding a value (a grid cell edited through this combo shows it).
+        internal string TextFor(object v)
+        {
+            var r = FindRow(ValueMember, v);
+            return r == null ? null : Loose.Text(FieldOf(r, DisplayMember ?? ValueMember));
         }
 
         object FieldOf(UltraGridRow r, string member)

@@ -32,38 +32,50 @@ namespace Maticsoft.DBUtility
             return connection;
         }
 
-        public static DataSet Query(string SQLString)
+        /// <summary>Values, when given, are bound to @p0, @p1 ... in the statement.</summary>
+        private static MySqlCommand Command(string SQLString, MySqlConnection connection, object[] values)
+        {
+            MySqlCommand cmd = new MySqlCommand(Rewrite(SQLString), connection);
+            for (int i = 0; i < values.Length; i++)
+            {
+                cmd.Parameters.AddWithValue("@p" + i, values[i]);
+            }
+            return cmd;
+        }
+
+        public static DataSet Query(string SQLString, params object[] values)
         {
             using (MySqlConnection connection = Open())
+            using (MySqlCommand cmd = Command(SQLString, connection, values))
             {
                 DataSet ds = new DataSet();
-                new MySqlDataAdapter(Rewrite(SQLString), connection).Fill(ds, "ds");
+                new MySqlDataAdapter(cmd).Fill(ds, "ds");
                 return ds;
             }
         }
 
         /// <summary>First column of the first row; null when there is no row or the value is NULL.</summary>
-        public static object GetSingle(string SQLString)
+        public static object GetSingle(string SQLString, params object[] values)
         {
             using (MySqlConnection connection = Open())
-            using (MySqlCommand cmd = new MySqlCommand(Rewrite(SQLString), connection))
+            using (MySqlCommand cmd = Command(SQLString, connection, values))
             {
                 object obj = cmd.ExecuteScalar();
                 return obj == null || obj == DBNull.Value ? null : obj;
             }
         }
 
-        public static bool Exists(string strSql)
+        public static bool Exists(string strSql, params object[] values)
         {
-            object obj = GetSingle(strSql);
+            object obj = GetSingle(strSql, values);
             return obj != null && Convert.ToDecimal(obj) != 0;
         }
 
-        public static int ExecuteSql(string SQLString)
+        public static int ExecuteSql(string SQLString, params object[] values)
         {
             Interlocked.Increment(ref ChangeCount);
             using (MySqlConnection connection = Open())
-            using (MySqlCommand cmd = new MySqlCommand(Rewrite(SQLString), connection))
+            using (MySqlCommand cmd = Command(SQLString, connection, values))
             {
                 return cmd.ExecuteNonQuery();
             }

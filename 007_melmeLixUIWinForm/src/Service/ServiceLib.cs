@@ -16,15 +16,16 @@ namespace ServiceLib
     /// </summary>
     public class serviceDbHelper
     {
-        public static object GetSingle(string sql) { return DbHelperOra.GetSingle(sql); }
+        /// <summary>values, when given, are bound to @p0, @p1 ... in sql</summary>
+        public static object GetSingle(string sql, params object[] values) { return DbHelperOra.GetSingle(sql, values); }
 
-        public static bool Exists(string sql) { return DbHelperOra.Exists(sql); }
+        public static bool Exists(string sql, params object[] values) { return DbHelperOra.Exists(sql, values); }
 
-        public static DataSet Query(string sql) { return DbHelperOra.Query(sql); }
+        public static DataSet Query(string sql, params object[] values) { return DbHelperOra.Query(sql, values); }
 
-        public static byte[] QueryByte(string sql)
+        public static byte[] QueryByte(string sql, params object[] values)
         {
-            DataSet ds = Query(sql);
+            DataSet ds = Query(sql, values);
             ds.RemotingFormat = SerializationFormat.Binary;
             using (MemoryStream ms = new MemoryStream())
             {
@@ -33,7 +34,7 @@ namespace ServiceLib
             }
         }
 
-        public static int ExecuteSql(string sql) { return DbHelperOra.ExecuteSql(sql); }
+        public static int ExecuteSql(string sql, params object[] values) { return DbHelperOra.ExecuteSql(sql, values); }
 
         /// <summary>一个事务内执行全部语句，返回影响行数；任一语句出错则回滚</summary>
         public static int ExecuteSqlTran2(string[] sqls) { return DbHelperOra.ExecuteSqlTran(new List<string>(sqls)); }

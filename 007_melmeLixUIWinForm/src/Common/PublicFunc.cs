@@ -16,10 +16,10 @@ namespace melmeLix.UI
         /// <summary>当前用户在登录单位的会计期间（T_BASE_ACCOUNTDATE 行），没有时为 null</summary>
         private static DataRow UserAccountDate()
         {
-            DataTable dt = ServiceLib.serviceDbHelper.Query(string.Format(
+            DataTable dt = ServiceLib.serviceDbHelper.Query(
                 @"SELECT B.ID, B.VC_MONTH, B.DT_BEGINDATE, B.DT_ENDDATE, B.C_STATE
                     FROM T_BS_USERACDATE A INNER JOIN T_BASE_ACCOUNTDATE B ON A.I_ID_ACDATE = B.ID
-                   WHERE A.I_ID_USER = {0} AND A.I_ID_UNIT = {1}", LoginInfo.int_UserId, LoginInfo.int_loginUnitDeptID)).Tables[0];
+                   WHERE A.I_ID_USER = @p0 AND A.I_ID_UNIT = @p1", LoginInfo.int_UserId, LoginInfo.int_loginUnitDeptID).Tables[0];
             return dt.Rows.Count > 0 ? dt.Rows[0] : null;
         }
 
@@ -63,14 +63,14 @@ namespace melmeLix.UI
         public static bool IsFzAccountDate(object value, string mode)
         {
             if (mode == "dt_end")
-                return ServiceLib.serviceDbHelper.Exists(string.Format(
+                return ServiceLib.serviceDbHelper.Exists(
                     @"SELECT COUNT(1) FROM T_BS_USERACDATE A INNER JOIN T_BASE_ACCOUNTDATE B ON A.I_ID_ACDATE = B.ID
-                       WHERE A.I_ID_USER = {0} AND A.I_ID_UNIT = {1} AND B.C_STATE = 'LOCKD'", Convert.ToInt32(value), LoginInfo.int_loginUnitDeptID));
+                       WHERE A.I_ID_USER = @p0 AND A.I_ID_UNIT = @p1 AND B.C_STATE = 'LOCKD'", Convert.ToInt32(value), LoginInfo.int_loginUnitDeptID);
             DateTime d;
-            return TryDate(value, out d) && ServiceLib.serviceDbHelper.Exists(string.Format(
+            return TryDate(value, out d) && ServiceLib.serviceDbHelper.Exists(
                 @"SELECT COUNT(1) FROM T_BASE_ACCOUNTDATE
-                   WHERE I_ID_UNIT = {0} AND C_STATE = 'LOCKD' AND TO_DATE('{1:yyyy-MM-dd}','YYYY-MM-DD') BETWEEN DT_BEGINDATE AND DT_ENDDATE",
-                LoginInfo.int_loginUnitDeptID, d));
+                   WHERE I_ID_UNIT = @p0 AND C_STATE = 'LOCKD' AND @p1 BETWEEN DT_BEGINDATE AND DT_ENDDATE",
+                LoginInfo.int_loginUnitDeptID, d.Date);
         }
 
         /// <summary>上一会计期间是否已封帐（没有上一期间时为 true）</summary>
@@ -78,9 +78,9 @@ namespace melmeLix.UI
         {
             DataRow row = UserAccountDate();
             if (row == null) return false;
-            DataTable dt = ServiceLib.serviceDbHelper.Query(string.Format(
-                @"SELECT C_STATE FROM T_BASE_ACCOUNTDATE WHERE I_ID_UNIT = {0} AND DT_ENDDATE < TO_DATE('{1:yyyy-MM-dd}','YYYY-MM-DD')
-                   ORDER BY DT_ENDDATE DESC", LoginInfo.int_loginUnitDeptID, Convert.ToDateTime(row["DT_BEGINDATE"]))).Tables[0];
+            DataTable dt = ServiceLib.serviceDbHelper.Query(
+                @"SELECT C_STATE FROM T_BASE_ACCOUNTDATE WHERE I_ID_UNIT = @p0 AND DT_ENDDATE < @p1
+                   ORDER BY DT_ENDDATE DESC", LoginInfo.int_loginUnitDeptID, Convert.ToDateTime(row["DT_BEGINDATE"]).Date).Tables[0];
             return dt.Rows.Count == 0 || dt.Rows[0]["C_STATE"].ToString().Trim() == "LOCKD";
         }
 
@@ -96,8 +96,8 @@ namespace melmeLix.UI
             DateTime date;
             if (!DateTime.TryParse(month + "-01", out date) || (date.Year == DateTime.Today.Year && date.Month == DateTime.Today.Month))
                 date = DateTime.Today;
-            DataTable unit = ServiceLib.serviceDbHelper.Query("SELECT VC_UNITNO, VC_UNITNAME FROM SYS_UNITINFO WHERE ID = " + LoginInfo.int_loginUnitDeptID).Tables[0];
-            DataTable detail = ServiceLib.serviceDbHelper.Query("SELECT * FROM T_BASE_NORULEDETAIL WHERE I_ID_RULE = " + rule["ID"] + " ORDER BY I_INDEX").Tables[0];
+            DataTable unit = ServiceLib.serviceDbHelper.Query("SELECT VC_UNITNO, VC_UNITNAME FROM SYS_UNITINFO WHERE ID = @p0", LoginInfo.int_loginUnitDeptID).Tables[0];
+            DataTable detail = ServiceLib.serviceDbHelper.Query("SELECT * FROM T_BASE_NORULEDETAIL WHERE I_ID_RULE = @p0 ORDER BY I_INDEX", rule["ID"]).Tables[0];
             List<string> parts = new List<string>();
             foreach (DataRow d in detail.Rows)
             {
@@ -121,11 +121,11 @@ namespace melmeLix.UI
             int value;
             while (true)
             {
-                DataRow now = ServiceLib.serviceDbHelper.Query("SELECT I_NOWVALUE, VC_RESETBASE FROM T_BASE_NORULEDETAIL WHERE ID = " + d["ID"]).Tables[0].Rows[0];
+                DataRow now = ServiceLib.serviceDbHelper.Query("SELECT I_NOWVALUE, VC_RESETBASE FROM T_BASE_NORULEDETAIL WHERE ID = @p0", d["ID"]).Tables[0].Rows[0];
                 int old = now["I_NOWVALUE"] == DBNull.Value ? 0 : Convert.ToInt32(now["I_NOWVALUE"]);
                 value = old < start || now["VC_RESETBASE"].ToString() != resetBase ? start : old + step;
-                if (ServiceLib.serviceDbHelper.ExecuteSql(string.Format("UPDATE T_BASE_NORULEDETAIL SET I_NOWVALUE = {0}, VC_RESETBASE = '{1}' WHERE ID = {2} AND NVL(I_NOWVALUE,0) = {3}",
-                    value, resetBase, d["ID"], old)) > 0) break;
+                if (ServiceLib.serviceDbHelper.ExecuteSql("UPDATE T_BASE_NORULEDETAIL SET I_NOWVALUE = @p0, VC_RESETBASE = @p1 WHERE ID = @p2 AND NVL(I_NOWVALUE,0) = @p3",
+                    value, resetBase, d["ID"], old) > 0) break;
             }
             string bw = d["VC_BW"].ToString();
             int length = d["I_LENGTH"] == DBNull.Value ? 0 : Convert.ToInt32(d["I_LENGTH"]);
@@ -198,7 +198,7 @@ namespace melmeLix.UI
             foreach (string r in refs)
             {
                 string[] p = r.Split('.', ':');
-                if (ServiceLib.serviceDbHelper.Exists(string.Format("SELECT COUNT(1) FROM {0} WHERE {1} = {2}", p[0], p[1], key)))
+                if (ServiceLib.serviceDbHelper.Exists(string.Format("SELECT COUNT(1) FROM {0} WHERE {1} = @p0", p[0], p[1]), key))
                     result += (result.Length > 1 ? "、" : "") + p[2];
             }
             return result;
@@ -207,7 +207,7 @@ namespace melmeLix.UI
         /// <summary>用户有权查看的单位 ID（逗号分隔；没有时为 -1）</summary>
         public static string GetUserUnitRights(int userId)
         {
-            DataTable dt = ServiceLib.serviceDbHelper.Query("SELECT I_ID_UNIT FROM SYS_UUDRIGHTS WHERE I_ID_USER = " + userId).Tables[0];
+            DataTable dt = ServiceLib.serviceDbHelper.Query("SELECT I_ID_UNIT FROM SYS_UUDRIGHTS WHERE I_ID_USER = @p0", userId).Tables[0];
             return dt.Rows.Count == 0 ? "-1" : string.Join(",", dt.Rows.Cast<DataRow>().Select(r => r["I_ID_UNIT"].ToString()).ToArray());
         }
 
@@ -226,9 +226,9 @@ namespace melmeLix.UI
         /// <summary>读取当前会计月份（PublicFuncEx.str_month）并显示在主窗口状态栏</summary>
         public static void SetMainFormStatusOtherInfo()
         {
-            DataTable dt = ServiceLib.serviceDbHelper.Query(string.Format(
+            DataTable dt = ServiceLib.serviceDbHelper.Query(
                 @"SELECT B.VC_MONTH, B.DT_BEGINDATE, B.DT_ENDDATE FROM T_BS_USERACDATE A INNER JOIN T_BASE_ACCOUNTDATE B ON A.I_ID_ACDATE = B.ID
-                   WHERE A.I_ID_USER = {0} AND A.I_ID_UNIT = {1}", LoginInfo.int_UserId, LoginInfo.int_loginUnitDeptID)).Tables[0];
+                   WHERE A.I_ID_USER = @p0 AND A.I_ID_UNIT = @p1", LoginInfo.int_UserId, LoginInfo.int_loginUnitDeptID).Tables[0];
             PublicFuncEx.str_month = dt.Rows.Count > 0 ? dt.Rows[0]["VC_MONTH"].ToString() : "";
             if (AppGlobal.formmain != null)
                 AppGlobal.formmain.statusOtherInfo.Text = dt.Rows.Count == 0 ? "会计期间：未设置" : string.Format("会计期间：{0}（{1:yyyy-MM-dd} 至 {2:yyyy-MM-dd}）",

@@ -141,7 +141,13 @@ namespace Infragistics.Win.UltraWinEditors
         public void DataBind()
         {
             var list = new List<ValueListItem>();
-            IEnumerable rows = dataSource is DataTable ? ((DataTable)dataSource).DefaultView : dataSource as IEnumerable;
+            IEnumerable rows = dataSource as IEnumerable;
+            if (dataSource is DataTable)
+            {
+                var current = new List<DataRow>();
+                foreach (DataRow dr in ((DataTable)dataSource).Rows) if (dr.RowState != DataRowState.Deleted) current.Add(dr);
+                rows = current;
+            }
             if (rows != null)
                 foreach (object r in rows)
                 {
@@ -158,8 +164,8 @@ namespace Infragistics.Win.UltraWinEditors
 
         static object Field(object row, string member)
         {
-            var drv = row as DataRowView;
-            if (drv != null) return string.IsNullOrEmpty(member) || !drv.Row.Table.Columns.Contains(member) ? drv.Row[0] : drv.Row[member];
+            var dr = row is DataRowView ? ((DataRowView)row).Row : row as DataRow;
+            if (dr != null) return string.IsNullOrEmpty(member) || !dr.Table.Columns.Contains(member) ? dr[0] : dr[member];
             if (string.IsNullOrEmpty(member)) return row;
             var p = TypeDescriptor.GetProperties(row)[member];
             return p == null ? row : p.GetValue(row);

@@ -323,7 +323,8 @@ namespace Infragistics.Win.UltraWinGrid
     {
         readonly UltraGridLayout layout;
         readonly List<UltraGridBand> bands = new List<UltraGridBand>();
-        internal BandsCollection(UltraGridLayout layout) { this.layout = layout; }
+        // Band 0 exists before any binding (its Override may be set first).
+        internal BandsCollection(UltraGridLayout layout) { this.layout = layout; bands.Add(new UltraGridBand(layout, 0)); }
 
         public int Count { get { return bands.Count; } }
         public UltraGridBand this[int index] { get { return bands[index]; } }
@@ -362,7 +363,7 @@ namespace Infragistics.Win.UltraWinGrid
                     for (int j = 0; j < i; j++) if (wanted[j].Value == wanted[i].Key.ParentTable) { parent = bands[j]; break; }
                 bands[i].Attach(wanted[i].Value, wanted[i].Key, parent);
             }
-            if (table == null && bands.Count > 0) { bands[0].Attach(null, null, null); wanted.Add(default(KeyValuePair<DataRelation, DataTable>)); }
+            if (table == null) { bands[0].Attach(null, null, null); wanted.Add(default(KeyValuePair<DataRelation, DataTable>)); }
             for (int i = bands.Count - 1; i >= Math.Max(wanted.Count, 1); i--) { bands[i].Attach(null, null, null); bands.RemoveAt(i); }
         }
     }
@@ -508,6 +509,15 @@ namespace Infragistics.Win.UltraWinGrid
         {
             foreach (var c in cols) if (string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase)) return c;
             return null;
+        }
+
+        // Re-syncs when the table's columns were moved (SetOrdinal raises no event).
+        internal void EnsureOrder(DataTable table)
+        {
+            if (table == null) return;
+            bool same = table.Columns.Count == cols.Count;
+            for (int i = 0; same && i < cols.Count; i++) same = cols[i].DataColumn == table.Columns[i];
+            if (!same) Sync(table);
         }
 
         // Keeps one column per DataColumn, in table order; settings of columns whose key stays are kept.

@@ -27,6 +27,7 @@ namespace Infragistics.Win.UltraWinGrid
             border.Controls.Add(button);
             Controls.Add(border);
             Size = new Size(120, 21);
+            TabStop = false;
             MaxDropDownItems = 10;
             box.TextChanged += OnBoxTextChanged;
             box.KeyDown += (s, e) => { OnKeyDown(e); if (!e.Handled && e.KeyCode == Keys.Down && e.Alt) ToggleDropdown(); };
@@ -136,6 +137,8 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (UltraGridRow r in Rows) if (Loose.Equal(FieldOf(r, member), v)) return r;
             return null;
         }
+
+        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); box.Focus(); }
 
         internal override void OnDataChanged(UltraGridBand band, bool structure)
         {

@@ -235,6 +235,7 @@ namespace Infragistics.Win.UltraWinGrid
             try
             {
                 var b = band();
+                if (b != null) b.Columns.EnsureOrder(b.Table);
                 var cols = new List<UltraGridColumn>();
                 if (b != null && b.Table != null) foreach (UltraGridColumn c in b.Columns) cols.Add(c);
                 bool rebuild = cols.Count != shown.Count;

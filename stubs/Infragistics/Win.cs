@@ -196,7 +196,11 @@ namespace Infragistics.Win
             if (v == null) return DBNull.Value;
             if (v is DBNull || type == null || type == typeof(object) || type.IsInstanceOfType(v)) return v;
             if (v is string && ((string)v).Trim() == "" && type != typeof(string)) return DBNull.Value;
-            if (type == typeof(bool) && !(v is string)) return Convert.ToDecimal(v) != 0;
+            if (type == typeof(bool))
+            {
+                string s = Convert.ToString(v, CultureInfo.InvariantCulture).Trim();
+                return s == "1" || (s != "0" && !(v is string) ? Convert.ToDecimal(v) != 0 : s.Equals("true", StringComparison.OrdinalIgnoreCase));
+            }
             return Convert.ChangeType(v, type, CultureInfo.CurrentCulture);
         }
     }

@@ -25,7 +25,8 @@ namespace melmeLix.UI.WinForm
             Controls.Add(menuMain);
             MainMenuStrip = menuMain;
             Text = "运输管理系统";
-            WindowState = FormWindowState.Maximized;
+            StartPosition = FormStartPosition.Manual;
+            Bounds = Screen.PrimaryScreen.WorkingArea;
             Load += new EventHandler(FormMain_Load);
         }
 

@@ -35,14 +35,14 @@ namespace melmeLix.UI.WinForm
         /// </summary>
         private void FormMain_Load(object sender, EventArgs e)
         {
-            DataTable dt = ServiceLib.serviceDbHelper.Query(string.Format(
+            DataTable dt = ServiceLib.serviceDbHelper.Query(
                 @"SELECT A.ID, A.VC_PAGENAME, A.VC_PAGEURL, A.I_PARENTID FROM SYS_PAGEINFO A
                    WHERE A.C_STATE = '1' AND EXISTS (SELECT 1 FROM SYS_PAGERIGHT B INNER JOIN SYS_UNITUSER C ON B.I_ROLEID = C.I_ROLEID
-                          WHERE B.I_PAGEID = A.ID AND C.I_USERID = {0} AND C.I_UNITID = {1} AND C.C_STATE = '1')
-                   ORDER BY A.I_SHOWINDEX, A.ID", LoginInfo.int_UserId, LoginInfo.int_loginUnitDeptID)).Tables[0];
+                          WHERE B.I_PAGEID = A.ID AND C.I_USERID = @p0 AND C.I_UNITID = @p1 AND C.C_STATE = '1')
+                   ORDER BY A.I_SHOWINDEX, A.ID", LoginInfo.int_UserId, LoginInfo.int_loginUnitDeptID).Tables[0];
             AddMenuItems(menuMain.Items, dt, "0");
             statusUserInfo.Text = string.Format("用户：{0}　单位：{1}",
-                ServiceLib.serviceDbHelper.GetSingle("SELECT VC_USERNAME FROM SYS_USERINFO WHERE ID = " + LoginInfo.int_UserId), LoginInfo.str_loginUnitDeptName);
+                ServiceLib.serviceDbHelper.GetSingle("SELECT VC_USERNAME FROM SYS_USERINFO WHERE ID = @p0", LoginInfo.int_UserId), LoginInfo.str_loginUnitDeptName);
             PublicFunction.SetMainFormStatusOtherInfo();
             if (FormType("BaseInfoForm.FormFlowChart") != null)
                 OpenModel("BaseInfoForm.FormFlowChart");
@@ -86,7 +86,7 @@ namespace melmeLix.UI.WinForm
         {
             Type type = GetType().Assembly.GetType("melmeLix.UI.WinForm." + url.Split('?')[0], true);
             DataTable dt = ServiceLib.ConvertByteToDt(ServiceLib.serviceDbHelper.QueryByte(
-                "SELECT ID FROM SYS_PAGEINFO WHERE VC_PAGEURL='" + url.Replace("'", "''") + "'"));
+                "SELECT ID FROM SYS_PAGEINFO WHERE VC_PAGEURL = @p0", url));
             FormMaster form = (FormMaster)Activator.CreateInstance(type);
             form.pageinfo = new PageInfo { PageID = dt.Rows.Count > 0 ? Convert.ToInt32(dt.Rows[0]["ID"]) : 0 };
             form.MdiParent = this;

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 using melmeLix.Lib;
 using melmeLix.UI.Class;
@@ -21,12 +20,12 @@ namespace melmeLix.UI.WinForm.LoginForm
 
         #region 方法
         /// <summary>
-        /// 按用户名取启用的用户（用户名不拼进 SQL，在取回的行中比较）
+        /// 按用户名取启用的用户（没有时为 null）
         /// </summary>
         private DataRow GetUser(string str_username)
         {
-            DataTable dt = ServiceLib.serviceDbHelper.Query("SELECT ID, VC_USERNAME, VC_PASSWORD FROM SYS_USERINFO WHERE C_STATE = '1'").Tables[0];
-            return dt.Rows.Cast<DataRow>().FirstOrDefault(r => r["VC_USERNAME"].ToString() == str_username);
+            DataTable dt = ServiceLib.serviceDbHelper.Query("SELECT ID, VC_PASSWORD FROM SYS_USERINFO WHERE VC_USERNAME = @p0 AND C_STATE = '1'", str_username).Tables[0];
+            return dt.Rows.Count > 0 ? dt.Rows[0] : null;
         }
         #endregion
 
@@ -42,9 +41,9 @@ namespace melmeLix.UI.WinForm.LoginForm
                 return;
             cmb_unit.DisplayMember = "VC_UNITNAME";
             cmb_unit.ValueMember = "I_UNITID";
-            cmb_unit.DataSource = ServiceLib.serviceDbHelper.Query(string.Format(
+            cmb_unit.DataSource = ServiceLib.serviceDbHelper.Query(
                 @"SELECT A.I_UNITID, B.VC_UNITNAME FROM SYS_UNITUSER A INNER JOIN SYS_UNITINFO B ON A.I_UNITID = B.ID
-                   WHERE A.I_USERID = {0} AND A.C_STATE = '1' ORDER BY B.VC_INDEXNO", Convert.ToInt64(user["ID"]))).Tables[0];
+                   WHERE A.I_USERID = @p0 AND A.C_STATE = '1' ORDER BY B.VC_INDEXNO", user["ID"]).Tables[0];
         }
 
         /// <summary>

@@ -395,6 +395,13 @@ namespace Infragistics.Win.UltraWinTree
             OnMouseDown(e);
         }
 
+        // Focus given to the tree goes to the TreeView inside, so keys reach it.
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            treeView.Focus();
+        }
+
         internal string ImageKeyFor(Image img)
         {
             string key;

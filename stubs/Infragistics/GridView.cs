@@ -184,6 +184,8 @@ namespace Infragistics.Win.UltraWinGrid
             Grid.ColumnHeaderMouseClick += OnHeaderClick;
             Grid.EditingControlShowing += OnEditingControlShowing;
             Grid.CellEndEdit += (s, e) => { owner.editingCell = null; };
+            Grid.CellBeginEdit += OnCellBeginEdit;
+            Grid.CurrentCellChanged += OnCurrentCellChanged;
             Grid.CellFormatting += OnFormatting;
             Grid.CellPainting += OnPainting;
             Grid.DataError += (s, e) => { e.ThrowException = false; };
@@ -191,7 +193,7 @@ namespace Infragistics.Win.UltraWinGrid
             Grid.ColumnDisplayIndexChanged += OnDisplayIndexChanged;
             Grid.KeyDown += (s, e) => owner.ForwardKey(e, true);
             Grid.KeyUp += OnKeyUp;
-            Grid.KeyPress += (s, e) => owner.ForwardKeyPress(e);
+            Grid.KeyPress += OnKeyPress;
             Grid.MouseDown += (s, e) => owner.Forward(e, Grid, 0);
             Grid.MouseUp += (s, e) => owner.Forward(e, Grid, 1);
             Grid.MouseClick += (s, e) => owner.Forward(e, Grid, 2);
@@ -482,7 +484,7 @@ namespace Infragistics.Win.UltraWinGrid
         // Drop-down of value-list items under the cell; a pick raises CellChange (Text = picked text) then stores the value.
         void ShowList(UltraGridCell cell, ValueListItemsCollection items, Rectangle rect)
         {
-            var list = new ListBox { IntegralHeight = false, BorderStyle = BorderStyle.None };
+            var list = new ListBox { IntegralHeight = false, BorderStyle = BorderStyle.None, Font = Grid.Font, BackColor = SystemColors.Window };
             foreach (ValueListItem it in items) list.Items.Add(it);
             list.SelectedIndex = items.IndexOfValue(cell.Value);
             list.Width = Math.Max(rect.Width, 80);
@@ -530,6 +532,31 @@ namespace Infragistics.Win.UltraWinGrid
             owner.valueSetDuringChange = false;
         }
 
+        // An edit the list starts by itself (a typed key): allowed only where a click could edit.
+        void OnCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            var cell = CellAt(e.RowIndex, e.ColumnIndex);
+            if (cell == null) { e.Cancel = true; return; }
+            if (owner.editingCell == cell) return;
+            var col = cell.Column;
+            var action = ClickAction;
+            if (!CanEdit(cell) || col.IsCheckBox || col.EditorControl is UltraCombo || UltraGridBase.ValueItemsOf(col) != null
+                || action == CellClickAction.RowSelect || action == CellClickAction.CellSelect) { e.Cancel = true; return; }
+            if (owner.ActiveCell != cell) Activate(cell, true, false);
+            if (!owner.RaiseBeforeEnterEditMode()) { e.Cancel = true; return; }
+            owner.editingCell = cell;
+        }
+
+        // Keyboard moves of the list's current cell activate that cell (mouse clicks are handled on mouse down).
+        void OnCurrentCellChanged(object sender, EventArgs e)
+        {
+            if (syncing || !Grid.ContainsFocus || Control.MouseButtons != MouseButtons.None) return;
+            var cur = Grid.CurrentCell;
+            if (cur == null) return;
+            var cell = CellAt(cur.RowIndex, cur.ColumnIndex);
+            if (cell != null && owner.ActiveCell != cell) Activate(cell, true, false);
+        }
+
         void OnEditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             var box = e.Control as TextBox;
@@ -573,6 +600,26 @@ namespace Infragistics.Win.UltraWinGrid
             if (syncing || e.Column.Index >= shown.Count) return;
             foreach (DataGridViewColumn gc in Grid.Columns) if (gc.Index < shown.Count) shown[gc.Index].Header.SetVisiblePositionSilently(gc.DisplayIndex);
             owner.RaiseAfterColPosChanged(shown[e.Column.Index]);
+        }
+
+        // Typing on the active cell starts editing it with the typed character, as a click would.
+        void OnKeyPress(object sender, KeyPressEventArgs e)
+        {
+            owner.ForwardKeyPress(e);
+            if (e.Handled || char.IsControl(e.KeyChar) || owner.editingCell != null) return;
+            var cell = owner.ActiveCell;
+            var cur = Grid.CurrentCell;
+            if (cell == null || cur == null || CellAt(cur.RowIndex, cur.ColumnIndex) != cell || !CanEdit(cell)) return;
+            if (cell.Column.IsCheckBox || cell.Column.EditorControl is UltraCombo || UltraGridBase.ValueItemsOf(cell.Column) != null) return;
+            var action = ClickAction;
+            if (action == CellClickAction.RowSelect || action == CellClickAction.CellSelect) return;
+            BeginEdit(cell, cur.ColumnIndex, cur.RowIndex, true);
+            if (owner.editingCell == cell && owner.editBox != null)
+            {
+                owner.editBox.Text = e.KeyChar.ToString();
+                owner.editBox.SelectionStart = owner.editBox.Text.Length;
+                e.Handled = true;
+            }
         }
 
         void OnKeyUp(object sender, KeyEventArgs e)

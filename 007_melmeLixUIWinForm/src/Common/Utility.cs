@@ -29,13 +29,13 @@ namespace melmeLix.UI
             if (tm == null || page == null)
                 return;
 
-            string str_sql = string.Format(@"SELECT A.VC_FUNCNO,A.VC_FUNCNAME
-                                               FROM SYS_FUNCINFO A
-                                              WHERE A.I_PAGEID = {0} AND A.I_TOOLBARNO = {1} AND A.C_STATE = '1' AND
-                                                    EXISTS (SELECT 1 FROM SYS_FUNCRIGHT B INNER JOIN SYS_UNITUSER C ON B.I_ROLEID = C.I_ROLEID
-                                                             WHERE B.I_FUNCID = A.ID AND C.I_USERID = {2} AND C.I_UNITID = {3} AND C.C_STATE = '1')
-                                              ORDER BY A.I_SHOWINDEX", page.PageID, toolbarNo, LoginInfo.int_UserId, LoginInfo.int_loginUnitDeptID);
-            DataTable dt = ServiceLib.serviceDbHelper.Query(str_sql).Tables[0];
+            string str_sql = @"SELECT A.VC_FUNCNO,A.VC_FUNCNAME
+                                 FROM SYS_FUNCINFO A
+                                WHERE A.I_PAGEID = @p0 AND A.I_TOOLBARNO = @p1 AND A.C_STATE = '1' AND
+                                      EXISTS (SELECT 1 FROM SYS_FUNCRIGHT B INNER JOIN SYS_UNITUSER C ON B.I_ROLEID = C.I_ROLEID
+                                               WHERE B.I_FUNCID = A.ID AND C.I_USERID = @p2 AND C.I_UNITID = @p3 AND C.C_STATE = '1')
+                                ORDER BY A.I_SHOWINDEX";
+            DataTable dt = ServiceLib.serviceDbHelper.Query(str_sql, page.PageID, toolbarNo, LoginInfo.int_UserId, LoginInfo.int_loginUnitDeptID).Tables[0];
 
             List<ToolBase> list_root = new List<ToolBase>();
             List<ToolBase> list_bar = new List<ToolBase>();
@@ -104,7 +104,7 @@ namespace melmeLix.UI
                 if (frm.ShowDialog() != DialogResult.OK)
                     return false;
 
-                object obj_pwd = ServiceLib.serviceDbHelper.GetSingle(string.Format("SELECT VC_PASSWORD FROM SYS_USERINFO WHERE ID = {0}", LoginInfo.int_UserId));
+                object obj_pwd = ServiceLib.serviceDbHelper.GetSingle("SELECT VC_PASSWORD FROM SYS_USERINFO WHERE ID = @p0", LoginInfo.int_UserId);
                 string str_pwd = obj_pwd == null ? "" : obj_pwd.ToString();
                 if (str_pwd != txt_pwd.Text)
                 {

@@ -98,18 +98,13 @@ namespace melmeLix.UI.WinForm.SystemForm
             get { return Convert.ToInt64(str_ywid); }
         }
 
-        private string TableNo
-        {
-            get { return str_table.Replace("'", "''"); }
-        }
-
         private void BindList()
         {
-            string str_sql = string.Format(@"SELECT A.ID,A.NVC_FILENAME,A.NVC_USER
-                                               FROM T_BS_ATTACHINFO A INNER JOIN T_BS_ATTACHTYPE B ON A.I_ID_TYPE = B.ID
-                                              WHERE B.VC_TABLENO = '{0}' AND A.I_ID_BS = {1}
-                                              ORDER BY A.ID", TableNo, YwId);
-            DataTable dt = ServiceLib.serviceDbHelper.Query(str_sql).Tables[0];
+            string str_sql = @"SELECT A.ID,A.NVC_FILENAME,A.NVC_USER
+                                 FROM T_BS_ATTACHINFO A INNER JOIN T_BS_ATTACHTYPE B ON A.I_ID_TYPE = B.ID
+                                WHERE B.VC_TABLENO = @p0 AND A.I_ID_BS = @p1
+                                ORDER BY A.ID";
+            DataTable dt = ServiceLib.serviceDbHelper.Query(str_sql, str_table, YwId).Tables[0];
             dgv_list.DataSource = dt;
             dgv_list.Columns["ID"].Visible = false;
             dgv_list.Columns["NVC_USER"].Visible = false;
@@ -131,7 +126,7 @@ namespace melmeLix.UI.WinForm.SystemForm
         /// </summary>
         private void ub_upload_Click(object sender, EventArgs e)
         {
-            object obj_type = ServiceLib.serviceDbHelper.GetSingle(string.Format("SELECT MIN(ID) FROM T_BS_ATTACHTYPE WHERE VC_TABLENO = '{0}'", TableNo));
+            object obj_type = ServiceLib.serviceDbHelper.GetSingle("SELECT MIN(ID) FROM T_BS_ATTACHTYPE WHERE VC_TABLENO = @p0", str_table);
             if (obj_type == null)
             {
                 Msg.Alert("未定义附件类型");
@@ -155,13 +150,8 @@ namespace melmeLix.UI.WinForm.SystemForm
                     return;
                 }
 
-                SqlMakeHelper sqlMake = new SqlMakeHelper("T_BS_ATTACHINFO");
-                sqlMake.AddColumnValue("ID", str_id, ColumnDataType.Int);
-                sqlMake.AddColumnValue("NVC_FILENAME", Path.GetFileName(ofd.FileName), ColumnDataType.String);
-                sqlMake.AddColumnValue("NVC_USER", "fujian/" + str_serverName, ColumnDataType.String);
-                sqlMake.AddColumnValue("I_ID_TYPE", obj_type, ColumnDataType.Int);
-                sqlMake.AddColumnValue("I_ID_BS", YwId, ColumnDataType.Int);
-                ServiceLib.serviceDbHelper.ExecuteSql(sqlMake.GetInsertSqlString());
+                ServiceLib.serviceDbHelper.ExecuteSql("INSERT INTO T_BS_ATTACHINFO(ID,NVC_FILENAME,NVC_USER,I_ID_TYPE,I_ID_BS) VALUES(@p0,@p1,@p2,@p3,@p4)",
+                                                      Convert.ToInt64(str_id), Path.GetFileName(ofd.FileName), "fujian/" + str_serverName, obj_type, YwId);
             }
             BindList();
         }
@@ -197,7 +187,7 @@ namespace melmeLix.UI.WinForm.SystemForm
                 return;
             if (MessageBox.Show("确认要删除所选附件吗？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
                 return;
-            ServiceLib.serviceDbHelper.ExecuteSql(string.Format("DELETE FROM T_BS_ATTACHINFO WHERE ID = {0}", Convert.ToInt64(row["ID"])));
+            ServiceLib.serviceDbHelper.ExecuteSql("DELETE FROM T_BS_ATTACHINFO WHERE ID = @p0", row["ID"]);
             BindList();
         }
     }

@@ -100,16 +100,17 @@ namespace melmeLix.UI.WinForm.SystemForm
         {
             string str_tableName, str_billName;
             BillTable(out str_tableName, out str_billName);
-            string str_ids = string.Join(",", str_id.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => Convert.ToInt64(s.Trim()).ToString()).ToArray());
-            if (str_ids == "")
+            object[] ids = str_id.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(s => (object)Convert.ToInt64(s.Trim())).ToArray();
+            if (ids.Length == 0)
             {
                 Msg.Alert("请选择要打印的单据");
                 return null;
             }
-            dt_bill = ServiceLib.serviceDbHelper.Query(string.Format("SELECT * FROM {0} WHERE ID IN ({1}) ORDER BY ID", str_tableName, str_ids)).Tables[0];
+            string str_pars = string.Join(",", Enumerable.Range(0, ids.Length).Select(i => "@p" + i).ToArray());
+            dt_bill = ServiceLib.serviceDbHelper.Query("SELECT * FROM " + str_tableName + " WHERE ID IN (" + str_pars + ") ORDER BY ID", ids).Tables[0];
 
             dic_caption = new Dictionary<string, string>();
-            DataTable dt = ServiceLib.serviceDbHelper.Query(string.Format("SELECT COLUMN_NAME,COMMENTS FROM USER_COL_COMMENTS WHERE TABLE_NAME = '{0}'", str_tableName)).Tables[0];
+            DataTable dt = ServiceLib.serviceDbHelper.Query("SELECT COLUMN_NAME,COMMENTS FROM USER_COL_COMMENTS WHERE TABLE_NAME = @p0", str_tableName).Tables[0];
             foreach (DataRow row in dt.Rows)
             {
                 if (row["COMMENTS"].ToString() != "")

@@ -54,14 +54,12 @@ namespace Infragistics.Win.UltraWinEditors
             Controls.Add(nullLabel);
             Controls.Add(box);
             Inner.Wire(this, box, OnKeyDown, OnKeyUp, OnKeyPress, OnClick, OnDoubleClick);
-            box.TextChanged += (s, e) => { OnTextChanged(e); ValueChanged?.Invoke(this, e); ShowNullText(); };
+            box.TextChanged += (s, e) => { OnTextChanged(e); ShowNullText(); };
             box.GotFocus += (s, e) => ShowNullText();
             box.LostFocus += (s, e) => ShowNullText();
             nullLabel.Click += (s, e) => box.Focus();
             Size = new Size(100, 21);
         }
-
-        public event EventHandler ValueChanged;
 
         public void BeginInit() { }
         public void EndInit() { }
@@ -85,7 +83,6 @@ namespace Infragistics.Win.UltraWinEditors
             get { return appearance; }
             set { appearance = value; Inner.Apply(value, box); box.TextAlign = Inner.Align(value); }
         }
-        public void SelectAll() { box.SelectAll(); }
 
         void ShowNullText()
         {
@@ -195,12 +192,7 @@ namespace Infragistics.Win.UltraWinEditors
             SelectionChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        public int SelectedIndex
-        {
-            get { return combo.SelectedIndex; }
-            set { pendingValue = null; combo.SelectedIndex = value; }
-        }
-        public ValueListItem SelectedItem { get { return combo.SelectedIndex >= 0 ? items[combo.SelectedIndex] : null; } set { SelectedIndex = value == null ? -1 : items.IndexOf(value); } }
+        ValueListItem SelectedItem { get { return combo.SelectedIndex >= 0 ? items[combo.SelectedIndex] : null; } }
 
         /// <summary>The selected item's DataValue; a value not (yet) in the list is kept; null when nothing.</summary>
         public object Value
@@ -253,20 +245,17 @@ namespace Infragistics.Win.UltraWinEditors
     {
         readonly TextBox box = new TextBox { Dock = DockStyle.Fill, TextAlign = HorizontalAlignment.Right };
         string formatString, maskInput;
-        bool setting;
 
         public UltraNumericEditor()
         {
             Controls.Add(box);
             Inner.Wire(this, box, OnKeyDown, OnKeyUp, OnKeyPress, OnClick, OnDoubleClick);
             box.KeyPress += OnBoxKeyPress;
-            box.TextChanged += (s, e) => { OnTextChanged(e); if (!setting) ValueChanged?.Invoke(this, e); };
+            box.TextChanged += (s, e) => OnTextChanged(e);
             box.Leave += (s, e) => Normalize();
             PromptChar = '_';
             Size = new Size(100, 21);
         }
-
-        public event EventHandler ValueChanged;
 
         public void BeginInit() { }
         public void EndInit() { }
@@ -294,10 +283,7 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 decimal? d = Loose.IsEmpty(value) ? null : value is string ? Parse((string)value) : (decimal?)Convert.ToDecimal(value, CultureInfo.CurrentCulture);
                 if (value is string && d == null && ((string)value).Trim() != "") throw new FormatException("Not a number: " + value);
-                setting = true;
-                try { box.Text = d == null ? "" : Show(d.Value); }
-                finally { setting = false; }
-                ValueChanged?.Invoke(this, EventArgs.Empty);
+                box.Text = d == null ? "" : Show(d.Value);
             }
         }
 
@@ -344,7 +330,7 @@ namespace Infragistics.Win.UltraWinEditors
             try { return d.ToString(f, CultureInfo.CurrentCulture); } catch (FormatException) { return d.ToString(CultureInfo.CurrentCulture); }
         }
 
-        void Reformat() { var d = Parse(box.Text); if (d != null) { setting = true; try { box.Text = Show(d.Value); } finally { setting = false; } } }
+        void Reformat() { var d = Parse(box.Text); if (d != null) box.Text = Show(d.Value); }
 
         // On leaving: clamp to MinValue/MaxValue and show in the display format.
         void Normalize()
@@ -389,13 +375,10 @@ namespace Infragistics.Win.UltraWinEditors
                 if (setting) return;
                 value = HasTime ? picker.Value : picker.Value.Date;
                 Show();
-                ValueChanged?.Invoke(this, EventArgs.Empty);
             };
             Size = new Size(120, 21);
             Show();
         }
-
-        public event EventHandler ValueChanged;
 
         public void BeginInit() { }
         public void EndInit() { }
@@ -416,10 +399,9 @@ namespace Infragistics.Win.UltraWinEditors
                         || DateTime.TryParseExact(s, new[] { "yyyy-MM", "yyyyMMdd", "yyyyMM" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out d))) v = d;
                     else if (s != "") throw new FormatException("Not a date: " + s);
                 }
-                bool changed = !Equals(v, this.value);
                 this.value = v;
                 Show();
-                if (changed) ValueChanged?.Invoke(this, EventArgs.Empty);
+
             }
         }
         public DateTime DateTime { get { return value is DateTime ? (DateTime)value : DateTime.Today; } set { Value = value; } }
@@ -493,8 +475,6 @@ namespace Infragistics.Win.UltraWinEditors
         public bool Checked { get { return check.Checked; } set { check.Checked = value; } }
         public CheckState CheckState { get { return check.CheckState; } set { check.CheckState = value; } }
         public override string Text { get { return check.Text; } set { check.Text = value; } }
-        public Appearance Appearance { get; set; }
-
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); check.Focus(); }
     }
 

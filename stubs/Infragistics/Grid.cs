@@ -541,7 +541,6 @@ namespace Infragistics.Win.UltraWinGrid
         readonly UltraGridColumn column;
         string caption; int visiblePosition = -1;
         internal ColumnHeader(UltraGridColumn column) { this.column = column; }
-        public UltraGridColumn Column { get { return column; } }
         /// <summary>The caption set here, else the DataColumn's caption, else the key.</summary>
         public string Caption
         {
@@ -583,9 +582,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         public string Key { get { return key; } }
         public UltraGridBand Band { get { return band; } }
-        public int Index { get { return band.Columns.Count == 0 ? -1 : IndexIn(); } }
-        int IndexIn() { for (int i = 0; i < band.Columns.Count; i++) if (band.Columns[i] == this) return i; return -1; }
-        public Type DataType { get { return DataColumn != null ? DataColumn.DataType : typeof(string); } }
+        internal int Index { get { for (int i = 0; i < band.Columns.Count; i++) if (band.Columns[i] == this) return i; return -1; } }
+        internal Type DataType { get { return DataColumn != null ? DataColumn.DataType : typeof(string); } }
         public ColumnHeader Header { get { return header; } }
         public Appearance CellAppearance { get { return cellAppearance; } }
         public bool Hidden { get { return hidden; } set { hidden = value; Changed(); } }
@@ -677,9 +675,6 @@ namespace Infragistics.Win.UltraWinGrid
             for (int i = 0; i < list.Count; i++) pos[list[i]] = i;
             list.Sort((a, b) => { int c = band.Compare(a, b); return c != 0 ? c : pos[a].CompareTo(pos[b]); });
         }
-
-        /// <summary>Summary values over these rows, by summary key.</summary>
-        public object SummaryValue(string key) { return band.Summaries[key].Compute(this); }
     }
 
     public class UltraGridRow
@@ -730,7 +725,6 @@ namespace Infragistics.Win.UltraWinGrid
             if (grid.ActiveRow == null) grid.OnActiveChanged();
             return true;
         }
-        public bool Delete() { return Delete(true); }
 
         internal RowsCollection ChildRows(UltraGridBand child)
         {
@@ -878,8 +872,6 @@ namespace Infragistics.Win.UltraWinGrid
                 return editor ?? (editor = new EditorWithText());
             }
         }
-
-        public bool IsInEditMode { get { return Grid.EditingText(this) != null; } }
     }
 
     public class Selected

@@ -52,6 +52,7 @@ namespace melmeLix.UI.WinForm.InOutForm
             this.ub_close.Size = new System.Drawing.Size(75, 25);
             this.ub_close.TabIndex = 6;
             this.ub_close.Text = "关闭[&C]";
+            this.ub_close.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             // 
             // ul_count
             // 

@@ -33,7 +33,7 @@ namespace melmeLix.UI.WinForm.InOutForm
             xytree_carType.SelectedChanged += new xyComboxTree.EventHandler(xytree_carType_SelectedChanged);
             uce_fz.ValueChanged +=new EventHandler(uce_fz_ValueChanged);
             ute_carInfo.KeyUp += new KeyEventHandler(ute_carInfo_KeyUp);
-            ute_driver.KeyDown += new KeyEventHandler(ute_carInfo_KeyUp);
+            ute_driver.KeyUp += new KeyEventHandler(ute_carInfo_KeyUp);
             uos_state.ValueChanged +=new EventHandler(uos_state_ValueChanged);
             uos_jz.ValueChanged += new EventHandler(uos_state_ValueChanged);
             une_start.KeyUp += new KeyEventHandler(une_start_KeyUp);

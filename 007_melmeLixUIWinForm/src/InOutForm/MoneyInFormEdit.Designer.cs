@@ -911,6 +911,7 @@ namespace melmeLix.UI.WinForm.InOutForm
             this.ub_close.Size = new System.Drawing.Size(87, 27);
             this.ub_close.TabIndex = 13;
             this.ub_close.Text = "关闭[&C]";
+            this.ub_close.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             // 
             // ub_save
             // 

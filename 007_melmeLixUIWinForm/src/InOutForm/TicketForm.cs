@@ -407,6 +407,7 @@ namespace melmeLix.UI.WinForm.InOutForm
             this.ub_close.Size = new System.Drawing.Size(75, 25);
             this.ub_close.TabIndex = 3;
             this.ub_close.Text = "关闭[&C]";
+            this.ub_close.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             // 
             // uce_date
             // 

@@ -979,6 +979,7 @@ namespace melmeLix.UI.WinForm.InOutForm
             this.ub_close.Size = new System.Drawing.Size(87, 27);
             this.ub_close.TabIndex = 14;
             this.ub_close.Text = "关闭[&C]";
+            this.ub_close.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             // 
             // FormMaster_Fill_Panel
             // 

@@ -15,6 +15,7 @@ using melmeLix.UI.WinForm.SystemForm;
 using melmeLix.UI.WinForm;
 using melmeLix.UI.CustomControl;
 using melmeLix.UI.Class;
+using AutoCompleteMode = Infragistics.Win.AutoCompleteMode;
 
 namespace melmeLix.UI.WinForm.InOutForm
 {

@@ -114,6 +114,7 @@ namespace Infragistics.Win.UltraWinGrid
         public event ClickCellEventHandler ClickCell;
         public event DoubleClickCellEventHandler DoubleClickCell;
         public event DoubleClickRowEventHandler DoubleClickRow;
+        public event DoubleClickHeaderEventHandler DoubleClickHeader;
 
         public UltraGridLayout DisplayLayout { get { return layout; } }
         public Selected Selected { get { return selected; } }
@@ -179,6 +180,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal void RaiseClickCell(UltraGridCell cell) { ClickCell?.Invoke(this, new ClickCellEventArgs(cell)); }
         internal void RaiseDoubleClickCell(UltraGridCell cell) { DoubleClickCell?.Invoke(this, new DoubleClickCellEventArgs(cell)); }
         internal void RaiseDoubleClickRow(UltraGridRow row) { DoubleClickRow?.Invoke(this, new DoubleClickRowEventArgs(row)); }
+        internal void RaiseDoubleClickHeader(UltraGridColumn col) { DoubleClickHeader?.Invoke(this, new DoubleClickHeaderEventArgs(col)); }
         internal void RaiseAfterColPosChanged(UltraGridColumn col) { AfterColPosChanged?.Invoke(this, new AfterColPosChangedEventArgs(col)); }
         internal void RaiseAfterEnterEditMode() { AfterEnterEditMode?.Invoke(this, EventArgs.Empty); }
         internal bool RaiseBeforeEnterEditMode()

@@ -182,6 +182,7 @@ namespace Infragistics.Win.UltraWinGrid
             Grid.CellMouseUp += OnCellMouseUp;
             Grid.CellMouseDoubleClick += OnCellDoubleClick;
             Grid.ColumnHeaderMouseClick += OnHeaderClick;
+            Grid.ColumnHeaderMouseDoubleClick += (s, e) => { if (e.ColumnIndex >= 0 && e.ColumnIndex < shown.Count) owner.RaiseDoubleClickHeader(shown[e.ColumnIndex]); };
             Grid.EditingControlShowing += OnEditingControlShowing;
             Grid.CellEndEdit += (s, e) => { owner.editingCell = null; };
             Grid.CellBeginEdit += OnCellBeginEdit;

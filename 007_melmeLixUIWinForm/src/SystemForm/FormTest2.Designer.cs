@@ -68,6 +68,7 @@ namespace melmeLix.UI.WinForm.SystemForm
 		{
             utility.LoadToolBar(ultraToolbarsManager1, 1, this.pageinfo);
             utility.LoadToolBar(ultraToolbarsManager2, 2, this.pageinfo);
+            LoadComboWithStyleLibraryFiles(comboBox1, StyleLibrariesDirectory);
 		}
 
 		private void ultraToolbarsManager1_ToolClick_1(object sender, Infragistics.Win.UltraWinToolbars.ToolClickEventArgs e)
@@ -607,6 +608,7 @@ namespace melmeLix.UI.WinForm.SystemForm
             this.ultraGrid1.AfterEnterEditMode += new System.EventHandler(this.ultraGrid1_AfterEnterEditMode);
             this.ultraGrid1.BeforeEnterEditMode += new System.ComponentModel.CancelEventHandler(this.ultraGrid1_BeforeEnterEditMode);
             this.ultraGrid1.AfterColPosChanged += new Infragistics.Win.UltraWinGrid.AfterColPosChangedEventHandler(this.ultraGrid1_AfterColPosChanged);
+            this.ultraGrid1.DoubleClickHeader += new Infragistics.Win.UltraWinGrid.DoubleClickHeaderEventHandler(this.ultraGrid1_DoubleClickHeader);
             // 
             // ultraButton5
             // 

@@ -50,18 +50,17 @@ namespace melmeLix.UI.CustomControl
                 Text = rule == null ? "" : PublicFunc.GetBillNo(Str_TableName, month);
                 return;
             }
-            string where = string.Format("I_ID_RULE = {0} AND I_ID_UNIT = {1}", rule["ID"], LoginInfo.int_loginUnitDeptID);
+            object ruleId = rule["ID"], unit = LoginInfo.int_loginUnitDeptID;
             // 上月的预留编号与已被单据用掉的编号不再给出
             ServiceLib.serviceDbHelper.ExecuteSql(string.Format(
-                "DELETE FROM T_BASE_NORULEDELNO WHERE {0} AND (TO_CHAR(DT_WRITE,'YYYY-MM') <> '{1}' OR VC_NO IN (SELECT {2} FROM {3} WHERE {2} IS NOT NULL))",
-                where, month, Str_FieldName, Str_TableName));
-            object no = ServiceLib.serviceDbHelper.GetSingle("SELECT MIN(VC_NO) FROM T_BASE_NORULEDELNO WHERE " + where);
+                "DELETE FROM T_BASE_NORULEDELNO WHERE I_ID_RULE = @p0 AND I_ID_UNIT = @p1 AND (TO_CHAR(DT_WRITE,'YYYY-MM') <> @p2 OR VC_NO IN (SELECT {0} FROM {1} WHERE {0} IS NOT NULL))",
+                Str_FieldName, Str_TableName), ruleId, unit, month);
+            object no = ServiceLib.serviceDbHelper.GetSingle("SELECT MIN(VC_NO) FROM T_BASE_NORULEDELNO WHERE I_ID_RULE = @p0 AND I_ID_UNIT = @p1", ruleId, unit);
             if (no == null)
             {
                 no = PublicFunc.GetBillNo(Str_TableName, month);
-                ServiceLib.serviceDbHelper.ExecuteSql(string.Format(
-                    "INSERT INTO T_BASE_NORULEDELNO (ID, I_ID_RULE, VC_NO, I_ID_UNIT) VALUES (T_BASE_NORULEDELNO_ID.NEXTVAL, {0}, '{1}', {2})",
-                    rule["ID"], no.ToString().Replace("'", "''"), LoginInfo.int_loginUnitDeptID));
+                ServiceLib.serviceDbHelper.ExecuteSql("INSERT INTO T_BASE_NORULEDELNO (ID, I_ID_RULE, VC_NO, I_ID_UNIT) VALUES (T_BASE_NORULEDELNO_ID.NEXTVAL, @p0, @p1, @p2)",
+                    ruleId, no, unit);
             }
             Text = no.ToString();
         }
@@ -71,8 +70,7 @@ namespace melmeLix.UI.CustomControl
         {
             DataRow rule = Rule();
             if (rule == null || string.IsNullOrEmpty(no)) return;
-            ServiceLib.serviceDbHelper.ExecuteSql(string.Format("DELETE FROM T_BASE_NORULEDELNO WHERE I_ID_RULE = {0} AND VC_NO = '{1}'",
-                rule["ID"], no.Replace("'", "''")));
+            ServiceLib.serviceDbHelper.ExecuteSql("DELETE FROM T_BASE_NORULEDELNO WHERE I_ID_RULE = @p0 AND VC_NO = @p1", rule["ID"], no);
         }
     }
 }

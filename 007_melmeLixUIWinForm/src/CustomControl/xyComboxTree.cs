@@ -20,7 +20,7 @@ namespace melmeLix.UI.CustomControl
         private readonly TextBox txt_value = new TextBox { Dock = DockStyle.Fill, ReadOnly = true, BackColor = SystemColors.Window };
         private readonly Button btn_drop = new Button { Text = "▼", Dock = DockStyle.Right, Width = 18, FlatStyle = FlatStyle.Flat, TabStop = false };
         private readonly ToolStripDropDown drop = new ToolStripDropDown { AutoSize = false, Padding = Padding.Empty };
-        private readonly xyTree xytree = new xyTree { Dock = DockStyle.Fill };
+        private readonly xyTree xytree = new xyTree();
         private bool b_setting;
 
         public xyComboxTree()
@@ -29,7 +29,6 @@ namespace melmeLix.UI.CustomControl
             Controls.Add(txt_value);
             Controls.Add(btn_drop);
             Size = new Size(150, 21);
-            drop.Items.Add(new ToolStripControlHost(xytree) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty });
             txt_value.Click += (s, e) => ShowList();
             btn_drop.Click += (s, e) => ShowList();
             xytree.AfterActivate += Tree_AfterActivate;
@@ -76,8 +75,11 @@ namespace melmeLix.UI.CustomControl
         {
             if (!Enabled) return;
             if (Is_Expand) xytree.ExpandAll();
-            drop.Items[0].Size = new Size(Int_ListWidth > 0 ? Int_ListWidth : Width, Int_ListHeight);
-            drop.Size = new Size(drop.Items[0].Width + 2, drop.Items[0].Height + 2);
+            xytree.Size = new Size(Int_ListWidth > 0 ? Int_ListWidth : Width, Int_ListHeight);
+            xytree.Font = Font;
+            drop.Items.Clear();
+            drop.Items.Add(new ToolStripControlHost(xytree) { AutoSize = false, Size = xytree.Size, Margin = Padding.Empty, Padding = Padding.Empty });
+            drop.Size = new Size(xytree.Width + 2, xytree.Height + 2);
             drop.Show(this, new Point(0, Height));
             xytree.Focus();
         }

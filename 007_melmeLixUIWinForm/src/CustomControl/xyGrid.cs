@@ -13,7 +13,7 @@ namespace melmeLix.UI.CustomControl
 {
     /// <summary>
     /// 数据表格：Query 按 Pageview 分页（或 Str_SqlSelect 全部）查询并绑定到 grid，再引发 QueryEvent。
-    /// 结果带行号列 RN；IsAllowUpdate 时带行状态列 ROWSTATE（NOEDIT，新增行为 ADD，修改由调用方记 EDIT）；
+    /// 分页结果带行号列 RN；IsAllowUpdate 时带行状态列 ROWSTATE（NOEDIT，新增行为 ADD，修改由调用方记 EDIT）；
     /// IsAllowMultiLineCheckBox 时首列为勾选框，勾选的行（按主键）记在 MultiLineCheckBoxStatusList / DataRowsList。
     /// </summary>
     public class xyGrid : UserControl
@@ -151,13 +151,7 @@ namespace melmeLix.UI.CustomControl
         private void Bind(DataTable dt)
         {
             if (dt.DataSet != null) dt.DataSet.Tables.Remove(dt);
-            int first = IsPaged ? (pageIndex - 1) * PageSize : 0;
             if (dt.Columns.Contains("RN")) dt.Columns["RN"].ColumnName = "RN";
-            else
-            {
-                dt.Columns.Add("RN", typeof(int)).SetOrdinal(0);
-                for (int i = 0; i < dt.Rows.Count; i++) dt.Rows[i]["RN"] = first + i + 1;
-            }
             if (IsAllowUpdate)
             {
                 dt.Columns.Add("ROWSTATE", typeof(string));

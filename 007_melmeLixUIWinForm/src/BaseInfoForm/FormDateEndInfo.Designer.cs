@@ -199,6 +199,7 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
             this.ub_close.Size = new System.Drawing.Size(75, 25);
             this.ub_close.TabIndex = 1;
             this.ub_close.Text = "关闭[&C]";
+            this.ub_close.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             // 
             // FormDateEndInfo
             // 

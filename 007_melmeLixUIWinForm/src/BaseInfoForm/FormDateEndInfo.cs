@@ -39,6 +39,7 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
             // Both option sets share one handler, so any change re-runs the page query and the
             // totals query.
             uos_ioType.ValueChanged += new EventHandler(uos_state_ValueChanged);//收支类型改变时刷新列表
+            splitContainer1.SplitterMoved += delegate { if (xygroup_where.Expanded) new Utility().WriteKeyValue("SplitPoint", this.Name + "01", splitContainer1.SplitterDistance); };//记忆查询条件高度
 
 
             System.Drawing.Font f = new System.Drawing.Font("宋体", 8.7f, System.Drawing.FontStyle.Regular);
@@ -197,7 +198,7 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
             if (s_type == "票款录入")
             {
                 InOutForm.TicketFormEdit frmticket = new InOutForm.TicketFormEdit();
-                frmticket.str_billid = xygrid_list.grid.ActiveRow.Cells["ID"].Value.ToString();//单据主键
+                frmticket.str_billid = row.Cells["ID"].Value.ToString();//单据主键
                 frmticket.IsContinueAdd = false;//新增状态不可连续添加
                 frmticket.rowCells = row.Cells;
                 frmticket.str_cztype = "read";//操作状态为查看
@@ -207,7 +208,7 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
             {
 
                 InOutForm.MoneyFormEdit frmmoney = new InOutForm.MoneyFormEdit();
-                frmmoney.str_billid = xygrid_list.grid.ActiveRow.Cells["ID"].Value.ToString();//单据主键
+                frmmoney.str_billid = row.Cells["ID"].Value.ToString();//单据主键
                 frmmoney.IsContinueAdd = false;//新增状态不可连续添加
                 frmmoney.rowCells = row.Cells;
                 frmmoney.str_cztype = "read";//操作状态为查看
@@ -216,7 +217,7 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
             else
             {
                 InOutForm.MoneyInFormEdit frmmoneyin = new InOutForm.MoneyInFormEdit();
-                frmmoneyin.str_billid = xygrid_list.grid.ActiveRow.Cells["ID"].Value.ToString();//单据主键
+                frmmoneyin.str_billid = row.Cells["ID"].Value.ToString();//单据主键
                 frmmoneyin.IsContinueAdd = false;//新增状态不可连续添加
                 frmmoneyin.rowCells = row.Cells;
                 frmmoneyin.str_cztype = "read";//操作状态为查看

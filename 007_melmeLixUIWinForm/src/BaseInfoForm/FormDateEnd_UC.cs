@@ -51,6 +51,7 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
             xyTree_carType.SelectedChanged += new xyComboxTree.EventHandler(xyTree_carType_SelectedChanged);
             ((Infragistics.Win.UltraWinTree.UltraTree)xyTree_carType.tree).Override.NodeStyle = Infragistics.Win.UltraWinTree.NodeStyle.Standard;
             xycomTree_Unit.SelectedChanged += new xyComboxTree.EventHandler(XycomTree_Unit_SelectedChanged);
+            splitContainer1.SplitterMoved += delegate { if (xygroup_where.Expanded) new Utility().WriteKeyValue("SplitPoint", this.Name + "01", splitContainer1.SplitterDistance); };//记忆查询条件高度
 
             //合计
             Font m_font = new Font("宋体", 8.7f, FontStyle.Regular);
@@ -1062,7 +1063,7 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
                 FormWait wait = Msg.WaitShow();
                 foreach (UltraGridRow row in xygrid_list.Rows)
                 {
-                    if (row.Cells["ROWSTATE"].Value.ToString() != "EDIT" || row.Cells["ID"].Value.ToString() == "" || row.Cells["ID"].Value == null)
+                    if (row.Cells["ROWSTATE"].Value.ToString() != "EDIT" || row.Cells["ID"].Value == null || row.Cells["ID"].Value.ToString() == "")
                     {
                         continue;
                     }

@@ -66,7 +66,7 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
             comb_year.ValueMember = "VALUE";
             // ValueChanged fires here but returns early because i_count is still 0. Load then
             // queries the grid explicitly.
-            comb_year.Value = System.DateTime.Now.Year;
+            comb_year.Value = System.DateTime.Now.Year.ToString();
         }
 
         /// <summary>

@@ -133,7 +133,7 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
                 };
                 OracleParameter arg3 = new OracleParameter()
                 {
-                    ParameterName = "VAR_VC_STARTDARTE",
+                    ParameterName = "VAR_VC_STARTDATE",
                     OracleType = OracleType.VarChar,
                     Direction = melmeLix.UI.ServiceDbHelper.ParameterDirection.Input,
                     Value = startdate

@@ -26,19 +26,28 @@ namespace melmeLix.UI.CustomControl
         public bool IsAutoCheckedChildNodes { get; set; } = true;
 
         public DataTable DtData { get; set; }
+        private bool b_queried;
 
         public UltraTree UltraTree { get { return this; } }
 
         public DataTable Query()
         {
+            b_queried = true;
             DtData = ServiceLib.ConvertByteToDt(ServiceLib.serviceDbHelper.QueryByte(Str_SqlSelect));
             return DtData;
         }
 
-        /// <summary>在 parentNode（null 为根）下建父字段值为 parentKeyValue 的节点及其下级；未查询时先查询</summary>
+        /// <summary>
+        /// 在 parentNode（null 为根）下建父字段值为 parentKeyValue 的节点及其下级；
+        /// 从根建时若此前没有调用 Query（调用方可在两者之间改 DtData），先查询
+        /// </summary>
         public void CreateNodes(UltraTreeNode parentNode, string parentKeyValue)
         {
-            if (DtData == null) Query();
+            if (parentNode == null)
+            {
+                if (!b_queried) Query();
+                b_queried = false;
+            }
             TreeNodesCollection nodes = parentNode == null ? Nodes : parentNode.Nodes;
             foreach (DataRow row in DtData.Rows)
             {

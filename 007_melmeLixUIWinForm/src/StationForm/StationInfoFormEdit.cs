@@ -336,6 +336,7 @@ namespace melmeLix.UI.WinForm.StationForm
             this.ub_close.Size = new System.Drawing.Size(75, 25);
             this.ub_close.TabIndex = 7;
             this.ub_close.Text = "关闭[&C]";
+            this.ub_close.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             // 
             // StationInfoFormEdit
             // 

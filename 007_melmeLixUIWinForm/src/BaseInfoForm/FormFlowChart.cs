@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using System.Threading;
 using melmeLix.DbUtility;
@@ -28,18 +29,18 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
         {
             // Each file must exist under Images\FlowChart beside the executable. A missing file
             // throws and stops the form's Load before the report list is requested.
-            panel_report.BackgroundImage = Image.FromFile(Application.StartupPath + "\\Images\\FlowChart\\reportinfo.jpg");
-            upb_money.Image = Image.FromFile(Application.StartupPath + "\\Images\\FlowChart\\LabYW16.jpg");
-            upb_gfSet.Image = Image.FromFile(Application.StartupPath + "\\Images\\FlowChart\\ImgYW18.jpg");
-            upb_carInfo.Image = Image.FromFile(Application.StartupPath + "\\Images\\FlowChart\\LabYW24.jpg");
-            upb_unit.Image = Image.FromFile(Application.StartupPath + "\\Images\\FlowChart\\LabYW34.jpg");
-            upb_station.Image = Image.FromFile(Application.StartupPath + "\\Images\\FlowChart\\LabYW2.jpg");
-            upb_moneyIoType.Image = Image.FromFile(Application.StartupPath + "\\Images\\FlowChart\\LabYW11.jpg");
-            upb_stationTicket.Image = Image.FromFile(Application.StartupPath + "\\Images\\FlowChart\\LabBB11.jpg");
-            upb_ticket.Image = Image.FromFile(Application.StartupPath + "\\Images\\FlowChart\\ImgYW15.jpg");
-            upb_moneyIn.Image = Image.FromFile(Application.StartupPath + "\\Images\\FlowChart\\ImgYW5.jpg");
-            upb_dateEnd.Image = Image.FromFile(Application.StartupPath + "\\Images\\FlowChart\\LabYW26.jpg");
-            upb_item.Image = Image.FromFile(Application.StartupPath + "\\Images\\FlowChart\\ImgYW0.jpg");
+            panel_report.BackgroundImage = Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", "FlowChart", "reportinfo.jpg"));
+            upb_money.Image = Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", "FlowChart", "LabYW16.jpg"));
+            upb_gfSet.Image = Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", "FlowChart", "ImgYW18.jpg"));
+            upb_carInfo.Image = Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", "FlowChart", "LabYW24.jpg"));
+            upb_unit.Image = Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", "FlowChart", "LabYW34.jpg"));
+            upb_station.Image = Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", "FlowChart", "LabYW2.jpg"));
+            upb_moneyIoType.Image = Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", "FlowChart", "LabYW11.jpg"));
+            upb_stationTicket.Image = Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", "FlowChart", "LabBB11.jpg"));
+            upb_ticket.Image = Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", "FlowChart", "ImgYW15.jpg"));
+            upb_moneyIn.Image = Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", "FlowChart", "ImgYW5.jpg"));
+            upb_dateEnd.Image = Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", "FlowChart", "LabYW26.jpg"));
+            upb_item.Image = Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", "FlowChart", "ImgYW0.jpg"));
             ul_money.Text = "费用录入";
             ul_gfSet.Text = "规费管理";
             ul_carInfo.Text = "车辆信息";
@@ -52,11 +53,11 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
             ul_dateEnd.Text = "期末处理";
             ul_item.Text = "基础资料";
             // The three arrows each load their own copy of the same file.
-            upb_right.Image = Image.FromFile(Application.StartupPath + "\\Images\\FlowChart\\ImgXD5.jpg");
-            upb_right2.Image = Image.FromFile(Application.StartupPath + "\\Images\\FlowChart\\ImgXD5.jpg");
-            upb_right3.Image = Image.FromFile(Application.StartupPath + "\\Images\\FlowChart\\ImgXD5.jpg");
-            upb_top.Image = Image.FromFile(Application.StartupPath + "\\Images\\FlowChart\\ImgXD15.jpg");
-            upb_top2.Image = Image.FromFile(Application.StartupPath + "\\Images\\FlowChart\\ImgXD15.jpg");
+            upb_right.Image = Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", "FlowChart", "ImgXD5.jpg"));
+            upb_right2.Image = Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", "FlowChart", "ImgXD5.jpg"));
+            upb_right3.Image = Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", "FlowChart", "ImgXD5.jpg"));
+            upb_top.Image = Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", "FlowChart", "ImgXD15.jpg"));
+            upb_top2.Image = Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", "FlowChart", "ImgXD15.jpg"));
         }
         #endregion
 

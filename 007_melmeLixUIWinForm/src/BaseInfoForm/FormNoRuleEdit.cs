@@ -777,8 +777,8 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
             //提交
             try
             {
-                int result = ServiceLib.serviceDbHelper.ExecuteSqlTran2(sqlLst.ToArray());
-                if (result > 0)
+                int i_result = ServiceLib.serviceDbHelper.ExecuteSqlTran2(sqlLst.ToArray());
+                if (i_result > 0)
                 {
                     Msg.Alert("操作成功");
                     this.DialogResult = DialogResult.Yes;

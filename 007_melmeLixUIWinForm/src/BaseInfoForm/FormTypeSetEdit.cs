@@ -64,7 +64,7 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
         /// </summary>
         private void ub_Close_Click(object sender, System.EventArgs e)
         {           
-         
+            this.Close();
         }
 
         /// <summary>

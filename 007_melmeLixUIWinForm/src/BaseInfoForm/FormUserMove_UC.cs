@@ -126,7 +126,7 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
             pv.datetimeColumns = new string[] { "DT_MOVE", "DT_WRITE" };
             pv.formatStr = new string[] { "yyyy-MM-dd", "yyyy-MM-dd HH:mm" };
             pv.SqlWhere = string.Format(" A.I_ID_UNIT IN ({0})", LoginInfo.str_uurall);
-            pv.SqlWhere += string.Format(" AND A.DT_WRITE BETWEEN TO_DATE('{1}','YYYY-MM-DD HH24:MI:SS') AND TO_DATE('{2}','YYYY-MM-DD HH24:MI:SS') "
+            pv.SqlWhere += string.Format(" AND A.I_ID_UNIT IN ({0}) AND A.DT_WRITE BETWEEN TO_DATE('{1}','YYYY-MM-DD HH24:MI:SS') AND TO_DATE('{2}','YYYY-MM-DD HH24:MI:SS') "
                               , PublicFunction.GetUserUnitRights(LoginInfo.int_UserId), startDate, endDate);
 
             if (unitOut != "0" && unitOut != "")

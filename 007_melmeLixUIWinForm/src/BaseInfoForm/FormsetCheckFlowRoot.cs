@@ -49,7 +49,7 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
 			// A new step starts out active, showing the workflow name the caller passed in.
 			if(dataCells==null) 
 			{
-				this.comb_state.Value = 1;
+				this.comb_state.Value = "1";
 				this.txt_lcname.Text=str_typename;
 			}
 			else 

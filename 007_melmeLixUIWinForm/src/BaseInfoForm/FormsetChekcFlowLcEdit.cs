@@ -101,7 +101,7 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
             // A null dataCells means create mode. Otherwise the dialog edits the row it points at.
             if (dataCells == null) //如果为新建时
             {
-                this.comb_state.Value = 1;
+                this.comb_state.Value = "1";
                 string strSql = "SELECT NVL(MAX(A.VC_NO),0) AS VC_NO FROM T_CHECK_TYPE A";
 
                 int no = Convert.ToInt32(ServiceLib.serviceDbHelper.GetSingle(strSql).ToString());

@@ -62,7 +62,7 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
             if (dataCells==null)
             {
                 // New entries start as enabled ("1").
-                comb_state.Value = 1;
+                comb_state.Value = "1";
                 this.txt_nodename.Text = str_nodename;
             }
             else

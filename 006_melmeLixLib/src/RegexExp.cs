@@ -8,7 +8,7 @@ namespace melmeLix.Lib
     public class RegexExp
     {
         public const string 特殊字符 = @"[\\'""<>%&;|~^$*`]";
-        public const string 正整数 = @"^[1-9]\d*$";
+        public const string 正整数 = @"^0*[1-9]\d*$";
         public const string 由数字26个英文字母或者下划线组成的字符串 = @"^[A-Za-z0-9_]+$";
         public const string 由数字和26个英文字母组成的字符串 = @"^[A-Za-z0-9]+$";
         public const string 验证身份证号15位或18位 = @"^(\d{15}|\d{17}[\dXx])$";

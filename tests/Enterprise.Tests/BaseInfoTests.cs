@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using melmeLix.UI;
@@ -122,6 +123,18 @@ namespace Enterprise.Tests
             return grid.grid.Rows.Cast<UltraGridRow>().Single(r => r.Cells[column].Value.ToString() == value.ToString());
         }
 
+        private static void Set(Form dialog, string control, object value)
+        {
+            Control c = F<Control>(dialog, control);
+            if (c is UltraComboEditor) ((UltraComboEditor)c).Value = value;
+            else c.Text = value.ToString();
+        }
+
+        private static void Click(Form dialog, string button)
+        {
+            F<Button>(dialog, button).PerformClick();
+        }
+
         [Fact]
         public void HomePageOpensTheDictionaryAndItsReportLinks()
         {
@@ -147,6 +160,400 @@ namespace Enterprise.Tests
                 Sql("DELETE FROM SYS_PAGEINFO WHERE ID = 99911");
                 Sql("DELETE FROM SYS_PAGERIGHT WHERE ID = 99911");
             }
+        }
+        // ---- dictionary items (BaseInfoForm.FormItemInfo) under a type of the test's own (9901)
+
+        private FormItemInfo_UC OpenItemType(params string[] items)
+        {
+            Sql("DELETE FROM T_BASE_ITEMINFO WHERE I_ID_TYPE = 9901");
+            Sql("DELETE FROM T_BASE_ITEMTYPE WHERE ID = 9901");
+            Sql("INSERT INTO T_BASE_ITEMTYPE (ID, VC_NO, NVC_NAME, I_TREE) VALUES (9901, 'CSLX', '测试类型', 0)");
+            for (int i = 0; i < items.Length; i++)
+                Sql("INSERT INTO T_BASE_ITEMINFO (ID, I_ID_TYPE, I_ID_PARENT, VC_NO, NVC_NAME, I_SHOWINDEX, I_STATE, I_TYPE) VALUES (@p0, 9901, 0, @p1, @p2, @p3, 1, @p4)",
+                    990101 + i, "00" + (i + 1), items[i].TrimStart('*'), i + 1, items[i].StartsWith("*") ? 1 : 0);
+            FormItemInfo_UC uc = Open<FormItemInfo_UC>("BaseInfoForm.FormItemInfo");
+            xyGrid types = F<xyGrid>(uc, "xygrid_type");
+            types.grid.ActiveRow = Row(types, "ID", 9901);
+            return uc;
+        }
+
+        private static void ActivateItem(FormItemInfo_UC uc, int id)
+        {
+            xyGrid items = F<xyGrid>(uc, "xygrid_info");
+            items.grid.ActiveRow = Row(items, "ID", id);
+        }
+
+        [Fact]
+        public void DictionaryItemIsAddedUnderTheActiveType()
+        {
+            FormItemInfo_UC uc = OpenItemType();
+            List<string> texts = Tool(uc, "fun_add", d => { Set(d, "txt_name", "测试项目"); Click(d, "btn_ok"); });
+
+            Assert.Equal(new[] { "确认要保存当前输入的信息吗?", "保存成功" }, texts);
+            DataRow row = Rows("SELECT VC_NO, VC_PYNO, I_STATE, I_SHOWINDEX FROM T_BASE_ITEMINFO WHERE I_ID_TYPE = 9901 AND NVC_NAME = '测试项目'").Rows[0];
+            Assert.Equal(new object[] { "001", "CSXM", 1m, 1m }, row.ItemArray);
+            Assert.Equal("测试项目", F<xyGrid>(uc, "xygrid_info").grid.Rows[0].Cells["NVC_NAME"].Value);
+        }
+
+        [Fact]
+        public void DictionaryItemIsEdited()
+        {
+            FormItemInfo_UC uc = OpenItemType("旧名称");
+            ActivateItem(uc, 990101);
+            Tool(uc, "fun_edit", d => { Set(d, "txt_name", "新名称"); Click(d, "btn_ok"); });
+
+            Assert.Equal("新名称", Rows("SELECT NVC_NAME FROM T_BASE_ITEMINFO WHERE ID = 990101").Rows[0][0]);
+            Assert.Equal("新名称", F<xyGrid>(uc, "xygrid_info").grid.Rows[0].Cells["NVC_NAME"].Value);
+        }
+
+        [Fact]
+        public void DictionaryItemBecomesTheDefaultThenIsDisabled()
+        {
+            FormItemInfo_UC uc = OpenItemType("甲", "乙");
+            ActivateItem(uc, 990102);
+            Assert.Equal(new[] { "确认要设置【乙】为默认值吗？", "操作成功" }, Tool(uc, "fun_setdefault"));
+            Assert.Equal("0,1", string.Join(",", Rows("SELECT I_DEFAULT FROM T_BASE_ITEMINFO WHERE I_ID_TYPE = 9901 ORDER BY ID").Rows.Cast<DataRow>().Select(r => r[0])));
+
+            ActivateItem(uc, 990102);
+            Assert.Equal("操作成功", Tool(uc, "fun_no").Last());
+            Assert.Equal(new object[] { 0m, 0m }, Rows("SELECT I_STATE, I_DEFAULT FROM T_BASE_ITEMINFO WHERE ID = 990102").Rows[0].ItemArray);
+        }
+
+        [Fact]
+        public void DictionaryTypeIsShownAsATree()
+        {
+            FormItemInfo_UC uc = OpenItemType("上级", "下级");
+            Sql("UPDATE T_BASE_ITEMINFO SET I_ID_PARENT = 990101 WHERE ID = 990102");
+            Assert.Equal("操作成功！", Tool(uc, "func_tree").Last());
+
+            Assert.Equal(1m, Rows("SELECT I_TREE FROM T_BASE_ITEMTYPE WHERE ID = 9901").Rows[0][0]);
+            xyTree tree = F<xyTree>(uc, "xyTree1");
+            Assert.Equal("上级", tree.Nodes[0].Text);
+            Assert.Equal("下级", tree.Nodes[0].Nodes[0].Text);
+        }
+
+        [Fact]
+        public void DictionaryItemNeedsAUniqueName()
+        {
+            FormItemInfo_UC uc = OpenItemType("重复名称");
+            Assert.Contains("字典名称不能为空", Tool(uc, "fun_add", d => Click(d, "btn_ok")));
+            Assert.Contains("编号或名称已存在,请重新输入!", Tool(uc, "fun_add", d => { Set(d, "txt_name", "重复名称"); Click(d, "btn_ok"); }));
+            Assert.Equal(1, Rows("SELECT 1 FROM T_BASE_ITEMINFO WHERE I_ID_TYPE = 9901").Rows.Count);
+        }
+
+        [Fact]
+        public void SystemItemIsNotDisabledNorADisabledItemMadeDefault()
+        {
+            FormItemInfo_UC uc = OpenItemType("*系统项", "停用项");
+            Sql("UPDATE T_BASE_ITEMINFO SET I_STATE = 0 WHERE ID = 990102");
+            F<xyGrid>(uc, "xygrid_info").Query();
+            ActivateItem(uc, 990101);
+            Assert.Equal(new[] { "这条记录是系统设置，请重新选择" }, Tool(uc, "fun_no"));
+            ActivateItem(uc, 990102);
+            Assert.Equal(new[] { "禁用信息不能设置为默认,请重新选择" }, Tool(uc, "fun_setdefault"));
+            Assert.Equal("1,0", string.Join(",", Rows("SELECT I_STATE FROM T_BASE_ITEMINFO WHERE I_ID_TYPE = 9901 ORDER BY ID").Rows.Cast<DataRow>().Select(r => r[0])));
+        }
+
+        // ---- classifications (BaseInfoForm.FormTypeSet); numbers BIT..., rows of the login unit (2) unless said
+
+        private FormTypeSet_UC OpenTypeSet(params string[] rows)
+        {
+            Sql("DELETE FROM T_BS_TYPESET WHERE VC_NO LIKE 'BIT%'");
+            foreach (string r in rows)
+            {
+                string[] v = r.Split(',');  // no,name,state,unit
+                Sql("INSERT INTO T_BS_TYPESET (ID, I_STATE, I_TYPE, VC_NO, VC_NAME, I_ID_UNIT, I_ID_BUNIT, I_ID_USER) VALUES (T_BS_CGUNIT_ID.NEXTVAL, @p0, 1, @p1, @p2, @p3, @p3, 1)",
+                    v[2], v[0], v[1], v[3]);
+            }
+            return Open<FormTypeSet_UC>("BaseInfoForm.FormTypeSet");
+        }
+
+        private static void Check(FormTypeSet_UC uc, string no)
+        {
+            xyGrid list = F<xyGrid>(uc, "xygrid_list");
+            Row(list, "VC_NO", no).Cells[0].Value = true;
+        }
+
+        [Fact]
+        public void ClassificationIsAdded()
+        {
+            FormTypeSet_UC uc = OpenTypeSet();
+            List<string> texts = Tool(uc, "fun_add", d => { Set(d, "ute_no", "BIT1"); Set(d, "ute_name", "测试分类"); Set(d, "comb_type", "2"); Click(d, "btn_Save"); });
+
+            Assert.Equal(new[] { "确定要【保存】填写的信息吗？", "操作成功" }, texts);
+            Assert.Equal(new object[] { 1m, 2m, "CSFL", 2m }, Rows("SELECT I_STATE, I_TYPE, VC_PYNO, I_ID_UNIT FROM T_BS_TYPESET WHERE VC_NO = 'BIT1'").Rows[0].ItemArray);
+            Assert.Equal("线路分类", Row(F<xyGrid>(uc, "xygrid_list"), "VC_NO", "BIT1").Cells["VC_TYPE"].Value);
+        }
+
+        [Fact]
+        public void ClassificationIsEditedDisabledAndDeleted()
+        {
+            FormTypeSet_UC uc = OpenTypeSet("BIT2,旧分类,1,2");
+            xyGrid list = F<xyGrid>(uc, "xygrid_list");
+            Row(list, "VC_NO", "BIT2").Selected = true;
+            Tool(uc, "fun_edit", d => { Set(d, "ute_name", "新分类"); Click(d, "btn_Save"); });
+            Assert.Equal("新分类", Rows("SELECT VC_NAME FROM T_BS_TYPESET WHERE VC_NO = 'BIT2'").Rows[0][0]);
+
+            Check(uc, "BIT2");
+            Assert.Equal(new[] { "确定要【禁用】选择的信息吗？", "操作成功" }, Tool(uc, "fun_no"));
+            Assert.Equal(0m, Rows("SELECT I_STATE FROM T_BS_TYPESET WHERE VC_NO = 'BIT2'").Rows[0][0]);
+            Check(uc, "BIT2");
+            Assert.Equal(new[] { "确定要【删除】选择的信息吗？", "操作成功" }, Tool(uc, "fun_delete"));
+            Assert.Equal(0, Rows("SELECT 1 FROM T_BS_TYPESET WHERE VC_NO = 'BIT2'").Rows.Count);
+        }
+
+        [Fact]
+        public void ClassificationChecksNumberUnitAndState()
+        {
+            FormTypeSet_UC uc = OpenTypeSet("BIT3,本部门分类,1,2", "BIT4,他部门分类,0,3");
+            Assert.Contains("【编号】或【名称】重复,不允许进行此操作",
+                Tool(uc, "fun_add", d => { Set(d, "ute_no", "BIT3"); Set(d, "ute_name", "另一分类"); Click(d, "btn_Save"); }));
+            Check(uc, "BIT3");
+            Assert.Equal(new[] { "【启用】的信息不允许进行此操作" }, Tool(uc, "fun_delete"));
+            F<xyGrid>(uc, "xygrid_list").ClearSaveMultiLineCheckBoxStatus();
+            Check(uc, "BIT4");
+            Assert.Equal(new[] { "只能操作自己部门的数据" }, Tool(uc, "fun_delete"));
+            Assert.Equal(2, Rows("SELECT 1 FROM T_BS_TYPESET WHERE VC_NO LIKE 'BIT%'").Rows.Count);
+        }
+
+        // ---- approval flows (BaseInfoForm.FormsetChekcFlow); flows named 测试..., seeded ones with IDs 99301...
+
+        private FormsetChekcFlow_UC OpenFlows(params int[] nodeIndexes)
+        {
+            Sql("DELETE FROM T_CHECK_ROLE WHERE I_ID_NODE IN (SELECT B.ID FROM T_CHECK_NODE B INNER JOIN T_CHECK_TYPE A ON B.I_ID_TYPE = A.ID WHERE A.VC_CHECKNAME LIKE '测试%')");
+            Sql("DELETE FROM T_CHECK_NODE WHERE I_ID_TYPE IN (SELECT ID FROM T_CHECK_TYPE WHERE VC_CHECKNAME LIKE '测试%')");
+            Sql("DELETE FROM T_CHECK_INFO WHERE I_ID_CHECKFLOW IN (SELECT ID FROM T_CHECK_TYPE WHERE VC_CHECKNAME LIKE '测试%')");
+            Sql("DELETE FROM T_CHECK_TYPE WHERE VC_CHECKNAME LIKE '测试%'");
+            Sql("INSERT INTO T_CHECK_TYPE (ID, C_STATE, VC_NO, VC_CHECKNAME, VC_CHECKNO, I_UNIT) VALUES (99301, '1', '99301', '测试已有流程', '票款录入', 3)");
+            foreach (int i in nodeIndexes)
+                Sql("INSERT INTO T_CHECK_NODE (ID, I_ID_TYPE, VC_NODENAME, I_PASSCOUNT, I_CHECKINDEX, C_STATE) VALUES (@p0, 99301, @p1, 1, @p2, '1')", 99300 + i, "审核" + i, i);
+            return Open<FormsetChekcFlow_UC>("BaseInfoForm.FormsetChekcFlow");
+        }
+
+        private static List<string> ActivateFlow(FormsetChekcFlow_UC uc, object id)
+        {
+            xyGrid flows = F<xyGrid>(uc, "xygrid_lc");
+            return Answer(() => flows.grid.ActiveRow = Row(flows, "ID", id));
+        }
+
+        private static void NewFlow(Form d, string name, object unit, object bill)
+        {
+            Set(d, "txt_name", name);
+            F<xyComboxTree>(d, "xycomb_treeunit").SetData(unit, "");
+            Set(d, "comb_dh", bill);
+            Click(d, "btn_ok");
+        }
+
+        [Fact]
+        public void ApprovalFlowIsAddedForABillType()
+        {
+            FormsetChekcFlow_UC uc = OpenFlows();
+            List<string> texts = Tool(uc, "addtype", d => NewFlow(d, "测试费用流程", 3, 1));
+
+            Assert.Equal(new[] { "确认要保存当前输入的信息吗?", "保存成功" }, texts);
+            Assert.Equal(new object[] { "1", "费用录入", 3m }, Rows("SELECT C_STATE, VC_CHECKNO, I_UNIT FROM T_CHECK_TYPE WHERE VC_CHECKNAME = '测试费用流程'").Rows[0].ItemArray);
+            Assert.Equal("第二车队", Row(F<xyGrid>(uc, "xygrid_lc"), "VC_CHECKNAME", "测试费用流程").Cells["VC_UNITNAME"].Value);
+        }
+
+        [Fact]
+        public void ApprovalStepAndItsRoleAreAdded()
+        {
+            FormsetChekcFlow_UC uc = OpenFlows();
+            ActivateFlow(uc, 99301);
+            Tool(uc, "addnode", d => { Set(d, "txt_shdname", "初审"); Set(d, "comb_shtype", "2"); Click(d, "btn_ok"); });
+            DataRow node = Rows("SELECT ID, I_PASSCOUNT, I_CHECKINDEX FROM T_CHECK_NODE WHERE I_ID_TYPE = 99301").Rows[0];
+            Assert.Equal(new object[] { 2m, 1m }, new[] { node[1], node[2] });
+
+            xyGrid steps = F<xyGrid>(uc, "xygrid_shd");
+            steps.grid.ActiveRow = Row(steps, "VC_NODENAME", "初审");
+            Tool(uc, "addrole", d => { Set(d, "comb_role", 1); Click(d, "btn_ok"); });
+            Assert.Equal(new object[] { 1m, 1m, "1" }, Rows("SELECT I_ID_ROLE, I_CHECKINDEX, C_STATE FROM T_CHECK_ROLE WHERE I_ID_NODE = @p0", node[0]).Rows[0].ItemArray);
+            Assert.Equal("系统管理员", F<xyGrid>(uc, "xygrid_role").grid.Rows[0].Cells["VC_ROLENAME"].Value);
+        }
+
+        [Fact]
+        public void ApprovalFlowInUseIsNotDisabled()
+        {
+            FormsetChekcFlow_UC uc = OpenFlows();
+            Sql("INSERT INTO T_CHECK_INFO (ID, I_STATE, I_ID_CHECKFLOW) VALUES (99301, 0, 99301)");
+            ActivateFlow(uc, 99301);
+            Assert.Equal("审批流程使用中，不能停止", Tool(uc, "deletetype").Last());
+
+            Sql("UPDATE T_CHECK_INFO SET I_STATE = 1 WHERE ID = 99301");
+            Assert.Equal("操作成功", Tool(uc, "deletetype").Last());
+            Assert.Equal("0", Rows("SELECT C_STATE FROM T_CHECK_TYPE WHERE ID = 99301").Rows[0][0]);
+        }
+
+        [Fact]
+        public void ApprovalFlowChecksNameBillTypeAndStepOrder()
+        {
+            FormsetChekcFlow_UC uc = OpenFlows(1, 3);
+            Assert.Contains("流程名称不能为空", Tool(uc, "addtype", d => NewFlow(d, "", 3, 1)));
+            Assert.Contains("‘流程编号’或‘流程代号’重复", Tool(uc, "addtype", d => NewFlow(d, "测试重复流程", 3, 3)));
+            Assert.Equal(0, Rows("SELECT 1 FROM T_CHECK_TYPE WHERE VC_CHECKNAME = '测试重复流程'").Rows.Count);
+
+            string order = ActivateFlow(uc, 99301).Single();
+            Assert.Contains("不允许出现间断", order);
+            Assert.Contains("<1 3 >", order);
+        }
+
+        // ---- bill-number rules (BaseInfoForm.FormNoRule) for a bill type of the test's own (item 990201, table T_BS_STATION)
+
+        private FormNoRule_UC OpenRules(bool seedRule)
+        {
+            Sql("DELETE FROM T_BASE_NORULEDETAIL WHERE I_ID_RULE IN (SELECT ID FROM T_BASE_NORULE WHERE I_ID_ITEM = 990201)");
+            Sql("DELETE FROM T_BASE_NORULEDELNO WHERE I_ID_RULE IN (SELECT ID FROM T_BASE_NORULE WHERE I_ID_ITEM = 990201)");
+            Sql("DELETE FROM T_BASE_NORULE WHERE I_ID_ITEM = 990201");
+            Sql("DELETE FROM T_BASE_ITEMINFO WHERE ID = 990201");
+            Sql("INSERT INTO T_BASE_ITEMINFO (ID, I_ID_TYPE, I_ID_PARENT, VC_NO, NVC_NAME, I_SHOWINDEX, I_STATE) VALUES (990201, 2, 0, 'T_BS_STATION', '测试编号业务', 99, 1)");
+            AppGlobal.BuildDT_ITEMINFO();
+            if (seedRule)
+            {
+                Sql("INSERT INTO T_BASE_NORULE (ID, I_STATE, VC_NO, NVC_NAME, I_ID_ITEM, NVC_FIELD, I_ALLOWDH, I_ID_UNIT) VALUES (990211, 0, 'CS00', '测试已有规则', 990201, 'VC_NO', 1, 0)");
+                Sql("INSERT INTO T_BASE_NORULEDETAIL (ID, I_ID_RULE, I_INDEX, VC_TYPE, VC_VALUE, I_NOWVALUE) VALUES (990211, 990211, 1, '固定值', 'ZD', 0)");
+                Sql("INSERT INTO T_BASE_NORULEDETAIL (ID, I_ID_RULE, I_INDEX, VC_TYPE, I_LENGTH, I_STEPLEN, I_STARTVALUE, VC_BW, I_NOWVALUE) VALUES (990212, 990211, 2, '顺序号', 3, 1, 1, '0+', 0)");
+            }
+            FormNoRule_UC uc = Open<FormNoRule_UC>("BaseInfoForm.FormNoRule");
+            xyGrid bills = F<xyGrid>(uc, "xyGrid_main");
+            bills.grid.ActiveRow = Row(bills, "ID", 990201);
+            Call(uc, "grid_ClickCell", bills, null);
+            return uc;
+        }
+
+        private static void NewRule(Form d, string no, string name)
+        {
+            Set(d, "utxt_no", no);
+            Set(d, "utxt_name", name);
+            Set(d, "ucomb_field", "VC_NO");
+            Click(d, "ub_add");
+            Click(d, "ub_add");
+            DataRow fixedPart = F<xyGrid>(d, "xyGrid_norulDetail").DtData.Rows[0];
+            fixedPart["VC_TYPE"] = "固定值";
+            fixedPart["VC_VALUE"] = "CS";
+            foreach (string c in new[] { "I_LENGTH", "VC_BW", "I_STEPLEN", "I_STARTVALUE", "VC_RESETTYPE" }) fixedPart[c] = "";
+            Click(d, "ub_save");
+        }
+
+        [Fact]
+        public void NumberRuleIsAddedWithItsSegments()
+        {
+            FormNoRule_UC uc = OpenRules(false);
+            List<string> texts = Tool(uc, "addnorule", d => NewRule(d, "CS01", "测试规则"));
+
+            Assert.Equal(new[] { "确定要【保存】填写的规则信息吗？", "操作成功" }, texts);
+            DataRow rule = Rows("SELECT ID, I_STATE, NVC_FIELD, I_ID_UNIT, NVC_SPLITCHAR FROM T_BASE_NORULE WHERE I_ID_ITEM = 990201 AND VC_NO = 'CS01'").Rows[0];
+            Assert.Equal(new object[] { 0m, "VC_NO", 0m, "-" }, rule.ItemArray.Skip(1));
+            Assert.Equal("1 固定值 CS,2 顺序号 5", string.Join(",", Rows("SELECT I_INDEX, VC_TYPE, NVL(VC_VALUE, I_LENGTH) FROM T_BASE_NORULEDETAIL WHERE I_ID_RULE = @p0 ORDER BY I_INDEX", rule["ID"])
+                .Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray))));
+            Assert.Equal("测试规则", F<xyGrid>(uc, "xyGrid_detail").grid.Rows[0].Cells["NVC_NAME"].Value);
+        }
+
+        [Fact]
+        public void EnabledNumberRuleGivesTheBillNumbers()
+        {
+            FormNoRule_UC uc = OpenRules(true);
+            try
+            {
+                xyGrid rules = F<xyGrid>(uc, "xyGrid_detail");
+                rules.grid.ActiveRow = rules.grid.Rows[0];
+                Assert.Equal(new[] { "确定要【启用】选择的规则明细吗？", "操作成功" }, Tool(uc, "deletenorule"));
+                Assert.Equal(1m, Rows("SELECT I_STATE FROM T_BASE_NORULE WHERE ID = 990211").Rows[0][0]);
+
+                xyComboxRoleNo no = new xyComboxRoleNo { Str_TableName = "T_BS_STATION" };
+                no.Query();
+                Assert.Equal("ZD001", no.Text);
+                no.Query();
+                Assert.Equal("ZD002", no.Text);
+            }
+            finally
+            {
+                Sql("UPDATE T_BASE_NORULE SET I_STATE = 0 WHERE I_ID_ITEM = 990201");
+                AppGlobal.BuildDT_NORULEINFO();
+            }
+        }
+
+        [Fact]
+        public void NumberRuleIsDeletedWithItsSegments()
+        {
+            FormNoRule_UC uc = OpenRules(true);
+            xyGrid rules = F<xyGrid>(uc, "xyGrid_detail");
+            rules.grid.ActiveRow = rules.grid.Rows[0];
+            Assert.Equal(new[] { "确定要【删除】选择的规则明细吗？", "操作成功" }, Tool(uc, "delnorule"));
+            Assert.Equal(0, Rows("SELECT 1 FROM T_BASE_NORULEDETAIL WHERE I_ID_RULE = 990211").Rows.Count);
+            Assert.Equal(0, rules.grid.Rows.Count);
+        }
+
+        [Fact]
+        public void NumberRuleNeedsANameAndAUniqueNumber()
+        {
+            FormNoRule_UC uc = OpenRules(true);
+            Assert.Contains("【名称】或【编号】不能为空", Tool(uc, "addnorule", d => NewRule(d, "CS02", "")));
+            Assert.Contains("【编号】重复", Tool(uc, "addnorule", d => NewRule(d, "CS00", "测试重号规则")));
+            Assert.Equal(1, Rows("SELECT 1 FROM T_BASE_NORULE WHERE I_ID_ITEM = 990201").Rows.Count);
+        }
+
+        // ---- user moves (BaseInfoForm.FormUserMove) of a user of the test's own (9901) out of unit 2
+
+        private FormUserMove_UC OpenMoves(bool seedMove)
+        {
+            Sql("DELETE FROM T_BS_USERMOVE WHERE I_ID_MAN = 9901");
+            Sql("DELETE FROM SYS_UNITUSER WHERE I_USERID = 9901");
+            Sql("DELETE FROM SYS_UUDRIGHTS WHERE I_ID_USER = 9901");
+            Sql("DELETE FROM SYS_USERINFO WHERE ID = 9901");
+            Sql("INSERT INTO SYS_USERINFO (ID, VC_USERNAME, VC_PYNO, VC_PASSWORD, C_STATE) VALUES (9901, '调动测试', 'DDCS', '1', '1')");
+            Sql("INSERT INTO SYS_UNITUSER (ID, I_UNITID, I_USERID, I_ROLEID, C_STATE) VALUES (9901, 2, 9901, 1, '1')");
+            Sql("INSERT INTO SYS_UUDRIGHTS (ID, I_ID_USER, I_ID_UNIT) VALUES (9901, 9901, 2)");
+            if (seedMove)
+                Sql(@"INSERT INTO T_BS_USERMOVE (ID, I_STATE, I_ID_UNITOUT, I_ID_UNITIN, I_ID_ROLE, I_ID_MAN, DT_MOVE, VC_UNITRIGHTS, I_ID_UNIT, I_ID_USER, DT_WRITE)
+                      VALUES (9901, 0, 2, 3, 1, 9901, SYSDATE, '1,3', 2, 1, SYSDATE)");
+            return Open<FormUserMove_UC>("BaseInfoForm.FormUserMove");
+        }
+
+        private static void NewMove(Form d, int unitIn)
+        {
+            Set(d, "comb_unitout", 2);
+            Set(d, "comb_user", 9901);
+            Set(d, "comb_unitin", unitIn);
+            xyComboxTree rights = F<xyComboxTree>(d, "xycomb_unit");
+            rights.SetData("2,3", "");
+            Click(d, "ultraButton1");
+        }
+
+        [Fact]
+        public void UserMoveIsEntered()
+        {
+            FormUserMove_UC uc = OpenMoves(false);
+            Assert.Equal(new[] { "确认保存当前信息吗?", "操作成功" }, Tool(uc, "fun_add", d => NewMove(d, 3)));
+
+            Assert.Equal(new object[] { 0m, 2m, 3m, 1m, "2,3", 2m },
+                Rows("SELECT I_STATE, I_ID_UNITOUT, I_ID_UNITIN, I_ID_ROLE, VC_UNITRIGHTS, I_ID_UNIT FROM T_BS_USERMOVE WHERE I_ID_MAN = 9901").Rows[0].ItemArray);
+            Assert.Equal("第二车队", Row(F<xyGrid>(uc, "xygrid_Move"), "VC_USERNAME", "调动测试").Cells["UNITNAMEIN"].Value);
+        }
+
+        [Fact]
+        public void ApprovedUserMoveWritesTheUsersUnitsAndRights()
+        {
+            FormUserMove_UC uc = OpenMoves(true);
+            xyGrid moves = F<xyGrid>(uc, "xygrid_Move");
+            moves.grid.ActiveRow = Row(moves, "ID", 9901);
+            Assert.Equal(new[] { "确认【审核】该条记录吗?", "操作成功" }, Tool(uc, "fun_examine"));
+
+            Assert.Equal(new object[] { 3m, 1m, "1" }, Rows("SELECT I_UNITID, I_ROLEID, C_STATE FROM SYS_UNITUSER WHERE I_USERID = 9901").Rows.Cast<DataRow>().Single().ItemArray);
+            Assert.Equal("1,3", string.Join(",", Rows("SELECT I_ID_UNIT FROM SYS_UUDRIGHTS WHERE I_ID_USER = 9901 ORDER BY I_ID_UNIT").Rows.Cast<DataRow>().Select(r => r[0])));
+            Assert.Equal(1m, Rows("SELECT I_STATE FROM T_BS_USERMOVE WHERE ID = 9901").Rows[0][0]);
+        }
+
+        [Fact]
+        public void UserMoveChecksUnitsAndApprovedRows()
+        {
+            FormUserMove_UC uc = OpenMoves(true);
+            Assert.Contains("调出部门和调入部门不能相同", Tool(uc, "fun_add", d => NewMove(d, 2)));
+            Sql("UPDATE T_BS_USERMOVE SET I_STATE = 1 WHERE ID = 9901");
+            xyGrid moves = F<xyGrid>(uc, "xygrid_Move");
+            moves.Query();
+            moves.grid.ActiveRow = Row(moves, "ID", 9901);
+            Assert.Equal(new[] { "只能删除状态为【未审核】的数据" }, Tool(uc, "fun_drop"));
+            Assert.Equal(1, Rows("SELECT 1 FROM T_BS_USERMOVE WHERE I_ID_MAN = 9901").Rows.Count);
         }
     }
 }

@@ -27,8 +27,26 @@ namespace Enterprise.Tests
     {
         private readonly FormMain main;
 
+        /// <summary>The rows the tests make, removed before and after each test.</summary>
+        private static readonly string[] Made =
+        {
+            "DELETE FROM SYS_PAGERIGHT WHERE ID = 99911", "DELETE FROM SYS_PAGEINFO WHERE ID = 99911",
+            "DELETE FROM T_BASE_ITEMINFO WHERE I_ID_TYPE = 9901", "DELETE FROM T_BASE_ITEMTYPE WHERE ID = 9901",
+            "DELETE FROM T_BS_TYPESET WHERE VC_NO LIKE 'BIT%'",
+            "DELETE FROM T_CHECK_ROLE WHERE I_ID_NODE IN (SELECT B.ID FROM T_CHECK_NODE B INNER JOIN T_CHECK_TYPE A ON B.I_ID_TYPE = A.ID WHERE A.VC_CHECKNAME LIKE '测试%')",
+            "DELETE FROM T_CHECK_NODE WHERE I_ID_TYPE IN (SELECT ID FROM T_CHECK_TYPE WHERE VC_CHECKNAME LIKE '测试%')",
+            "DELETE FROM T_CHECK_INFO WHERE I_ID_CHECKFLOW IN (SELECT ID FROM T_CHECK_TYPE WHERE VC_CHECKNAME LIKE '测试%')",
+            "DELETE FROM T_CHECK_TYPE WHERE VC_CHECKNAME LIKE '测试%'",
+            "DELETE FROM T_BASE_NORULEDETAIL WHERE I_ID_RULE IN (SELECT ID FROM T_BASE_NORULE WHERE I_ID_ITEM = 990201)",
+            "DELETE FROM T_BASE_NORULEDELNO WHERE I_ID_RULE IN (SELECT ID FROM T_BASE_NORULE WHERE I_ID_ITEM = 990201)",
+            "DELETE FROM T_BASE_NORULE WHERE I_ID_ITEM = 990201", "DELETE FROM T_BASE_ITEMINFO WHERE ID = 990201",
+            "DELETE FROM T_BS_USERMOVE WHERE I_ID_MAN = 9901", "DELETE FROM SYS_UNITUSER WHERE I_USERID = 9901",
+            "DELETE FROM SYS_UUDRIGHTS WHERE I_ID_USER = 9901", "DELETE FROM SYS_USERINFO WHERE ID = 9901"
+        };
+
         public BaseInfoTests()
         {
+            foreach (string sql in Made) Sql(sql);
             FormLogin login = new FormLogin();
             login.Show();
             F<TextBox>(login, "txt_username").Text = "admin";
@@ -44,6 +62,9 @@ namespace Enterprise.Tests
         public void Dispose()
         {
             main.Close();
+            foreach (string sql in Made) Sql(sql);
+            AppGlobal.BuildDT_ITEMINFO();
+            AppGlobal.BuildDT_NORULEINFO();
         }
 
         private static T F<T>(object o, string name)
@@ -138,35 +159,23 @@ namespace Enterprise.Tests
         [Fact]
         public void HomePageOpensTheDictionaryAndItsReportLinks()
         {
-            Sql("DELETE FROM SYS_PAGEINFO WHERE ID = 99911");
-            Sql("DELETE FROM SYS_PAGERIGHT WHERE ID = 99911");
             Sql("INSERT INTO SYS_PAGEINFO (ID, VC_PAGENAME, VC_PAGEURL, I_PARENTID, I_SHOWINDEX, C_STATE) VALUES (99911, '分类报表', 'BaseInfoForm.FormTypeSet?report=1', 9, 99, '1')");
             Sql("INSERT INTO SYS_PAGERIGHT (ID, I_ROLEID, I_PAGEID) VALUES (99911, 1, 99911)");
-            try
-            {
-                main.OpenModel("BaseInfoForm.FormFlowChart");
-                FormFlowChart home = (FormFlowChart)main.MdiChildren.Last();
-                Control reports = F<Control>(home, "tlp_report");
-                for (int i = 0; i < 50 && reports.Controls.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
-                UltraLabel link = reports.Controls.OfType<UltraLabel>().Single(l => l.Text == "分类报表");
+            main.OpenModel("BaseInfoForm.FormFlowChart");
+            FormFlowChart home = (FormFlowChart)main.MdiChildren.Last();
+            Control reports = F<Control>(home, "tlp_report");
+            for (int i = 0; i < 50 && reports.Controls.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            UltraLabel link = reports.Controls.OfType<UltraLabel>().Single(l => l.Text == "分类报表");
 
-                Call(F<Control>(home, "upb_item"), "OnClick", EventArgs.Empty);
-                Assert.IsType<FormItemInfo>(main.MdiChildren.Last());
-                Call(link, "OnClick", EventArgs.Empty);
-                Assert.IsType<FormTypeSet>(main.MdiChildren.Last());
-            }
-            finally
-            {
-                Sql("DELETE FROM SYS_PAGEINFO WHERE ID = 99911");
-                Sql("DELETE FROM SYS_PAGERIGHT WHERE ID = 99911");
-            }
+            Call(F<Control>(home, "upb_item"), "OnClick", EventArgs.Empty);
+            Assert.IsType<FormItemInfo>(main.MdiChildren.Last());
+            Call(link, "OnClick", EventArgs.Empty);
+            Assert.IsType<FormTypeSet>(main.MdiChildren.Last());
         }
         // ---- dictionary items (BaseInfoForm.FormItemInfo) under a type of the test's own (9901)
 
         private FormItemInfo_UC OpenItemType(params string[] items)
         {
-            Sql("DELETE FROM T_BASE_ITEMINFO WHERE I_ID_TYPE = 9901");
-            Sql("DELETE FROM T_BASE_ITEMTYPE WHERE ID = 9901");
             Sql("INSERT INTO T_BASE_ITEMTYPE (ID, VC_NO, NVC_NAME, I_TREE) VALUES (9901, 'CSLX', '测试类型', 0)");
             for (int i = 0; i < items.Length; i++)
                 Sql("INSERT INTO T_BASE_ITEMINFO (ID, I_ID_TYPE, I_ID_PARENT, VC_NO, NVC_NAME, I_SHOWINDEX, I_STATE, I_TYPE) VALUES (@p0, 9901, 0, @p1, @p2, @p3, 1, @p4)",
@@ -258,7 +267,6 @@ namespace Enterprise.Tests
 
         private FormTypeSet_UC OpenTypeSet(params string[] rows)
         {
-            Sql("DELETE FROM T_BS_TYPESET WHERE VC_NO LIKE 'BIT%'");
             foreach (string r in rows)
             {
                 string[] v = r.Split(',');  // no,name,state,unit
@@ -320,10 +328,6 @@ namespace Enterprise.Tests
 
         private FormsetChekcFlow_UC OpenFlows(params int[] nodeIndexes)
         {
-            Sql("DELETE FROM T_CHECK_ROLE WHERE I_ID_NODE IN (SELECT B.ID FROM T_CHECK_NODE B INNER JOIN T_CHECK_TYPE A ON B.I_ID_TYPE = A.ID WHERE A.VC_CHECKNAME LIKE '测试%')");
-            Sql("DELETE FROM T_CHECK_NODE WHERE I_ID_TYPE IN (SELECT ID FROM T_CHECK_TYPE WHERE VC_CHECKNAME LIKE '测试%')");
-            Sql("DELETE FROM T_CHECK_INFO WHERE I_ID_CHECKFLOW IN (SELECT ID FROM T_CHECK_TYPE WHERE VC_CHECKNAME LIKE '测试%')");
-            Sql("DELETE FROM T_CHECK_TYPE WHERE VC_CHECKNAME LIKE '测试%'");
             Sql("INSERT INTO T_CHECK_TYPE (ID, C_STATE, VC_NO, VC_CHECKNAME, VC_CHECKNO, I_UNIT) VALUES (99301, '1', '99301', '测试已有流程', '票款录入', 3)");
             foreach (int i in nodeIndexes)
                 Sql("INSERT INTO T_CHECK_NODE (ID, I_ID_TYPE, VC_NODENAME, I_PASSCOUNT, I_CHECKINDEX, C_STATE) VALUES (@p0, 99301, @p1, 1, @p2, '1')", 99300 + i, "审核" + i, i);
@@ -401,10 +405,6 @@ namespace Enterprise.Tests
 
         private FormNoRule_UC OpenRules(bool seedRule)
         {
-            Sql("DELETE FROM T_BASE_NORULEDETAIL WHERE I_ID_RULE IN (SELECT ID FROM T_BASE_NORULE WHERE I_ID_ITEM = 990201)");
-            Sql("DELETE FROM T_BASE_NORULEDELNO WHERE I_ID_RULE IN (SELECT ID FROM T_BASE_NORULE WHERE I_ID_ITEM = 990201)");
-            Sql("DELETE FROM T_BASE_NORULE WHERE I_ID_ITEM = 990201");
-            Sql("DELETE FROM T_BASE_ITEMINFO WHERE ID = 990201");
             Sql("INSERT INTO T_BASE_ITEMINFO (ID, I_ID_TYPE, I_ID_PARENT, VC_NO, NVC_NAME, I_SHOWINDEX, I_STATE) VALUES (990201, 2, 0, 'T_BS_STATION', '测试编号业务', 99, 1)");
             AppGlobal.BuildDT_ITEMINFO();
             if (seedRule)
@@ -452,24 +452,16 @@ namespace Enterprise.Tests
         public void EnabledNumberRuleGivesTheBillNumbers()
         {
             FormNoRule_UC uc = OpenRules(true);
-            try
-            {
-                xyGrid rules = F<xyGrid>(uc, "xyGrid_detail");
-                rules.grid.ActiveRow = rules.grid.Rows[0];
-                Assert.Equal(new[] { "确定要【启用】选择的规则明细吗？", "操作成功" }, Tool(uc, "deletenorule"));
-                Assert.Equal(1m, Rows("SELECT I_STATE FROM T_BASE_NORULE WHERE ID = 990211").Rows[0][0]);
+            xyGrid rules = F<xyGrid>(uc, "xyGrid_detail");
+            rules.grid.ActiveRow = rules.grid.Rows[0];
+            Assert.Equal(new[] { "确定要【启用】选择的规则明细吗？", "操作成功" }, Tool(uc, "deletenorule"));
+            Assert.Equal(1m, Rows("SELECT I_STATE FROM T_BASE_NORULE WHERE ID = 990211").Rows[0][0]);
 
-                xyComboxRoleNo no = new xyComboxRoleNo { Str_TableName = "T_BS_STATION" };
-                no.Query();
-                Assert.Equal("ZD001", no.Text);
-                no.Query();
-                Assert.Equal("ZD002", no.Text);
-            }
-            finally
-            {
-                Sql("UPDATE T_BASE_NORULE SET I_STATE = 0 WHERE I_ID_ITEM = 990201");
-                AppGlobal.BuildDT_NORULEINFO();
-            }
+            xyComboxRoleNo no = new xyComboxRoleNo { Str_TableName = "T_BS_STATION" };
+            no.Query();
+            Assert.Equal("ZD001", no.Text);
+            no.Query();
+            Assert.Equal("ZD002", no.Text);
         }
 
         [Fact]
@@ -496,10 +488,6 @@ namespace Enterprise.Tests
 
         private FormUserMove_UC OpenMoves(bool seedMove)
         {
-            Sql("DELETE FROM T_BS_USERMOVE WHERE I_ID_MAN = 9901");
-            Sql("DELETE FROM SYS_UNITUSER WHERE I_USERID = 9901");
-            Sql("DELETE FROM SYS_UUDRIGHTS WHERE I_ID_USER = 9901");
-            Sql("DELETE FROM SYS_USERINFO WHERE ID = 9901");
             Sql("INSERT INTO SYS_USERINFO (ID, VC_USERNAME, VC_PYNO, VC_PASSWORD, C_STATE) VALUES (9901, '调动测试', 'DDCS', '1', '1')");
             Sql("INSERT INTO SYS_UNITUSER (ID, I_UNITID, I_USERID, I_ROLEID, C_STATE) VALUES (9901, 2, 9901, 1, '1')");
             Sql("INSERT INTO SYS_UUDRIGHTS (ID, I_ID_USER, I_ID_UNIT) VALUES (9901, 9901, 2)");

@@ -17,8 +17,21 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>The station screens (StationForm) opened from the main window as its menu does, logged in to 第一车队 (unit 2).</summary>
-    public class StationTests
+    public class StationTests : IDisposable
     {
+        private readonly List<string> numbers = new List<string>();
+
+        /// <summary>Removes the stations this test made, with their ticket items, rates and uses.</summary>
+        public void Dispose()
+        {
+            if (numbers.Count == 0) return;
+            string nos = "'" + string.Join("','", numbers) + "'", ids = "SELECT ID FROM T_BS_STATION WHERE VC_NO IN (" + nos + ")";
+            DbHelperOra.ExecuteSql("DELETE FROM T_BS_STATIONTICKET WHERE I_ID_STATION IN (" + ids + ")");
+            DbHelperOra.ExecuteSql("DELETE FROM T_BS_TICKETSDETAIL WHERE I_ID_STATION IN (" + ids + ")");
+            DbHelperOra.ExecuteSql("DELETE FROM T_BS_MONEYIOTYPE WHERE VC_NO IN ('01" + string.Join("','01", numbers) + "')");
+            DbHelperOra.ExecuteSql("DELETE FROM T_BS_STATION WHERE VC_NO IN (" + nos + ")");
+        }
+
         private static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
@@ -90,9 +103,10 @@ namespace Enterprise.Tests
             ((Button)Field<Control>(f, button)).PerformClick();
         }
 
-        private static string Unique(string prefix)
+        private string Unique(string prefix)
         {
-            return prefix + DateTime.Now.ToString("HHmmssfff");
+            numbers.Add(prefix + DateTime.Now.ToString("HHmmssfff"));
+            return numbers.Last();
         }
 
         private static decimal NewStation(string no, int unit, int state)

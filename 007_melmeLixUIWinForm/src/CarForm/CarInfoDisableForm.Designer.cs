@@ -219,6 +219,7 @@ namespace melmeLix.UI.WinForm.CarForm
             this.ub_close.Size = new System.Drawing.Size(75, 25);
             this.ub_close.TabIndex = 8;
             this.ub_close.Text = "关闭[&C]";
+            this.ub_close.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             // 
             // CarInfoDisableForm
             // 

@@ -64,6 +64,7 @@ namespace melmeLix.UI.WinForm.CarForm
             this.ultraButton1.Size = new System.Drawing.Size(75, 25);
             this.ultraButton1.TabIndex = 1;
             this.ultraButton1.Text = "关闭[&C]";
+            this.ultraButton1.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             // 
             // xygrid_list
             // 

@@ -494,6 +494,7 @@ namespace melmeLix.UI.WinForm.CarForm
             this.ub_Close.Size = new System.Drawing.Size(75, 25);
             this.ub_Close.TabIndex = 120;
             this.ub_Close.Text = "关闭[&C]";
+            this.ub_Close.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             // 
             // ComeGoUnitFormEdit
             // 

@@ -128,6 +128,8 @@ namespace melmeLix.UI.WinForm.CarForm
             {
                 splitContainer1.SplitterDistance = Convert.ToInt32(util.ReadKeyValue("SplitPoint", this.Name, 55));
             }
+            this.Height = Convert.ToInt32(util.ReadKeyValue("Form", "GuiFeiEditHeight", this.Height));
+            this.Width = Convert.ToInt32(util.ReadKeyValue("Form", "GuiFeiEditWidth", this.Width));
             // This is set before InitControl and BindGrid so that size changes from then on are
             // saved.
             b_isLoad = true;

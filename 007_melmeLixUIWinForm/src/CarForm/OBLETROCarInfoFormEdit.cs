@@ -40,6 +40,7 @@ namespace melmeLix.UI.WinForm.CarForm
             //绑定数据
             this.xycomb_unit.QueryEvent += new xyComboxQueryGrid.QueryEventHandler(xycomb_unit_QueryEvent);
             this.ultraTabControl1.SelectedTabChanged += new Infragistics.Win.UltraWinTabControl.SelectedTabChangedEventHandler(UltraTabControl1_SelectedTabChanged);
+            this.utxt_driverno.Leave += new EventHandler(utxt_driverno_Leave);
         }
         #endregion
 

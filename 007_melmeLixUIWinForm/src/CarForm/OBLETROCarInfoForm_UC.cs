@@ -577,7 +577,7 @@ namespace melmeLix.UI.WinForm.CarForm
                 p.OpenStyle = "0";
                 f.pageinfo = p;
                 f.IsContinueAdd = false;
-                Infragistics.Win.UltraWinGrid.CellsCollection cells = xyGrid_CarInfo.grid.ActiveRow.Cells;
+                Infragistics.Win.UltraWinGrid.CellsCollection cells = xyGrid_CarInfo.grid.Selected.Rows[0].Cells;
                 f.dataCell = cells;
 
                 if (f.ShowDialog() == DialogResult.Yes)

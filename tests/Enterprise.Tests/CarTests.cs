@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
+using Infragistics.Win.UltraWinTree;
 using Maticsoft.DBUtility;
 using melmeLix.Lib;
 using melmeLix.UI.Class;
@@ -105,10 +106,30 @@ namespace Enterprise.Tests
         private static UltraGridRow Pick(xyGrid grid, string column, object value)
         {
             UltraGridRow row = grid.grid.Rows.Cast<UltraGridRow>().Single(r => r.Cells[column].Value.ToString() == value.ToString());
-            row.Cells["CHECKBOX"].Value = true;
+            if (row.Cells.Exists("CHECKBOX")) row.Cells["CHECKBOX"].Value = true;
             grid.grid.ActiveRow = row;
             row.Selected = true;
             return row;
+        }
+
+        /// <summary>Clicks the tree node with this key (activates and selects it, then raises MouseDown).</summary>
+        private static void ClickNode(UltraTree tree, string key)
+        {
+            UltraTreeNode node = tree.GetNodeByKey(key);
+            tree.ActiveNode = node;
+            node.Selected = true;
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+        }
+
+        /// <summary>Picks the node with this key in a drop-down tree as a click on it does.</summary>
+        private static void PickNode(xyComboxTree combo, string key)
+        {
+            typeof(xyComboxTree).GetMethod("Pick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(combo, new object[] { combo.tree.GetNodeByKey(key) });
+        }
+
+        private static string[] Column(xyGrid grid, string column)
+        {
+            return grid.grid.Rows.Cast<UltraGridRow>().Select(r => r.Cells[column].Value.ToString()).ToArray();
         }
 
         private static DataTable Rows(string sql)
@@ -167,6 +188,71 @@ namespace Enterprise.Tests
             Pick(Field<xyGrid>(uc, "xyGrid_List"), "VC_NO", no);
             Assert.Equal(new[] { " 车辆信息,已使用选中的营运单位,不允许禁用" }, Run(() => Tool(uc, "func_state")));
             Assert.Equal(1m, Rows("SELECT I_STATE FROM T_BS_CGUNIT WHERE ID = " + id).Rows[0][0]);
+        }
+    
+        [Fact]
+        public void CarTypeTreeGetsTypesAddedEditedDisabledAndDeleted()
+        {
+            string no = Unique("T");
+            var uc = Open<melmeLix.UI.WinForm.CarForm.OBLETROCarTypeForm_UC>("CarForm.OBLETROCarTypeForm");
+            xyTree tree = Field<xyTree>(uc, "xyTree1");
+            xyGrid grid = Field<xyGrid>(uc, "xyGrid_CarType");
+            ClickNode(tree, "0");
+            Assert.Equal(new[] { "确定要保存填写的信息吗？", "操作成功" }, Run(() => Tool(uc, "fun_add"), f =>
+            {
+                Field<Control>(f, "utxt_no").Text = no;
+                Field<Control>(f, "utxt_name").Text = "父" + no;
+                Click(f, "ub_save");
+            }));
+            string parent = Rows("SELECT ID FROM T_BS_CARTYPE WHERE VC_NO = '" + no + "' AND I_ID_PARENT = 0").Rows[0][0].ToString();
+            ClickNode(tree, parent);
+            Run(() => Tool(uc, "fun_add"), f =>
+            {
+                Field<Control>(f, "utxt_no").Text = no + "C";
+                Field<Control>(f, "utxt_name").Text = "子" + no;
+                Click(f, "ub_save");
+            });
+            DataRow child = Rows("SELECT * FROM T_BS_CARTYPE WHERE VC_NO = '" + no + "C'").Rows[0];
+            Assert.Equal(parent, child["I_ID_PARENT"].ToString());
+            Assert.Equal(no + "-" + no + "C", child["VC_ALLNO"]);
+            Assert.Equal("父" + no + "-子" + no, child["NVC_ALLNAME"]);
+            Assert.Equal("子" + no, tree.GetNodeByKey(parent).Nodes[0].Text);
+
+            ClickNode(tree, parent);
+            Assert.Equal(new[] { no, no + "C" }, Column(grid, "VC_NO"));
+            Pick(grid, "VC_NO", no + "C");
+            Run(() => Tool(uc, "fun_update"), f => { Field<Control>(f, "utxt_name").Text = "改" + no; Click(f, "ub_save"); });
+            Assert.Equal("改" + no, Rows("SELECT NVC_NAME FROM T_BS_CARTYPE WHERE ID = " + child["ID"]).Rows[0][0]);
+
+            grid.ClearSaveMultiLineCheckBoxStatus();
+            Pick(grid, "VC_NO", no);
+            Assert.Equal(new[] { " 下级车辆类型,已使用选中的车辆类型,不允许禁用" }, Run(() => Tool(uc, "fun_state")));
+            grid.ClearSaveMultiLineCheckBoxStatus();
+            Pick(grid, "VC_NO", no + "C");
+            Assert.Equal(new[] { "不能删除启用的车辆类型信息" }, Run(() => Tool(uc, "fun_delete")));
+            Assert.Equal(new[] { "确定要【禁用】选择的车辆类型信息吗？", "操作成功" }, Run(() => Tool(uc, "fun_state")));
+            Pick(grid, "VC_NO", no + "C");
+            Assert.Equal(new[] { "确定要【删除】选择的记录吗？", "操作成功" }, Run(() => Tool(uc, "fun_delete")));
+            Assert.Contains(no, Column(grid, "VC_NO"));
+            Assert.DoesNotContain(no + "C", Column(grid, "VC_NO"));
+        }
+
+        [Fact]
+        public void CarTypeRefusesEmptyOrDuplicateNumber()
+        {
+            string no = Unique("T");
+            DbHelperOra.ExecuteSql("INSERT INTO T_BS_CARTYPE (ID, I_ID_PARENT, VC_NO, NVC_NAME, I_STATE) VALUES (T_BS_CARTYPE_ID.NEXTVAL, 0, '" + no + "', 'N', 1)");
+            var uc = Open<melmeLix.UI.WinForm.CarForm.OBLETROCarTypeForm_UC>("CarForm.OBLETROCarTypeForm");
+            ClickNode(Field<xyTree>(uc, "xyTree1"), "0");
+            Assert.Equal(new[] { "【类型编号】不能为空且不能输入特殊字符", "确定要保存填写的信息吗？", "【类型编号】不允许重复" }, Run(() => Tool(uc, "fun_add"), f =>
+            {
+                Field<Control>(f, "utxt_name").Text = "重复";
+                Click(f, "ub_save");
+                Field<Control>(f, "utxt_no").Text = no;
+                Click(f, "ub_save");
+                Click(f, "ub_close");
+            }));
+            Assert.Equal(1, Rows("SELECT ID FROM T_BS_CARTYPE WHERE VC_NO = '" + no + "'").Rows.Count);
         }
     }
 }

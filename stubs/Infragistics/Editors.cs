@@ -270,13 +270,13 @@ namespace Infragistics.Win.UltraWinEditors
         public bool ReadOnly { get { return box.ReadOnly; } set { box.ReadOnly = value; } }
         public override string Text { get { return box.Text; } set { Value = value; } }
 
-        /// <summary>A number of the NumericType, or null when empty and Nullable (else 0). Accepts numeric strings.</summary>
+        /// <summary>A number of the NumericType, or DBNull when empty and Nullable (else 0). Accepts numeric strings.</summary>
         public object Value
         {
             get
             {
                 decimal? d = Parse(box.Text);
-                if (d == null) return Nullable ? null : Typed(0m);
+                if (d == null) return Nullable ? DBNull.Value : Typed(0m);
                 return Typed(d.Value);
             }
             set

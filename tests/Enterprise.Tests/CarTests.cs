@@ -79,7 +79,10 @@ namespace Enterprise.Tests
                     once.Start();
                 }
                 else
+                {
+                    boxes.Add(f.GetType().Name + ": " + string.Join(" ", All(f).Select(c => c.Text)));
                     f.Close();
+                }
             };
             timer.Start();
             try { action(); }
@@ -130,6 +133,20 @@ namespace Enterprise.Tests
         private static string[] Column(xyGrid grid, string column)
         {
             return grid.grid.Rows.Cast<UltraGridRow>().Select(r => r.Cells[column].Value.ToString()).ToArray();
+        }
+
+        /// <summary>Raises a control's event method (OnLeave, OnKeyUp...) as the user's action would.</summary>
+        private static void Raise(Control c, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
+        }
+
+        /// <summary>A car of this unit with this number (plate "P" + number), begun in the month given; returns its ID.</summary>
+        private static string NewCar(string no, int unit = 2, int state = 1, string begin = "2026-12")
+        {
+            DbHelperOra.ExecuteSql(@"INSERT INTO T_BS_CARINFO (ID, VC_NO, NVC_CARNO, NVC_DRIVER, I_STATE, I_ID_CGUNIT, I_ID_TYPE, N_RATE, VC_BEGINDATE, I_ID_UNIT, I_ID_USER)
+                VALUES (T_BS_CARINFO_ID.NEXTVAL, @p0, @p1, '张三', @p2, 0, 0, 0, @p3, @p4, 1)", no, "P" + no, state, begin, unit);
+            return Rows("SELECT ID FROM T_BS_CARINFO WHERE VC_NO = '" + no + "'").Rows[0][0].ToString();
         }
 
         private static DataTable Rows(string sql)
@@ -253,6 +270,140 @@ namespace Enterprise.Tests
                 Click(f, "ub_close");
             }));
             Assert.Equal(1, Rows("SELECT ID FROM T_BS_CARTYPE WHERE VC_NO = '" + no + "'").Rows.Count);
+        }
+    
+        [Fact]
+        public void CarIsAddedWithTheIdNumberFillingBirthAndAgeThenFoundAndEdited()
+        {
+            string no = Unique("C");
+            DbHelperOra.ExecuteSql("INSERT INTO T_BS_CGUNIT (ID, I_STATE, VC_NO, NVC_NAME, I_ID_UNIT) VALUES (T_BS_CGUNIT_ID.NEXTVAL, 1, @p0, @p1, 2)", no, "单位" + no);
+            DbHelperOra.ExecuteSql("INSERT INTO T_BS_CARTYPE (ID, I_ID_PARENT, VC_NO, NVC_NAME, I_STATE) VALUES (T_BS_CARTYPE_ID.NEXTVAL, 0, @p0, '类型', 1)", no);
+            string unit = Rows("SELECT ID FROM T_BS_CGUNIT WHERE VC_NO = '" + no + "'").Rows[0][0].ToString();
+            string type = Rows("SELECT ID FROM T_BS_CARTYPE WHERE VC_NO = '" + no + "'").Rows[0][0].ToString();
+            var uc = Open<melmeLix.UI.WinForm.CarForm.OBLETROCarInfoForm_UC>("CarForm.OBLETROCarInfoForm");
+            string birth = null, age = null;
+            List<string> boxes = Run(() => Tool(uc, "fun_add"), f =>
+            {
+                Field<Control>(f, "utxt_no").Text = no;
+                Field<Control>(f, "utxt_carno").Text = "P" + no;
+                Field<Control>(f, "utxt_driver").Text = "李四";
+                Control idNo = Field<Control>(f, "utxt_driverno");
+                idNo.Text = "110101199003071234";
+                Raise(idNo, "OnLeave", EventArgs.Empty);
+                birth = Field<Control>(f, "utxt_birth").Text;
+                age = Field<Control>(f, "utxt_age").Text;
+                xyComboxQueryGrid units = Field<xyComboxQueryGrid>(f, "xycomb_unit");
+                units.Text = no;
+                units.Query();
+                units.Value = units.Dt_Data.Rows[0]["ID"];
+                PickNode(Field<xyComboxTree>(f, "xytree_carType"), type);
+                Field<UltraNumericEditor>(f, "uce_de").Value = 100;
+                Click(f, "ub_save");
+            }, f => Click(f, "ub_close"));
+            Assert.Equal(new[] { "确定要保存填写的信息吗？" }, boxes);
+            Assert.Equal("1990-03-07", birth);
+            DateTime today = DateTime.Today;
+            Assert.Equal((today.Year - 1990 - (today < new DateTime(today.Year, 3, 7) ? 1 : 0)).ToString(), age);
+            DataRow car = Rows("SELECT * FROM T_BS_CARINFO WHERE VC_NO = '" + no + "'").Rows[0];
+            Assert.Equal(new object[] { "P" + no, unit, type, "2026-12", new DateTime(1990, 3, 7), "2" },
+                new object[] { car["NVC_CARNO"], car["I_ID_CGUNIT"].ToString(), car["I_ID_TYPE"].ToString(), car["VC_BEGINDATE"], car["DT_BIRTH"], car["I_ID_UNIT"].ToString() });
+
+            xyGrid grid = Field<xyGrid>(uc, "xyGrid_CarInfo");
+            Control search = Field<Control>(uc, "utxt_car");
+            search.Text = "P" + no;
+            Raise(search, "OnKeyUp", new KeyEventArgs(Keys.Enter));
+            Assert.Equal(new[] { no }, Column(grid, "VC_NO"));
+
+            Pick(grid, "VC_NO", no);
+            string shown = null;
+            Run(() => Tool(uc, "fun_update"), f =>
+            {
+                shown = Field<Control>(f, "utxt_driverno").Text;
+                Field<Control>(f, "utxt_phone").Text = "13800000000";
+                Click(f, "ub_save");
+            });
+            Assert.Equal("110101199003071234", shown);
+            Assert.Equal("13800000000", Rows("SELECT VC_PHONE FROM T_BS_CARINFO WHERE ID = " + car["ID"]).Rows[0][0]);
+        }
+
+        [Fact]
+        public void CarsAreDisabledEnabledWithThePasswordAndDeleted()
+        {
+            string no = Unique("C");
+            string a = NewCar(no + "A"), b = NewCar(no + "B", state: 0);
+            var uc = Open<melmeLix.UI.WinForm.CarForm.OBLETROCarInfoForm_UC>("CarForm.OBLETROCarInfoForm");
+            xyGrid grid = Field<xyGrid>(uc, "xyGrid_CarInfo");
+            Pick(grid, "VC_NO", no + "B");
+            Assert.Equal(new[] { "确认要启用所选择的车辆吗？", "操作成功" }, Run(() => Tool(uc, "fun_state"), f =>
+            {
+                f.Controls["txt_pwd"].Text = "admin";
+                ((Button)f.Controls["ub_ok"]).PerformClick();
+            }));
+            Assert.Equal(1m, Rows("SELECT I_STATE FROM T_BS_CARINFO WHERE ID = " + b).Rows[0][0]);
+
+            Pick(grid, "VC_NO", no + "A");
+            Assert.Equal(new[] { "车辆将禁用，禁用的会计期间为2026-12，确认要禁用车辆吗？", "操作成功" }, Run(() => Tool(uc, "fun_state")));
+            DataRow car = Rows("SELECT I_STATE, VC_ENDDATE FROM T_BS_CARINFO WHERE ID = " + a).Rows[0];
+            Assert.Equal(new object[] { 0m, "2026-12" }, car.ItemArray);
+
+            Pick(grid, "VC_NO", no + "A");
+            Assert.Equal(new[] { "确定要删除选择的数据吗？", "操作成功" }, Run(() => Tool(uc, "fun_delete")));
+            Assert.Equal(0, Rows("SELECT ID FROM T_BS_CARINFO WHERE ID = " + a).Rows.Count);
+            Assert.DoesNotContain(no + "A", Column(grid, "VC_NO"));
+        }
+
+        [Fact]
+        public void CarWhoseFeesRunPastItsBusinessIsDisabledThroughTheDisablingDialog()
+        {
+            string no = Unique("C");
+            string car = NewCar(no, begin: "2026-10");
+            DbHelperOra.ExecuteSql("INSERT INTO T_BS_MONEY (ID, VC_NO, DT_BS, I_ID_CAR, I_ID_UNIT) VALUES (T_BS_MONEY_ID.NEXTVAL, @p0, DATE '2026-11-15', @p1, 2)", no, car);
+            foreach (string month in new[] { "202611", "202612" })
+                DbHelperOra.ExecuteSql("INSERT INTO T_BS_GFINFO (ID, C_MONTH, I_ID_CAR, N_MONEY, I_ID_UNIT) VALUES (T_BS_GFINFO_ID.NEXTVAL, @p0, @p1, 10, 2)", month, car);
+            var uc = Open<melmeLix.UI.WinForm.CarForm.OBLETROCarInfoForm_UC>("CarForm.OBLETROCarInfoForm");
+            Pick(Field<xyGrid>(uc, "xyGrid_CarInfo"), "VC_NO", no);
+            string[] shown = null;
+            List<string> boxes = Run(() => Tool(uc, "fun_state"), f =>
+            {
+                shown = new[] { "ute_carNo", "ute_begin", "ute_bsDate", "ute_gfDate", "ute_remark" }.Select(n => Field<Control>(f, n).Text).ToArray();
+                Click(f, "ub_ok");
+            });
+            Assert.Equal(new[] { "P" + no, "2026-10", "2026-11", "2026-12", "2026-10 到 2026-11" }, shown);
+            Assert.Equal(new[] { "确定要【保存】填写的信息吗？", "操作成功" }, boxes);
+            Assert.Equal(new object[] { 0m, "2026-11" }, Rows("SELECT I_STATE, VC_ENDDATE FROM T_BS_CARINFO WHERE ID = " + car).Rows[0].ItemArray);
+            Assert.Equal(new object[] { "202611" }, Rows("SELECT C_MONTH FROM T_BS_GFINFO WHERE I_ID_CAR = " + car).Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
+        }
+
+        [Fact]
+        public void CarUsePeriodsAreAddedAndSavedInOrderAndMayNotOverlap()
+        {
+            string no = Unique("C");
+            string car = NewCar(no);
+            var uc = Open<melmeLix.UI.WinForm.CarForm.OBLETROCarInfoForm_UC>("CarForm.OBLETROCarInfoForm");
+            Pick(Field<xyGrid>(uc, "xyGrid_CarInfo"), "VC_NO", no);
+            List<string> boxes = Run(() => Tool(uc, "fun_update"), f =>
+            {
+                Click(f, "ub_useDate");
+                Click(f, "ub_close");
+            }, d =>
+            {
+                UltraToolbarsManager tools = Field<UltraToolbarsManager>(d, "ultraToolbarsManager1");
+                xyGrid periods = Field<xyGrid>(d, "xygrid_list");
+                tools.PerformToolClick("fun_dateadd");
+                periods.grid.Rows[0].Cells["DT_START"].Value = new DateTime(2026, 1, 1);
+                periods.grid.Rows[0].Cells["DT_END"].Value = new DateTime(2026, 6, 30);
+                tools.PerformToolClick("fun_savedate");
+                tools.PerformToolClick("fun_dateadd");
+                periods.grid.Rows[1].Cells["DT_START"].Value = new DateTime(2026, 6, 1);
+                tools.PerformToolClick("fun_savedate");
+                periods.grid.Rows[1].Cells["DT_START"].Value = new DateTime(2026, 7, 1);
+                tools.PerformToolClick("fun_savedate");
+                Click(d, "ultraButton1");
+            });
+            Assert.Equal(new[] { "确定要【保存】填写的信息吗？", "操作成功", "确定要【保存】填写的信息吗？", "【开始时间】必须大于上一时间段的【结束时间】",
+                "确定要【保存】填写的信息吗？", "操作成功" }, boxes);
+            Assert.Equal(new[] { "1:2026-01-01:2026-06-30", "2:2026-07-01:2099-12-31" }, Rows(@"SELECT I_INDEX || ':' || TO_CHAR(DT_START, 'YYYY-MM-DD') || ':' || TO_CHAR(DT_END, 'YYYY-MM-DD')
+                FROM T_BS_CARUSEDATE WHERE I_ID_CAR = " + car + " ORDER BY I_INDEX").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
     }
 }

@@ -891,7 +891,6 @@ namespace melmeLix.UI.WinForm.CarForm
             this.ub_useDate.Size = new System.Drawing.Size(79, 25);
             this.ub_useDate.TabIndex = 27;
             this.ub_useDate.Text = "启用时间段";
-            this.ub_useDate.Visible = false;
             this.ub_useDate.Click += new System.EventHandler(this.ub_useDate_Click);
             // 
             // OBLETROCarInfoFormEdit

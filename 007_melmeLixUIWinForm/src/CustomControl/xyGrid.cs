@@ -13,7 +13,7 @@ namespace melmeLix.UI.CustomControl
 {
     /// <summary>
     /// 数据表格：Query 按 Pageview 分页（或 Str_SqlSelect 全部）查询并绑定到 grid，再引发 QueryEvent。
-    /// 分页结果带行号列 RN；IsAllowUpdate 时带行状态列 ROWSTATE（NOEDIT，新增行为 ADD，修改由调用方记 EDIT）；
+    /// 分页结果带行号列 RN；IsAllowUpdate 时带行状态列 ROWSTATE（NOEDIT，新增行为 ADD，改了值的行为 EDIT）；
     /// IsAllowMultiLineCheckBox 时首列为勾选框，勾选的行（按主键）记在 MultiLineCheckBoxStatusList / DataRowsList。
     /// </summary>
     public class xyGrid : UserControl
@@ -270,7 +270,12 @@ namespace melmeLix.UI.CustomControl
 
         private void DtData_ColumnChanged(object sender, DataColumnChangeEventArgs e)
         {
-            if (e.Column.ColumnName != CheckColumn) return;
+            if (e.Column.ColumnName != CheckColumn)
+            {
+                if (e.Column.ColumnName != "ROWSTATE" && e.Row.Table.Columns.Contains("ROWSTATE") && Convert.ToString(e.Row["ROWSTATE"]) == "NOEDIT")
+                    e.Row["ROWSTATE"] = "EDIT";
+                return;
+            }
             string key = KeyOf(e.Row);
             int i = checkedKeys.IndexOf(key);
             if (e.Row[CheckColumn] is bool && (bool)e.Row[CheckColumn])

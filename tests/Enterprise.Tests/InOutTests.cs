@@ -24,14 +24,14 @@ namespace Enterprise.Tests
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
-        /// <summary>Logs in as admin in 第一车队 and opens the page as the menu does; returns the page's user control.</summary>
-        private static T Open<T>(string url) where T : Control
+        /// <summary>Logs in as admin in 第一车队 (unit 1; 2 is 第二车队) and opens the page as the menu does; returns the page's user control.</summary>
+        private static T Open<T>(string url, int unit = 1) where T : Control
         {
             FormLogin login = new FormLogin();
             login.Show();
             Field<TextBox>(login, "txt_username").Text = "admin";
             Field<TextBox>(login, "txt_password").Text = "admin";
-            Field<ComboBox>(login, "cmb_unit").SelectedIndex = 1;
+            Field<ComboBox>(login, "cmb_unit").SelectedIndex = unit;
             Field<Button>(login, "btn_login").PerformClick();
             login.Close();
             if (AppGlobal.formmain != null) AppGlobal.formmain.Close();
@@ -56,6 +56,7 @@ namespace Enterprise.Tests
             List<string> boxes = new List<string>();
             HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             int next = 0;
+            Exception error = null;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
@@ -72,7 +73,11 @@ namespace Enterprise.Tests
                 {
                     Action<Form> dialog = dialogs[next++];
                     // the timer does not tick again until this tick returns; a dialog left open is closed
-                    f.BeginInvoke(new Action(() => { dialog(f); if (!f.IsDisposed && f.Visible) f.Close(); }));
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        try { dialog(f); } catch (Exception e) { error = error ?? e; }
+                        if (!f.IsDisposed && f.Visible) f.Close();
+                    }));
                 }
                 else
                     f.Close();
@@ -80,6 +85,7 @@ namespace Enterprise.Tests
             timer.Start();
             try { action(); }
             finally { timer.Stop(); }
+            if (error != null) throw new Exception("in a dialog: " + string.Join(" | ", boxes), error);
             return boxes;
         }
 
@@ -95,7 +101,7 @@ namespace Enterprise.Tests
 
         private static string Unique(string prefix)
         {
-            return prefix + DateTime.Now.ToString("HHmmssfff");
+            return prefix + "IO" + DateTime.Now.ToString("HHmmssfff");
         }
 
         /// <summary>Fills the item dialog and clicks 保存.</summary>
@@ -211,6 +217,130 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "确定要【保存】填写的信息吗？", "操作成功", "确定要【保存】填写的信息吗？", "操作成功", "【类别】重复" }, boxes);
             DataTable dt = DbHelperOra.Query("SELECT B.NVC_NAME, B.VC_PYNO, B.I_STATE, A.I_ID_UNIT FROM T_BS_MONEYIOFZTYPE A INNER JOIN T_BS_MONEYIOFZINFO B ON B.I_ID_TYPE = A.ID WHERE A.NVC_NAME = '" + type + "'").Tables[0];
             Assert.Equal(new object[] { "加油站", "JYZ", 1m, 2m }, dt.Rows.Cast<DataRow>().Single().ItemArray);
+        }
+
+        /// <summary>
+        /// A car numbered no in the unit (its own car type, line L+no), an enabled item no of the I/O type named name+no,
+        /// and no leftovers of earlier runs in the pick lists (which show 20 rows); returns the car's ID.
+        /// </summary>
+        private static string CarAndItem(string no, int unit, int ioType, string name)
+        {
+            DbHelperOra.ExecuteSql("UPDATE T_BS_MONEYIOTYPE SET I_STATE = 0 WHERE VC_NO LIKE '%IO%'");
+            DbHelperOra.ExecuteSql("INSERT INTO T_BS_CARTYPE (ID, VC_NO, NVC_NAME, NVC_ALLNAME, I_ID_UNIT) VALUES (T_BS_CARTYPE_ID.NEXTVAL, '" + no + "', '大巴', '大巴', 2)");
+            DbHelperOra.ExecuteSql("INSERT INTO T_BS_TYPESET (ID, I_TYPE, VC_NO, VC_NAME, I_ID_UNIT) VALUES (T_BS_CGUNIT_ID.NEXTVAL, 2, '" + no + "', 'L" + no + "', 2)");
+            DbHelperOra.ExecuteSql("INSERT INTO T_BS_CARINFO (ID, VC_NO, NVC_CARNO, NVC_DRIVER, I_ID_TYPE, N_RATE, VC_BEGINDATE, I_ID_LTYPE, I_ID_UNIT) SELECT T_BS_CARINFO_ID.NEXTVAL, '" + no +
+                "', '粤A" + no.Substring(no.Length - 5) + "', '张三', ID, 0.03, '2026-01', (SELECT ID FROM T_BS_TYPESET WHERE VC_NO = '" + no + "'), " + unit + " FROM T_BS_CARTYPE WHERE VC_NO = '" + no + "'");
+            DbHelperOra.ExecuteSql("INSERT INTO T_BS_MONEYIOTYPE (ID, I_IOTYPE, VC_NO, NVC_NAME, NVC_ALLNAME, I_ID_UNIT) VALUES (T_BS_MONEYIOTYPE_ID.NEXTVAL, " + ioType + ", '" + no + "', '" + name + no + "', '" + name + no + "', 2)");
+            return DbHelperOra.GetSingle("SELECT ID FROM T_BS_CARINFO WHERE VC_NO = '" + no + "'").ToString();
+        }
+
+        /// <summary>Types text into a pick list and picks the row showing it.</summary>
+        private static void Pick(xyComboxQueryGrid combo, string text)
+        {
+            combo.Text = text;
+            combo.Query();
+            combo.Text = text;
+        }
+
+        /// <summary>Fills a payment or receipt dialog: the car, one detail row of the item, its money; clicks 保存.</summary>
+        private static Action<Form> Bill(string car, string item, decimal money)
+        {
+            return f =>
+            {
+                if (car != null) Pick(Field<xyComboxQueryGrid>(f, "xycomb_carNo"), car);
+                Field<UltraToolbarsManager>(f, "ultraToolbarsManager1").PerformToolClick("fun_add");
+                if (item != null) Pick(Field<xyComboxQueryGrid>(f, "xycomb_fy"), item);
+                Field<xyGrid>(f, "xygrid_list").grid.ActiveRow.Cells["N_MONEY"].Value = money;
+                Click(f, "ub_save");
+            };
+        }
+
+        /// <summary>The list filtered to one car (as typed into 车辆信息 and 查询 clicked); returns its rows.</summary>
+        private static UltraGridRow[] List(Control uc, string car)
+        {
+            Field<Control>(uc, "ute_carInfo").Text = car;
+            Click(uc, "ub_query");
+            return Field<xyGrid>(uc, "xygrid_list").Rows.Cast<UltraGridRow>().ToArray();
+        }
+
+        [Fact]
+        public void PaymentIsAddedAndListedWithItsSum()
+        {
+            string no = Unique("M");
+            CarAndItem(no, 2, -1, "停车费");
+            var uc = Open<MoneyForm_UC>("InOutForm.MoneyForm");
+            List<string> boxes = Run(() => Tool(uc, "fun_add"), Bill(no, "停车费" + no, 120.5m));
+            Assert.Equal("操作成功", boxes.Last());
+            UltraGridRow row = List(uc, no).Single();
+            Assert.Equal(120.5m, row.Cells["N_MONEYALL"].Value);
+            Assert.StartsWith("FY" + DateTime.Today.ToString("yyyyMM"), row.Cells["VC_FYNO"].Text);
+            Assert.Equal("金额合计：120.50元", Field<Infragistics.Win.Misc.UltraLabel>(uc, "ul_money").Text);
+            DataRow detail = DbHelperOra.Query("SELECT B.* FROM T_BS_MONEY A INNER JOIN T_BS_MONEYDETAIL B ON B.I_ID_MAIN = A.ID WHERE A.VC_NO = '" + row.Cells["VC_FYNO"].Text + "'").Tables[0].Rows[0];
+            Assert.Equal(120.5m, detail["N_MONEY"]);
+        }
+
+        /// <summary>Ticks the rows of the list and selects them.</summary>
+        private static void Check(Control uc, params UltraGridRow[] rows)
+        {
+            foreach (UltraGridRow row in rows)
+            {
+                row.Cells["CHECKBOX"].Value = true;
+                Field<xyGrid>(uc, "xygrid_list").grid.Selected.Rows.Add(row);
+            }
+        }
+
+        private static DataTable Bills(string table, string car)
+        {
+            return DbHelperOra.Query("SELECT A.*, (SELECT SUM(N_MONEY) FROM " + table + "DETAIL B WHERE B.I_ID_MAIN = A.ID) AS N_DETAIL FROM " + table + " A WHERE I_ID_CAR = " + car + " ORDER BY ID").Tables[0];
+        }
+
+        [Fact]
+        public void PaymentIsEditedCopiedThenDeleted()
+        {
+            string no = Unique("M");
+            string car = CarAndItem(no, 2, -1, "停车费");
+            var uc = Open<MoneyForm_UC>("InOutForm.MoneyForm");
+            Run(() => Tool(uc, "fun_add"), Bill(no, "停车费" + no, 100m));
+
+            Check(uc, List(uc, no));
+            List<string> boxes = Run(() => Tool(uc, "fun_edit"), f =>
+            {
+                Field<xyGrid>(f, "xygrid_list").grid.Rows[0].Cells["N_MONEY"].Value = 200m;
+                Click(f, "ub_save");
+            });
+            Assert.Equal(new[] { "确定要【保存】填写的信息吗？", "操作成功" }, boxes);
+            Assert.Equal(200m, Bills("T_BS_MONEY", car).Rows[0]["N_MONEYALL"]);
+
+            Check(uc, List(uc, no));
+            boxes = Run(() => Tool(uc, "fun_copy"), f => Click(f, "ub_copy"), f => Click(f, "ub_save"));
+            Assert.Equal(new[] { "确定要【保存】填写的信息吗？", "操作成功" }, boxes);
+            DataTable bills = Bills("T_BS_MONEY", car);
+            Assert.Equal(new[] { 200m, 200m }, bills.Rows.Cast<DataRow>().Select(r => (decimal)r["N_DETAIL"]));
+            Assert.NotEqual(bills.Rows[0]["VC_NO"], bills.Rows[1]["VC_NO"]);
+
+            Check(uc, List(uc, no));
+            Assert.Equal(new[] { "确定要【删除】选择的数据吗？", "操作成功" }, Run(() => Tool(uc, "fun_delete")));
+            Assert.Equal(0, Bills("T_BS_MONEY", car).Rows.Count);
+            Assert.Empty(List(uc, no));
+        }
+
+        [Fact]
+        public void PaymentNeedsACarAndIsKeptOnceCheckedOrOfAnotherUnit()
+        {
+            string no = Unique("M");
+            CarAndItem(no, 3, -1, "停车费");
+            var uc = Open<MoneyForm_UC>("InOutForm.MoneyForm", 2);
+            Assert.Equal(new[] { "【车号】不能为空" }, Run(() => Tool(uc, "fun_add"), f => Click(f, "ub_save")));
+            Run(() => Tool(uc, "fun_add"), Bill(no, "停车费" + no, 100m));
+            Check(uc, List(uc, no));
+            Assert.Equal(new[] { "确定要【审核】选择的票款信息吗？", "操作成功" }, Run(() => Tool(uc, "fun_check")));
+            Check(uc, List(uc, no));
+            Assert.Equal(new[] { "【已审核】的数据不能删除" }, Run(() => Tool(uc, "fun_delete")));
+
+            uc = Open<MoneyForm_UC>("InOutForm.MoneyForm");
+            Field<xyComboxTree>(uc, "xycomTree_Unit").SetData(3, "第二车队");
+            Check(uc, List(uc, no));
+            Assert.Equal(new[] { "只能操作自己单位录入的数据" }, Run(() => Tool(uc, "fun_delete")));
         }
     }
 }

@@ -220,18 +220,25 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// A car numbered no in the unit (its own car type, line L+no), an enabled item no of the I/O type named name+no,
-        /// and no leftovers of earlier runs in the pick lists (which show 20 rows); returns the car's ID.
+        /// For a bill of the page: a car numbered no in the unit (its own car type, line L+no), an enabled item 项目+no
+        /// (an expense for payments, an income, or a ticket item under the TICKETTYPENO root), for tickets a station
+        /// 站+no selling it at 5%, and no leftovers of earlier runs in the pick lists (which show 20 rows); returns the car's ID.
         /// </summary>
-        private static string CarAndItem(string no, int unit, int ioType, string name)
+        private static string Setup(string page, string no, int unit)
         {
             DbHelperOra.ExecuteSql("UPDATE T_BS_MONEYIOTYPE SET I_STATE = 0 WHERE VC_NO LIKE '%IO%'");
-            DbHelperOra.ExecuteSql("INSERT INTO T_BS_CARTYPE (ID, VC_NO, NVC_NAME, NVC_ALLNAME, I_ID_UNIT) VALUES (T_BS_CARTYPE_ID.NEXTVAL, '" + no + "', '大巴', '大巴', 2)");
-            DbHelperOra.ExecuteSql("INSERT INTO T_BS_TYPESET (ID, I_TYPE, VC_NO, VC_NAME, I_ID_UNIT) VALUES (T_BS_CGUNIT_ID.NEXTVAL, 2, '" + no + "', 'L" + no + "', 2)");
-            DbHelperOra.ExecuteSql("INSERT INTO T_BS_CARINFO (ID, VC_NO, NVC_CARNO, NVC_DRIVER, I_ID_TYPE, N_RATE, VC_BEGINDATE, I_ID_LTYPE, I_ID_UNIT) SELECT T_BS_CARINFO_ID.NEXTVAL, '" + no +
-                "', '粤A" + no.Substring(no.Length - 5) + "', '张三', ID, 0.03, '2026-01', (SELECT ID FROM T_BS_TYPESET WHERE VC_NO = '" + no + "'), " + unit + " FROM T_BS_CARTYPE WHERE VC_NO = '" + no + "'");
-            DbHelperOra.ExecuteSql("INSERT INTO T_BS_MONEYIOTYPE (ID, I_IOTYPE, VC_NO, NVC_NAME, NVC_ALLNAME, I_ID_UNIT) VALUES (T_BS_MONEYIOTYPE_ID.NEXTVAL, " + ioType + ", '" + no + "', '" + name + no + "', '" + name + no + "', 2)");
-            return DbHelperOra.GetSingle("SELECT ID FROM T_BS_CARINFO WHERE VC_NO = '" + no + "'").ToString();
+            DbHelperOra.ExecuteSql("UPDATE T_BS_STATION SET I_STATE = 0 WHERE VC_NO LIKE '%IO%'");
+            DbHelperOra.ExecuteSql("INSERT INTO T_BS_CARTYPE (ID, VC_NO, NVC_NAME, NVC_ALLNAME, I_ID_UNIT) VALUES (T_BS_CARTYPE_ID.NEXTVAL, @p0, '大巴', '大巴', 2)", no);
+            DbHelperOra.ExecuteSql("INSERT INTO T_BS_TYPESET (ID, I_TYPE, VC_NO, VC_NAME, I_ID_UNIT) VALUES (T_BS_CGUNIT_ID.NEXTVAL, 2, @p0, @p1, 2)", no, "L" + no);
+            DbHelperOra.ExecuteSql(@"INSERT INTO T_BS_CARINFO (ID, VC_NO, NVC_CARNO, NVC_DRIVER, I_ID_TYPE, N_RATE, VC_BEGINDATE, I_ID_LTYPE, I_ID_UNIT)
+                SELECT T_BS_CARINFO_ID.NEXTVAL, @p0, @p1, '张三', ID, 0.03, '2026-01', (SELECT ID FROM T_BS_TYPESET WHERE VC_NO = @p0), @p2 FROM T_BS_CARTYPE WHERE VC_NO = @p0",
+                no, "粤A" + no.Substring(no.Length - 5), unit);
+            DbHelperOra.ExecuteSql("INSERT INTO T_BS_MONEYIOTYPE (ID, I_IOTYPE, VC_NO, I_ID_PARENT, NVC_NAME, NVC_ALLNAME, I_ID_UNIT) VALUES (T_BS_MONEYIOTYPE_ID.NEXTVAL, @p0, @p1, @p2, @p3, @p3, 2)",
+                page == "MoneyForm" ? -1 : 1, no, page == "TicketForm" ? 1 : 0, "项目" + no);
+            DbHelperOra.ExecuteSql("INSERT INTO T_BS_STATION (ID, VC_NO, NVC_NAME, I_ID_UNIT) VALUES (T_BS_STATION_ID.NEXTVAL, @p0, @p1, 2)", no, "站" + no);
+            DbHelperOra.ExecuteSql(@"INSERT INTO T_BS_STATIONTICKET (ID, I_ID_STATION, I_ID_IOMONEY, N_RATESXF, N_RATECYSF, I_ID_UNIT)
+                SELECT T_BS_STATIONTICKET_ID.NEXTVAL, S.ID, M.ID, 0.05, 0.02, 2 FROM T_BS_STATION S, T_BS_MONEYIOTYPE M WHERE S.VC_NO = @p0 AND M.VC_NO = @p0", no);
+            return DbHelperOra.GetSingle("SELECT ID FROM T_BS_CARINFO WHERE VC_NO = @p0", no).ToString();
         }
 
         /// <summary>Types text into a pick list and picks the row showing it.</summary>
@@ -242,15 +249,17 @@ namespace Enterprise.Tests
             combo.Text = text;
         }
 
-        /// <summary>Fills a payment or receipt dialog: the car, one detail row of the item, its money; clicks 保存.</summary>
-        private static Action<Form> Bill(string car, string item, decimal money)
+        /// <summary>Fills a bill dialog: the car no, one detail row (for tickets the station 站+no) of item 项目+no and its money; clicks 保存.</summary>
+        private static Action<Form> Bill(string page, string no, decimal money)
         {
             return f =>
             {
-                if (car != null) Pick(Field<xyComboxQueryGrid>(f, "xycomb_carNo"), car);
+                Pick(Field<xyComboxQueryGrid>(f, "xycomb_carNo"), no);
                 Field<UltraToolbarsManager>(f, "ultraToolbarsManager1").PerformToolClick("fun_add");
-                if (item != null) Pick(Field<xyComboxQueryGrid>(f, "xycomb_fy"), item);
-                Field<xyGrid>(f, "xygrid_list").grid.ActiveRow.Cells["N_MONEY"].Value = money;
+                UltraGridRow row = Field<xyGrid>(f, "xygrid_list").grid.ActiveRow;
+                if (page == "TicketForm") Pick(Field<xyComboxQueryGrid>(f, "xycomb_cz"), "站" + no);
+                row.Cells["N_MONEY"].Value = money;
+                Pick(Field<xyComboxQueryGrid>(f, page == "TicketForm" ? "xycomb_pk" : "xycomb_fy"), "项目" + no);
                 Click(f, "ub_save");
             };
         }
@@ -263,22 +272,6 @@ namespace Enterprise.Tests
             return Field<xyGrid>(uc, "xygrid_list").Rows.Cast<UltraGridRow>().ToArray();
         }
 
-        [Fact]
-        public void PaymentIsAddedAndListedWithItsSum()
-        {
-            string no = Unique("M");
-            CarAndItem(no, 2, -1, "停车费");
-            var uc = Open<MoneyForm_UC>("InOutForm.MoneyForm");
-            List<string> boxes = Run(() => Tool(uc, "fun_add"), Bill(no, "停车费" + no, 120.5m));
-            Assert.Equal("操作成功", boxes.Last());
-            UltraGridRow row = List(uc, no).Single();
-            Assert.Equal(120.5m, row.Cells["N_MONEYALL"].Value);
-            Assert.StartsWith("FY" + DateTime.Today.ToString("yyyyMM"), row.Cells["VC_FYNO"].Text);
-            Assert.Equal("金额合计：120.50元", Field<Infragistics.Win.Misc.UltraLabel>(uc, "ul_money").Text);
-            DataRow detail = DbHelperOra.Query("SELECT B.* FROM T_BS_MONEY A INNER JOIN T_BS_MONEYDETAIL B ON B.I_ID_MAIN = A.ID WHERE A.VC_NO = '" + row.Cells["VC_FYNO"].Text + "'").Tables[0].Rows[0];
-            Assert.Equal(120.5m, detail["N_MONEY"]);
-        }
-
         /// <summary>Ticks the rows of the list and selects them.</summary>
         private static void Check(Control uc, params UltraGridRow[] rows)
         {
@@ -289,18 +282,56 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>The car's bills with the sums of their details (N_DETAIL, N_DETAILSX).</summary>
         private static DataTable Bills(string table, string car)
         {
-            return DbHelperOra.Query("SELECT A.*, (SELECT SUM(N_MONEY) FROM " + table + "DETAIL B WHERE B.I_ID_MAIN = A.ID) AS N_DETAIL FROM " + table + " A WHERE I_ID_CAR = " + car + " ORDER BY ID").Tables[0];
+            string sx = table == "T_BS_TICKETS" ? "SUM(N_MONEYSX)" : "0.0";
+            return DbHelperOra.Query("SELECT A.*, (SELECT SUM(N_MONEY) FROM " + table + "DETAIL B WHERE B.I_ID_MAIN = A.ID) AS N_DETAIL, (SELECT " + sx + " FROM " + table +
+                "DETAIL B WHERE B.I_ID_MAIN = A.ID) AS N_DETAILSX FROM " + table + " A WHERE I_ID_CAR = " + car + " ORDER BY ID").Tables[0];
         }
 
-        [Fact]
-        public void PaymentIsEditedCopiedThenDeleted()
+        [Theory]
+        [InlineData("MoneyForm", "T_BS_MONEY", "VC_FYNO", "FY")]
+        [InlineData("MoneyInForm", "T_BS_MONEYIN", "VC_NO", "SR")]
+        [InlineData("TicketForm", "T_BS_TICKETS", "VC_PKNO", "PK")]
+        public void BillIsAddedAndListedWithItsSum(string page, string table, string noColumn, string prefix)
         {
-            string no = Unique("M");
-            string car = CarAndItem(no, 2, -1, "停车费");
-            var uc = Open<MoneyForm_UC>("InOutForm.MoneyForm");
-            Run(() => Tool(uc, "fun_add"), Bill(no, "停车费" + no, 100m));
+            string no = Unique("B");
+            string car = Setup(page, no, 2);
+            Control uc = Open<UserControl>("InOutForm." + page);
+            List<string> boxes = Run(() => Tool(uc, "fun_add"), Bill(page, no, 120m));
+            Assert.Equal("操作成功", boxes.Last());
+            UltraGridRow row = List(uc, no).Single();
+            Assert.Equal(120m, row.Cells["N_MONEYALL"].Value);
+            Assert.StartsWith(prefix + DateTime.Today.ToString("yyyyMM"), row.Cells[noColumn].Text);
+            Assert.StartsWith("金额合计：120.00元", Field<Infragistics.Win.Misc.UltraLabel>(uc, "ul_money").Text);
+            DataRow bill = Bills(table, car).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { 120m, page == "TicketForm" ? 6m : 0m, 2m, 0m }, new[] { bill["N_DETAIL"], bill["N_DETAILSX"], bill["I_ID_UNIT"], bill["I_STATE"] });
+
+            Pick(Field<xyComboxQueryGrid>(uc, "comb_lins"), "L" + no);
+            Assert.Single(List(uc, no));
+            Field<xyComboxQueryGrid>(uc, "comb_lins").Text = "L" + no + "X";
+            Assert.Empty(List(uc, no));
+            Field<xyComboxQueryGrid>(uc, "comb_lins").Text = "";
+            Field<Infragistics.Win.UltraWinEditors.UltraOptionSet>(uc, "uos_state").Value = "1";
+            Assert.Empty(List(uc, no));
+            Field<Infragistics.Win.UltraWinEditors.UltraOptionSet>(uc, "uos_state").Value = "0";
+            Assert.Single(List(uc, no));
+            Field<ComboBox>(Field<xyDateSearch>(uc, "xyDateSearch"), "comb_range").SelectedItem = "上月";
+            Assert.Empty(List(uc, no));
+            Assert.StartsWith("金额合计：0.00元", Field<Infragistics.Win.Misc.UltraLabel>(uc, "ul_money").Text);
+        }
+
+        [Theory]
+        [InlineData("MoneyForm", "T_BS_MONEY")]
+        [InlineData("MoneyInForm", "T_BS_MONEYIN")]
+        [InlineData("TicketForm", "T_BS_TICKETS")]
+        public void BillIsEditedCopiedThenDeleted(string page, string table)
+        {
+            string no = Unique("B");
+            string car = Setup(page, no, 2);
+            Control uc = Open<UserControl>("InOutForm." + page);
+            Run(() => Tool(uc, "fun_add"), Bill(page, no, 100m));
 
             Check(uc, List(uc, no));
             List<string> boxes = Run(() => Tool(uc, "fun_edit"), f =>
@@ -309,35 +340,38 @@ namespace Enterprise.Tests
                 Click(f, "ub_save");
             });
             Assert.Equal(new[] { "确定要【保存】填写的信息吗？", "操作成功" }, boxes);
-            Assert.Equal(200m, Bills("T_BS_MONEY", car).Rows[0]["N_MONEYALL"]);
+            Assert.Equal(new object[] { 200m, 200m }, new[] { Bills(table, car).Rows[0]["N_MONEYALL"], Bills(table, car).Rows[0]["N_DETAIL"] });
 
             Check(uc, List(uc, no));
             boxes = Run(() => Tool(uc, "fun_copy"), f => Click(f, "ub_copy"), f => Click(f, "ub_save"));
             Assert.Equal(new[] { "确定要【保存】填写的信息吗？", "操作成功" }, boxes);
-            DataTable bills = Bills("T_BS_MONEY", car);
+            DataTable bills = Bills(table, car);
             Assert.Equal(new[] { 200m, 200m }, bills.Rows.Cast<DataRow>().Select(r => (decimal)r["N_DETAIL"]));
             Assert.NotEqual(bills.Rows[0]["VC_NO"], bills.Rows[1]["VC_NO"]);
 
             Check(uc, List(uc, no));
             Assert.Equal(new[] { "确定要【删除】选择的数据吗？", "操作成功" }, Run(() => Tool(uc, "fun_delete")));
-            Assert.Equal(0, Bills("T_BS_MONEY", car).Rows.Count);
+            Assert.Equal(0, Bills(table, car).Rows.Count);
             Assert.Empty(List(uc, no));
         }
 
-        [Fact]
-        public void PaymentNeedsACarAndIsKeptOnceCheckedOrOfAnotherUnit()
+        [Theory]
+        [InlineData("MoneyForm")]
+        [InlineData("MoneyInForm")]
+        [InlineData("TicketForm")]
+        public void BillNeedsACarAndIsKeptOnceCheckedOrOfAnotherUnit(string page)
         {
-            string no = Unique("M");
-            CarAndItem(no, 3, -1, "停车费");
-            var uc = Open<MoneyForm_UC>("InOutForm.MoneyForm", 2);
+            string no = Unique("B");
+            Setup(page, no, 3);
+            Control uc = Open<UserControl>("InOutForm." + page, 2);
             Assert.Equal(new[] { "【车号】不能为空" }, Run(() => Tool(uc, "fun_add"), f => Click(f, "ub_save")));
-            Run(() => Tool(uc, "fun_add"), Bill(no, "停车费" + no, 100m));
+            Run(() => Tool(uc, "fun_add"), Bill(page, no, 100m));
             Check(uc, List(uc, no));
-            Assert.Equal(new[] { "确定要【审核】选择的票款信息吗？", "操作成功" }, Run(() => Tool(uc, "fun_check")));
+            Assert.Equal("操作成功", Run(() => Tool(uc, "fun_check")).Last());
             Check(uc, List(uc, no));
             Assert.Equal(new[] { "【已审核】的数据不能删除" }, Run(() => Tool(uc, "fun_delete")));
 
-            uc = Open<MoneyForm_UC>("InOutForm.MoneyForm");
+            uc = Open<UserControl>("InOutForm." + page);
             Field<xyComboxTree>(uc, "xycomTree_Unit").SetData(3, "第二车队");
             Check(uc, List(uc, no));
             Assert.Equal(new[] { "只能操作自己单位录入的数据" }, Run(() => Tool(uc, "fun_delete")));

@@ -24,7 +24,7 @@ namespace Enterprise.Tests
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
-        /// <summary>Logs in as admin in 第一车队 (unit 1; 2 is 第二车队) and opens the page as the menu does; returns the page's user control.</summary>
+        /// <summary>Logs in as admin in 第一车队 (unit 1; 2 is 第二车队) and opens the page from the main window's menu; returns the page's user control.</summary>
         private static T Open<T>(string url, int unit = 1) where T : Control
         {
             FormLogin login = new FormLogin();
@@ -38,7 +38,9 @@ namespace Enterprise.Tests
             FormMain main = new FormMain();
             AppGlobal.formmain = main;
             main.Show();
-            main.OpenModel(url);
+            string page = DbHelperOra.GetSingle("SELECT VC_PAGENAME FROM SYS_PAGEINFO WHERE VC_PAGEURL = @p0", url).ToString();
+            main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).Single(i => i.Text == page).PerformClick();
+            Assert.Equal("melmeLix.UI.WinForm." + url, main.MdiChildren.Last().GetType().FullName);
             return All(main.MdiChildren.Last()).OfType<T>().First();
         }
 
@@ -348,6 +350,10 @@ namespace Enterprise.Tests
             DataTable bills = Bills(table, car);
             Assert.Equal(new[] { 200m, 200m }, bills.Rows.Cast<DataRow>().Select(r => (decimal)r["N_DETAIL"]));
             Assert.NotEqual(bills.Rows[0]["VC_NO"], bills.Rows[1]["VC_NO"]);
+
+            Check(uc, List(uc, no));
+            Assert.Equal("操作成功", Run(() => Tool(uc, "fun_copy"), f => Click(f, "ub_copy")).Last());
+            Assert.Equal(4, Bills(table, car).Rows.Cast<DataRow>().Count(r => (decimal)r["N_DETAIL"] == 200m && (decimal)r["N_MONEYALL"] == 200m));
 
             Check(uc, List(uc, no));
             Assert.Equal(new[] { "确定要【删除】选择的数据吗？", "操作成功" }, Run(() => Tool(uc, "fun_delete")));

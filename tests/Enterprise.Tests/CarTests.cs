@@ -23,7 +23,9 @@ namespace Enterprise.Tests
     {
         private static T Field<T>(object o, string name)
         {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+            Type t = o.GetType();
+            while (t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null) t = t.BaseType; // private fields of a base class
+            return (T)t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
         /// <summary>Logs in as admin in 第一车队 and opens the page as the menu does; returns the page's user control.</summary>
@@ -75,7 +77,12 @@ namespace Enterprise.Tests
                     // on a timer of its own, so that this one keeps ticking (and answers the boxes) while it runs
                     Action<Form> d = dialogs[next++];
                     Timer once = new Timer { Interval = 10 };
-                    once.Tick += delegate { once.Stop(); d(f); };
+                    once.Tick += delegate
+                    {
+                        once.Stop();
+                        try { d(f); }
+                        catch (Exception e) { boxes.Add("! " + e); f.Close(); }
+                    };
                     once.Start();
                 }
                 else
@@ -149,6 +156,15 @@ namespace Enterprise.Tests
             return Rows("SELECT ID FROM T_BS_CARINFO WHERE VC_NO = '" + no + "'").Rows[0][0].ToString();
         }
 
+        /// <summary>Types the number into the car list's search box, presses Enter, and picks the car.</summary>
+        private static void FindCar(Control uc, string no)
+        {
+            Control search = Field<Control>(uc, "utxt_car");
+            search.Text = no;
+            Raise(search, "OnKeyUp", new KeyEventArgs(Keys.Enter));
+            Pick(Field<xyGrid>(uc, "xyGrid_CarInfo"), "VC_NO", no);
+        }
+
         private static DataTable Rows(string sql)
         {
             return DbHelperOra.Query(sql).Tables[0];
@@ -160,6 +176,8 @@ namespace Enterprise.Tests
             string no = Unique("U");
             var uc = Open<melmeLix.UI.WinForm.CarForm.ComeGoUnitForm_UC>("CarForm.ComeGoUnitForm");
             xyGrid grid = Field<xyGrid>(uc, "xyGrid_List");
+            Control search = Field<Control>(uc, "ute_KeyText");
+            search.Text = no;
             // add; "continue adding" opens the dialog again, which its close button closes
             List<string> boxes = Run(() => Tool(uc, "func_add"), f =>
             {
@@ -169,6 +187,7 @@ namespace Enterprise.Tests
                 Click(f, "btn_Save");
             }, f => Click(f, "ub_Close"));
             Assert.Equal(new[] { "确定要【保存】填写的信息吗？", "操作成功" }, boxes);
+            Assert.Equal(new[] { no }, Column(grid, "VC_NO"));
             string id = Rows("SELECT ID FROM T_BS_CGUNIT WHERE VC_NO = '" + no + "' AND I_ID_UNIT = 2 AND I_STATE = 1").Rows[0][0].ToString();
 
             Pick(grid, "VC_NO", no);
@@ -180,7 +199,7 @@ namespace Enterprise.Tests
             Pick(grid, "VC_NO", no);
             Assert.Equal(new[] { "确定要【删除】选择的信息吗？", "操作成功" }, Run(() => Tool(uc, "func_delete")));
             Assert.Equal(0, Rows("SELECT ID FROM T_BS_CGUNIT WHERE ID = " + id).Rows.Count);
-            Assert.DoesNotContain(grid.grid.Rows.Cast<UltraGridRow>(), r => r.Cells["VC_NO"].Value.ToString() == no);
+            Assert.Empty(Column(grid, "VC_NO"));
         }
 
         [Fact]
@@ -202,6 +221,8 @@ namespace Enterprise.Tests
             });
             Assert.Equal(new[] { "【编号】不能为空,不能输入特殊字符", "确定要【保存】填写的信息吗？", "【编号】或【名称】重复,不允许进行此操作" }, boxes);
 
+            Field<Control>(uc, "ute_KeyText").Text = no;
+            Raise(Field<Control>(uc, "ute_KeyText"), "OnKeyDown", new KeyEventArgs(Keys.Enter));
             Pick(Field<xyGrid>(uc, "xyGrid_List"), "VC_NO", no);
             Assert.Equal(new[] { " 车辆信息,已使用选中的营运单位,不允许禁用" }, Run(() => Tool(uc, "func_state")));
             Assert.Equal(1m, Rows("SELECT I_STATE FROM T_BS_CGUNIT WHERE ID = " + id).Rows[0][0]);
@@ -220,7 +241,7 @@ namespace Enterprise.Tests
                 Field<Control>(f, "utxt_no").Text = no;
                 Field<Control>(f, "utxt_name").Text = "父" + no;
                 Click(f, "ub_save");
-            }));
+            }, f => Click(f, "ub_close"))); // "continue adding" is ticked: the next dialog is closed
             string parent = Rows("SELECT ID FROM T_BS_CARTYPE WHERE VC_NO = '" + no + "' AND I_ID_PARENT = 0").Rows[0][0].ToString();
             ClickNode(tree, parent);
             Run(() => Tool(uc, "fun_add"), f =>
@@ -228,7 +249,7 @@ namespace Enterprise.Tests
                 Field<Control>(f, "utxt_no").Text = no + "C";
                 Field<Control>(f, "utxt_name").Text = "子" + no;
                 Click(f, "ub_save");
-            });
+            }, f => Click(f, "ub_close"));
             DataRow child = Rows("SELECT * FROM T_BS_CARTYPE WHERE VC_NO = '" + no + "C'").Rows[0];
             Assert.Equal(parent, child["I_ID_PARENT"].ToString());
             Assert.Equal(no + "-" + no + "C", child["VC_ALLNO"]);
@@ -250,8 +271,8 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "确定要【禁用】选择的车辆类型信息吗？", "操作成功" }, Run(() => Tool(uc, "fun_state")));
             Pick(grid, "VC_NO", no + "C");
             Assert.Equal(new[] { "确定要【删除】选择的记录吗？", "操作成功" }, Run(() => Tool(uc, "fun_delete")));
-            Assert.Contains(no, Column(grid, "VC_NO"));
-            Assert.DoesNotContain(no + "C", Column(grid, "VC_NO"));
+            ClickNode(tree, parent);
+            Assert.Equal(new[] { no }, Column(grid, "VC_NO"));
         }
 
         [Fact]
@@ -333,7 +354,7 @@ namespace Enterprise.Tests
             string a = NewCar(no + "A"), b = NewCar(no + "B", state: 0);
             var uc = Open<melmeLix.UI.WinForm.CarForm.OBLETROCarInfoForm_UC>("CarForm.OBLETROCarInfoForm");
             xyGrid grid = Field<xyGrid>(uc, "xyGrid_CarInfo");
-            Pick(grid, "VC_NO", no + "B");
+            FindCar(uc, no + "B");
             Assert.Equal(new[] { "确认要启用所选择的车辆吗？", "操作成功" }, Run(() => Tool(uc, "fun_state"), f =>
             {
                 f.Controls["txt_pwd"].Text = "admin";
@@ -341,15 +362,15 @@ namespace Enterprise.Tests
             }));
             Assert.Equal(1m, Rows("SELECT I_STATE FROM T_BS_CARINFO WHERE ID = " + b).Rows[0][0]);
 
-            Pick(grid, "VC_NO", no + "A");
+            FindCar(uc, no + "A");
             Assert.Equal(new[] { "车辆将禁用，禁用的会计期间为2026-12，确认要禁用车辆吗？", "操作成功" }, Run(() => Tool(uc, "fun_state")));
             DataRow car = Rows("SELECT I_STATE, VC_ENDDATE FROM T_BS_CARINFO WHERE ID = " + a).Rows[0];
             Assert.Equal(new object[] { 0m, "2026-12" }, car.ItemArray);
 
-            Pick(grid, "VC_NO", no + "A");
+            FindCar(uc, no + "A");
             Assert.Equal(new[] { "确定要删除选择的数据吗？", "操作成功" }, Run(() => Tool(uc, "fun_delete")));
             Assert.Equal(0, Rows("SELECT ID FROM T_BS_CARINFO WHERE ID = " + a).Rows.Count);
-            Assert.DoesNotContain(no + "A", Column(grid, "VC_NO"));
+            Assert.Empty(Column(grid, "VC_NO"));
         }
 
         [Fact]
@@ -361,7 +382,7 @@ namespace Enterprise.Tests
             foreach (string month in new[] { "202611", "202612" })
                 DbHelperOra.ExecuteSql("INSERT INTO T_BS_GFINFO (ID, C_MONTH, I_ID_CAR, N_MONEY, I_ID_UNIT) VALUES (T_BS_GFINFO_ID.NEXTVAL, @p0, @p1, 10, 2)", month, car);
             var uc = Open<melmeLix.UI.WinForm.CarForm.OBLETROCarInfoForm_UC>("CarForm.OBLETROCarInfoForm");
-            Pick(Field<xyGrid>(uc, "xyGrid_CarInfo"), "VC_NO", no);
+            FindCar(uc, no);
             string[] shown = null;
             List<string> boxes = Run(() => Tool(uc, "fun_state"), f =>
             {
@@ -380,7 +401,7 @@ namespace Enterprise.Tests
             string no = Unique("C");
             string car = NewCar(no);
             var uc = Open<melmeLix.UI.WinForm.CarForm.OBLETROCarInfoForm_UC>("CarForm.OBLETROCarInfoForm");
-            Pick(Field<xyGrid>(uc, "xyGrid_CarInfo"), "VC_NO", no);
+            FindCar(uc, no);
             List<string> boxes = Run(() => Tool(uc, "fun_update"), f =>
             {
                 Click(f, "ub_useDate");
@@ -404,6 +425,80 @@ namespace Enterprise.Tests
                 "确定要【保存】填写的信息吗？", "操作成功" }, boxes);
             Assert.Equal(new[] { "1:2026-01-01:2026-06-30", "2:2026-07-01:2099-12-31" }, Rows(@"SELECT I_INDEX || ':' || TO_CHAR(DT_START, 'YYYY-MM-DD') || ':' || TO_CHAR(DT_END, 'YYYY-MM-DD')
                 FROM T_BS_CARUSEDATE WHERE I_ID_CAR = " + car + " ORDER BY I_INDEX").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+        }
+    
+        /// <summary>Answers a file dialog with this file.</summary>
+        private static void ChooseFile(Form dialog, string path)
+        {
+            object fileDialog = Field<object>(dialog, "owner");
+            Field<ComboBox>(fileDialog, "fileNameComboBox").Text = path;
+            Field<Button>(fileDialog, "openSaveButton").PerformClick();
+        }
+
+        [Fact]
+        public void CarPhotoAndAttachmentGoToTheFileServiceAndShowWhenTheCarIsReopened()
+        {
+            string no = Unique("C");
+            string car = NewCar(no);
+            // each file in a folder of its own, removed afterwards: the file dialog opens the last folder used and
+            // Mono's dialog can hang on Open while it draws thumbnails of the pictures there
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), no);
+            string photo = System.IO.Path.Combine(dir, "p", no + ".jpg"), file = System.IO.Path.Combine(dir, "f", no + ".txt");
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(photo));
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file));
+            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(40, 20)) bmp.Save(photo, System.Drawing.Imaging.ImageFormat.Jpeg);
+            System.IO.File.WriteAllText(file, "附件" + no);
+            try
+            {
+                var uc = Open<melmeLix.UI.WinForm.CarForm.OBLETROCarInfoForm_UC>("CarForm.OBLETROCarInfoForm");
+                FindCar(uc, no);
+                Func<Form, xyPictureUpload> bodyPhoto = f =>
+                {
+                    Infragistics.Win.UltraWinTabControl.UltraTabControl tabs = Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(f, "ultraTabControl1");
+                    tabs.SelectedTab = tabs.Tabs[1];
+                    return Field<FlowLayoutPanel>(f, "flowLayoutPanel1").Controls.OfType<xyPictureUpload>().ElementAt(4); // 车身照片
+                };
+                Run(() => Tool(uc, "fun_update"), f =>
+                {
+                    Click(f, "ub_file");
+                    Raise(Field<Button>(bodyPhoto(f), "ub_upload"), "OnClick", EventArgs.Empty);
+                    Click(f, "ub_close");
+                }, a =>
+                {
+                    Field<Button>(a, "ub_upload").PerformClick();
+                    Field<Button>(a, "ub_close").PerformClick();
+                }, d => ChooseFile(d, file), d => ChooseFile(d, photo));
+
+                DataRow attach = Rows("SELECT ID, NVC_FILENAME, NVC_USER FROM T_BS_ATTACHINFO WHERE I_ID_BS = " + car).Rows[0];
+                Assert.Equal(no + ".txt", attach["NVC_FILENAME"]);
+                using (System.Net.WebClient web = new System.Net.WebClient())
+                {
+                    string host = melmeLix.UI.ServiceLib.str_servicehost;
+                    Assert.Equal(System.IO.File.ReadAllBytes(photo), web.DownloadData(host + "/UploadFile/T_BS_CARINFO/zhengjian/" + car + "_cszp.jpg"));
+                    Assert.Equal(System.IO.File.ReadAllBytes(file), web.DownloadData(host + "/UploadFile/T_BS_CARINFO/" + attach["NVC_USER"]));
+                }
+
+                System.Drawing.Size shown = System.Drawing.Size.Empty;
+                string[] listed = null;
+                Run(() => Tool(uc, "fun_update"), f =>
+                {
+                    PictureBox pic = Field<PictureBox>(bodyPhoto(f), "pic");
+                    for (int i = 0; i < 100 && (pic.Image == null || pic.Image == pic.InitialImage); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    shown = pic.Image == null ? shown : pic.Image.Size;
+                    Click(f, "ub_file");
+                    Click(f, "ub_close");
+                }, a =>
+                {
+                    listed = Field<DataGridView>(a, "dgv_list").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["NVC_FILENAME"].Value.ToString()).ToArray();
+                    Field<Button>(a, "ub_close").PerformClick();
+                });
+                Assert.Equal(new System.Drawing.Size(40, 20), shown);
+                Assert.Equal(new[] { no + ".txt" }, listed);
+            }
+            finally
+            {
+                System.IO.Directory.Delete(dir, true);
+            }
         }
     }
 }

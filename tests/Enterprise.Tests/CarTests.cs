@@ -165,6 +165,26 @@ namespace Enterprise.Tests
             Pick(Field<xyGrid>(uc, "xyGrid_CarInfo"), "VC_NO", no);
         }
 
+        /// <summary>An operating unit of 第一车队 and a car type (no sub-types) with this number; returns their IDs.</summary>
+        private static string[] NewUnitAndType(string no)
+        {
+            DbHelperOra.ExecuteSql("INSERT INTO T_BS_CGUNIT (ID, I_STATE, VC_NO, NVC_NAME, I_ID_UNIT) VALUES (T_BS_CGUNIT_ID.NEXTVAL, 1, @p0, @p1, 2)", no, "单位" + no);
+            DbHelperOra.ExecuteSql("INSERT INTO T_BS_CARTYPE (ID, I_ID_PARENT, VC_NO, NVC_NAME, I_STATE) VALUES (T_BS_CARTYPE_ID.NEXTVAL, 0, @p0, '类型', 1)", no);
+            return new[] { Rows("SELECT ID FROM T_BS_CGUNIT WHERE VC_NO = '" + no + "'").Rows[0][0].ToString(), Rows("SELECT ID FROM T_BS_CARTYPE WHERE VC_NO = '" + no + "'").Rows[0][0].ToString() };
+        }
+
+        /// <summary>Fills the car dialog's required fields but the number, ID number and plate.</summary>
+        private static void FillCar(Form f, string no, string[] unitAndType)
+        {
+            Field<Control>(f, "utxt_driver").Text = "李四";
+            xyComboxQueryGrid units = Field<xyComboxQueryGrid>(f, "xycomb_unit");
+            units.Text = no;
+            units.Query();
+            units.Value = units.Dt_Data.Rows[0]["ID"];
+            PickNode(Field<xyComboxTree>(f, "xytree_carType"), unitAndType[1]);
+            Field<UltraNumericEditor>(f, "uce_de").Value = 100;
+        }
+
         private static DataTable Rows(string sql)
         {
             return DbHelperOra.Query(sql).Tables[0];
@@ -297,28 +317,19 @@ namespace Enterprise.Tests
         public void CarIsAddedWithTheIdNumberFillingBirthAndAgeThenFoundAndEdited()
         {
             string no = Unique("C");
-            DbHelperOra.ExecuteSql("INSERT INTO T_BS_CGUNIT (ID, I_STATE, VC_NO, NVC_NAME, I_ID_UNIT) VALUES (T_BS_CGUNIT_ID.NEXTVAL, 1, @p0, @p1, 2)", no, "单位" + no);
-            DbHelperOra.ExecuteSql("INSERT INTO T_BS_CARTYPE (ID, I_ID_PARENT, VC_NO, NVC_NAME, I_STATE) VALUES (T_BS_CARTYPE_ID.NEXTVAL, 0, @p0, '类型', 1)", no);
-            string unit = Rows("SELECT ID FROM T_BS_CGUNIT WHERE VC_NO = '" + no + "'").Rows[0][0].ToString();
-            string type = Rows("SELECT ID FROM T_BS_CARTYPE WHERE VC_NO = '" + no + "'").Rows[0][0].ToString();
+            string[] unitAndType = NewUnitAndType(no);
             var uc = Open<melmeLix.UI.WinForm.CarForm.OBLETROCarInfoForm_UC>("CarForm.OBLETROCarInfoForm");
             string birth = null, age = null;
             List<string> boxes = Run(() => Tool(uc, "fun_add"), f =>
             {
                 Field<Control>(f, "utxt_no").Text = no;
                 Field<Control>(f, "utxt_carno").Text = "P" + no;
-                Field<Control>(f, "utxt_driver").Text = "李四";
+                FillCar(f, no, unitAndType);
                 Control idNo = Field<Control>(f, "utxt_driverno");
                 idNo.Text = "110101199003071234";
                 Raise(idNo, "OnLeave", EventArgs.Empty);
                 birth = Field<Control>(f, "utxt_birth").Text;
                 age = Field<Control>(f, "utxt_age").Text;
-                xyComboxQueryGrid units = Field<xyComboxQueryGrid>(f, "xycomb_unit");
-                units.Text = no;
-                units.Query();
-                units.Value = units.Dt_Data.Rows[0]["ID"];
-                PickNode(Field<xyComboxTree>(f, "xytree_carType"), type);
-                Field<UltraNumericEditor>(f, "uce_de").Value = 100;
                 Click(f, "ub_save");
             }, f => Click(f, "ub_close"));
             Assert.Equal(new[] { "确定要保存填写的信息吗？" }, boxes);
@@ -326,7 +337,7 @@ namespace Enterprise.Tests
             DateTime today = DateTime.Today;
             Assert.Equal((today.Year - 1990 - (today < new DateTime(today.Year, 3, 7) ? 1 : 0)).ToString(), age);
             DataRow car = Rows("SELECT * FROM T_BS_CARINFO WHERE VC_NO = '" + no + "'").Rows[0];
-            Assert.Equal(new object[] { "P" + no, unit, type, "2026-12", new DateTime(1990, 3, 7), "2" },
+            Assert.Equal(new object[] { "P" + no, unitAndType[0], unitAndType[1], "2026-12", new DateTime(1990, 3, 7), "2" },
                 new object[] { car["NVC_CARNO"], car["I_ID_CGUNIT"].ToString(), car["I_ID_TYPE"].ToString(), car["VC_BEGINDATE"], car["DT_BIRTH"], car["I_ID_UNIT"].ToString() });
 
             xyGrid grid = Field<xyGrid>(uc, "xyGrid_CarInfo");
@@ -499,6 +510,35 @@ namespace Enterprise.Tests
             {
                 System.IO.Directory.Delete(dir, true);
             }
+        }
+    
+        [Fact]
+        public void CarRefusesEmptyNumberBadIdNumberAndChangesToDisabledOrEnabledOrOtherUnitsCars()
+        {
+            string no = Unique("C");
+            NewCar(no + "D", state: 0);
+            NewCar(no + "E");
+            NewCar(no + "O", unit: 3);
+            string[] unitAndType = NewUnitAndType(no);
+            var uc = Open<melmeLix.UI.WinForm.CarForm.OBLETROCarInfoForm_UC>("CarForm.OBLETROCarInfoForm");
+            Assert.Equal(new[] { "【车辆编号】不能为空且不能输入特殊字符", "【身份证号】要求格式有效" }, Run(() => Tool(uc, "fun_add"), f =>
+            {
+                Click(f, "ub_save");
+                Field<Control>(f, "utxt_no").Text = no;
+                Field<Control>(f, "utxt_carno").Text = "P" + no;
+                FillCar(f, no, unitAndType);
+                Field<Control>(f, "utxt_driverno").Text = "12345";
+                Click(f, "ub_save");
+                Click(f, "ub_close");
+            }));
+            FindCar(uc, no + "D");
+            Assert.Equal(new[] { "【禁用】的车辆不允许修改" }, Run(() => Tool(uc, "fun_update")));
+            FindCar(uc, no + "E");
+            Assert.Equal(new[] { "不能删除启用的车辆信息" }, Run(() => Tool(uc, "fun_delete")));
+            PickNode(Field<xyComboxTree>(uc, "xycomTree_Unit"), "3");
+            FindCar(uc, no + "O");
+            Assert.Equal(new[] { "只能操作自己单位录入的数据" }, Run(() => Tool(uc, "fun_update")));
+            Assert.Equal(3, Rows("SELECT ID FROM T_BS_CARINFO WHERE VC_NO LIKE '" + no + "%' AND I_STATE = CASE WHEN VC_NO LIKE '%D' THEN 0 ELSE 1 END").Rows.Count);
         }
     }
 }

@@ -540,5 +540,49 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "只能操作自己单位录入的数据" }, Run(() => Tool(uc, "fun_update")));
             Assert.Equal(3, Rows("SELECT ID FROM T_BS_CARINFO WHERE VC_NO LIKE '" + no + "%' AND I_STATE = CASE WHEN VC_NO LIKE '%D' THEN 0 ELSE 1 END").Rows.Count);
         }
+    
+        /// <summary>Types a value into a grid cell: the cell becomes active, takes the value and raises CellChange.</summary>
+        private static void Type(xyGrid xy, UltraGridCell cell, object value)
+        {
+            UltraGridBase grid = xy.grid;
+            grid.ActiveCell = cell;
+            cell.Value = value;
+            typeof(UltraGridBase).GetMethod("RaiseCellChange", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { cell });
+        }
+
+        [Fact]
+        public void FeesArePlannedPerCarForTheYearAndSavedPerMonthWithTheLastMonthsDifferenceCarried()
+        {
+            string no = Unique("C");
+            string car = NewCar(no, begin: "2026-01");
+            DbHelperOra.ExecuteSql("INSERT INTO T_BS_GFINFO (ID, C_MONTH, I_ID_CAR, N_PLANMONEY, N_MONEY, I_ID_UNIT) VALUES (T_BS_GFINFO_ID.NEXTVAL, '202611', @p0, 100, 120, 2)", car);
+            DbHelperOra.ExecuteSql("DELETE FROM T_BS_GFDATE WHERE I_ID_UNIT = 2");
+            var uc = Open<melmeLix.UI.WinForm.CarForm.GuiFeiForm_UC>("CarForm.GuiFeiForm");
+            Assert.Equal(372, Convert.ToInt32(Rows("SELECT COUNT(1) FROM T_BS_GFDATE WHERE I_ID_UNIT = 2 AND I_YEAR BETWEEN 2000 AND 2030").Rows[0][0])); // the fee calendar
+            Control search = Field<Control>(uc, "ute_carInfo");
+            search.Text = no;
+            Raise(search, "OnKeyUp", new KeyEventArgs(Keys.Enter));
+
+            Assert.Equal(new[] { "确定【保存】填写的信息吗？", "操作成功" }, Run(() => Tool(uc, "fun_add"), f =>
+            {
+                Control carNo = Field<Control>(f, "ute_no");
+                carNo.Text = no;
+                Raise(carNo, "OnKeyUp", new KeyEventArgs(Keys.Enter));
+                xyGrid plan = Field<xyGrid>(f, "xygrid_list");
+                Type(plan, plan.grid.Rows[0].Cells["N_MONEY"], 1200m);
+                Click(f, "ub_save");
+                Click(f, "ub_close");
+            }));
+            Assert.Equal(new object[] { 2026m, 1200m }, Rows("SELECT I_YEAR, N_MONEY FROM T_BS_GFSET WHERE I_ID_CAR = " + car).Rows[0].ItemArray);
+
+            xyGrid fees = Field<xyGrid>(uc, "xygrid_list");
+            UltraGridRow row = fees.grid.Rows.Cast<UltraGridRow>().Single();
+            Assert.Equal(new[] { 1200m, 20m, 1220m }, new[] { "N_MONTHMONEY", "N_TZMONEY", "N_MONEY" }.Select(c => Convert.ToDecimal(row.Cells[c].Value)));
+            Type(fees, row.Cells["N_TZMONEY"], 50m);
+            Assert.Equal(1250m, Convert.ToDecimal(row.Cells["N_MONEY"].Value));
+            Assert.Equal(new[] { "确定【保存】填写的信息吗？", "操作成功" }, Run(() => Tool(uc, "fun_save")));
+            Assert.Equal(new object[] { 1200m, 1250m }, Rows("SELECT N_PLANMONEY, N_MONEY FROM T_BS_GFINFO WHERE C_MONTH = '202612' AND I_ID_CAR = " + car).Rows[0].ItemArray);
+            Assert.Equal(1m, Rows("SELECT I_SETED FROM T_BS_GFDATE WHERE I_ID_UNIT = 2 AND I_YEAR = 2026 AND C_MONTH = '12'").Rows[0][0]);
+        }
     }
 }

@@ -4,6 +4,7 @@
 set -e
 cd "$(dirname "$0")"
 mkdir -p bin
-mcs -nologo -out:bin/UploadServer.exe UploadServer.cs
+mcs -nologo -out:bin/UploadServer.new.exe UploadServer.cs
+mv -f bin/UploadServer.new.exe bin/UploadServer.exe  # a running server keeps its old file
 cd bin
 exec mono UploadServer.exe http://127.0.0.1:8085/ files

@@ -4,8 +4,11 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
+using Infragistics.Win.UltraWinTree;
 using Maticsoft.DBUtility;
 using melmeLix.UI.Class;
 using melmeLix.UI.CustomControl;
@@ -16,9 +19,30 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    /// <summary>The income and payment screens (InOutForm) opened from the main window as its menu does.</summary>
-    public class InOutTests
+    /// <summary>The income and payment screens (InOutForm), opened from the main window's menu after logging in.</summary>
+    public class InOutTests : IDisposable
     {
+        /// <summary>This test's number: the rows it makes are numbered (or named) with it.</summary>
+        private readonly string no = "IO" + DateTime.Now.ToString("HHmmssfff");
+
+        /// <summary>Removes the rows the test made: other screens list these tables, and the pick lists show only 20 rows.</summary>
+        public void Dispose()
+        {
+            string cars = "SELECT ID FROM T_BS_CARINFO WHERE VC_NO = '" + no + "'";
+            foreach (string t in new[] { "T_BS_MONEY", "T_BS_MONEYIN", "T_BS_TICKETS" })
+            {
+                DbHelperOra.ExecuteSql("DELETE FROM " + t + "DETAIL WHERE I_ID_MAIN IN (SELECT ID FROM " + t + " WHERE I_ID_CAR IN (" + cars + "))");
+                DbHelperOra.ExecuteSql("DELETE FROM " + t + "2 WHERE ID IN (SELECT ID FROM " + t + " WHERE I_ID_CAR IN (" + cars + "))");
+                DbHelperOra.ExecuteSql("DELETE FROM " + t + " WHERE I_ID_CAR IN (" + cars + ")");
+            }
+            DbHelperOra.ExecuteSql("DELETE FROM T_BS_MONEYDETAIL WHERE I_ID_MONEY IN (SELECT ID FROM T_BS_MONEYIOTYPE WHERE VC_NO LIKE @p0)", no + "%");
+            DbHelperOra.ExecuteSql("DELETE FROM T_BS_STATIONTICKET WHERE I_ID_STATION IN (SELECT ID FROM T_BS_STATION WHERE VC_NO = @p0)", no);
+            foreach (string t in new[] { "T_BS_CARINFO", "T_BS_CARTYPE", "T_BS_TYPESET", "T_BS_STATION", "T_BS_MONEYIOTYPE" })
+                DbHelperOra.ExecuteSql("DELETE FROM " + t + " WHERE VC_NO LIKE @p0", no + "%");
+            DbHelperOra.ExecuteSql("DELETE FROM T_BS_MONEYIOFZINFO WHERE I_ID_TYPE IN (SELECT ID FROM T_BS_MONEYIOFZTYPE WHERE NVC_NAME = @p0)", "类" + no);
+            DbHelperOra.ExecuteSql("DELETE FROM T_BS_MONEYIOFZTYPE WHERE NVC_NAME = @p0", "类" + no);
+        }
+
         private static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
@@ -101,10 +125,6 @@ namespace Enterprise.Tests
             ((Button)Field<Control>(f, button)).PerformClick();
         }
 
-        private static string Unique(string prefix)
-        {
-            return prefix + "IO" + DateTime.Now.ToString("HHmmssfff");
-        }
 
         /// <summary>Fills the item dialog and clicks 保存.</summary>
         private static Action<Form> Item(string no, string name, string ioType, object parent)
@@ -113,17 +133,17 @@ namespace Enterprise.Tests
             {
                 Field<Control>(f, "ute_No").Text = no;
                 Field<Control>(f, "ute_Name").Text = name;
-                Field<Infragistics.Win.UltraWinEditors.UltraOptionSet>(f, "uos_IoType").Value = ioType;
+                Field<UltraOptionSet>(f, "uos_IoType").Value = ioType;
                 Field<xyComboxTree>(f, "xyComboxTree_Prent").SetData(parent, "");
-                if (ioType == "1") Field<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(f, "une_CySf").Value = 15;
+                if (ioType == "1") Field<UltraNumericEditor>(f, "une_CySf").Value = 15;
                 Click(f, "ub_OK");
             };
         }
 
-        private static Infragistics.Win.UltraWinTree.UltraTreeNode Node(xyTree tree, object key)
+        private static UltraTreeNode Node(xyTree tree, object key)
         {
-            Func<Infragistics.Win.UltraWinTree.TreeNodesCollection, Infragistics.Win.UltraWinTree.UltraTreeNode> find = null;
-            find = nodes => nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Select(n => n.Key == key.ToString() ? n : find(n.Nodes)).FirstOrDefault(n => n != null);
+            Func<TreeNodesCollection, UltraTreeNode> find = null;
+            find = nodes => nodes.Cast<UltraTreeNode>().Select(n => n.Key == key.ToString() ? n : find(n.Nodes)).FirstOrDefault(n => n != null);
             return find(tree.Nodes);
         }
 
@@ -144,7 +164,6 @@ namespace Enterprise.Tests
         [Fact]
         public void ItemIsAddedThenEditedWithItsSpellCode()
         {
-            string no = Unique("I");
             var uc = Open<InOutTypeForm_UC>("InOutForm.InOutTypeForm");
             List<string> boxes = Run(() => Tool(uc, "func_add"), Item(no, "办公费", "-1", -1), f => Click(f, "ub_Close"));
             Assert.Equal(new[] { "确定要【保存】填写的信息吗？", "操作成功" }, boxes);
@@ -167,7 +186,6 @@ namespace Enterprise.Tests
         [Fact]
         public void ItemNeedsANumberThatIsNotTaken()
         {
-            string no = Unique("I");
             var uc = Open<InOutTypeForm_UC>("InOutForm.InOutTypeForm");
             Assert.Equal(new[] { "【项目编号】不能为空,不能输入特殊字符" }, Run(() => Tool(uc, "func_add"), Item("", "办公费", "-1", -1)));
             Run(() => Tool(uc, "func_add"), Item(no, "办公费", "-1", -1));
@@ -177,7 +195,6 @@ namespace Enterprise.Tests
         [Fact]
         public void ItemIsDisabledThenDeletedUnlessUsed()
         {
-            string no = Unique("I");
             var uc = Open<InOutTypeForm_UC>("InOutForm.InOutTypeForm");
             Run(() => Tool(uc, "func_add"), Item(no, "办公费", "-1", -1), Item(no + "U", "办公费", "-1", -1));
             object id = ItemRow(no)["ID"], used = ItemRow(no + "U")["ID"];
@@ -198,7 +215,7 @@ namespace Enterprise.Tests
         [Fact]
         public void AuxiliaryTypeAndItsItemAreSavedOnceEach()
         {
-            string type = Unique("类");
+            string type = "类" + no;
             var uc = Open<InOutTypeForm_UC>("InOutForm.InOutTypeForm");
             List<string> boxes = Run(() => Tool(uc, "func_fztype"), f =>
             {
@@ -223,13 +240,11 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// For a bill of the page: a car numbered no in the unit (its own car type, line L+no), an enabled item 项目+no
-        /// (an expense for payments, an income, or a ticket item under the TICKETTYPENO root), for tickets a station
-        /// 站+no selling it at 5%, and no leftovers of earlier runs in the pick lists (which show 20 rows); returns the car's ID.
+        /// (an expense for payments, an income, or a ticket item under the TICKETTYPENO root) and a station 站+no
+        /// selling it at 5%; returns the car's ID.
         /// </summary>
         private static string Setup(string page, string no, int unit)
         {
-            DbHelperOra.ExecuteSql("UPDATE T_BS_MONEYIOTYPE SET I_STATE = 0 WHERE VC_NO LIKE '%IO%'");
-            DbHelperOra.ExecuteSql("UPDATE T_BS_STATION SET I_STATE = 0 WHERE VC_NO LIKE '%IO%'");
             DbHelperOra.ExecuteSql("INSERT INTO T_BS_CARTYPE (ID, VC_NO, NVC_NAME, NVC_ALLNAME, I_ID_UNIT) VALUES (T_BS_CARTYPE_ID.NEXTVAL, @p0, '大巴', '大巴', 2)", no);
             DbHelperOra.ExecuteSql("INSERT INTO T_BS_TYPESET (ID, I_TYPE, VC_NO, VC_NAME, I_ID_UNIT) VALUES (T_BS_CGUNIT_ID.NEXTVAL, 2, @p0, @p1, 2)", no, "L" + no);
             DbHelperOra.ExecuteSql(@"INSERT INTO T_BS_CARINFO (ID, VC_NO, NVC_CARNO, NVC_DRIVER, I_ID_TYPE, N_RATE, VC_BEGINDATE, I_ID_LTYPE, I_ID_UNIT)
@@ -298,7 +313,6 @@ namespace Enterprise.Tests
         [InlineData("TicketForm", "T_BS_TICKETS", "VC_PKNO", "PK")]
         public void BillIsAddedAndListedWithItsSum(string page, string table, string noColumn, string prefix)
         {
-            string no = Unique("B");
             string car = Setup(page, no, 2);
             Control uc = Open<UserControl>("InOutForm." + page);
             List<string> boxes = Run(() => Tool(uc, "fun_add"), Bill(page, no, 120m));
@@ -306,7 +320,7 @@ namespace Enterprise.Tests
             UltraGridRow row = List(uc, no).Single();
             Assert.Equal(120m, row.Cells["N_MONEYALL"].Value);
             Assert.StartsWith(prefix + DateTime.Today.ToString("yyyyMM"), row.Cells[noColumn].Text);
-            Assert.StartsWith("金额合计：120.00元", Field<Infragistics.Win.Misc.UltraLabel>(uc, "ul_money").Text);
+            Assert.StartsWith("金额合计：120.00元", Field<UltraLabel>(uc, "ul_money").Text);
             DataRow bill = Bills(table, car).Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { 120m, page == "TicketForm" ? 6m : 0m, 2m, 0m }, new[] { bill["N_DETAIL"], bill["N_DETAILSX"], bill["I_ID_UNIT"], bill["I_STATE"] });
 
@@ -315,13 +329,13 @@ namespace Enterprise.Tests
             Field<xyComboxQueryGrid>(uc, "comb_lins").Text = "L" + no + "X";
             Assert.Empty(List(uc, no));
             Field<xyComboxQueryGrid>(uc, "comb_lins").Text = "";
-            Field<Infragistics.Win.UltraWinEditors.UltraOptionSet>(uc, "uos_state").Value = "1";
+            Field<UltraOptionSet>(uc, "uos_state").Value = "1";
             Assert.Empty(List(uc, no));
-            Field<Infragistics.Win.UltraWinEditors.UltraOptionSet>(uc, "uos_state").Value = "0";
+            Field<UltraOptionSet>(uc, "uos_state").Value = "0";
             Assert.Single(List(uc, no));
             Field<ComboBox>(Field<xyDateSearch>(uc, "xyDateSearch"), "comb_range").SelectedItem = "上月";
             Assert.Empty(List(uc, no));
-            Assert.StartsWith("金额合计：0.00元", Field<Infragistics.Win.Misc.UltraLabel>(uc, "ul_money").Text);
+            Assert.StartsWith("金额合计：0.00元", Field<UltraLabel>(uc, "ul_money").Text);
         }
 
         [Theory]
@@ -330,10 +344,9 @@ namespace Enterprise.Tests
         [InlineData("TicketForm", "T_BS_TICKETS")]
         public void BillIsEditedCopiedThenDeleted(string page, string table)
         {
-            string no = Unique("B");
             string car = Setup(page, no, 2);
             Control uc = Open<UserControl>("InOutForm." + page);
-            Run(() => Tool(uc, "fun_add"), Bill(page, no, 100m));
+            Assert.Equal("操作成功", Run(() => Tool(uc, "fun_add"), Bill(page, no, 100m)).Last());
 
             Check(uc, List(uc, no));
             List<string> boxes = Run(() => Tool(uc, "fun_edit"), f =>
@@ -367,11 +380,10 @@ namespace Enterprise.Tests
         [InlineData("TicketForm")]
         public void BillNeedsACarAndIsKeptOnceCheckedOrOfAnotherUnit(string page)
         {
-            string no = Unique("B");
             Setup(page, no, 3);
             Control uc = Open<UserControl>("InOutForm." + page, 2);
             Assert.Equal(new[] { "【车号】不能为空" }, Run(() => Tool(uc, "fun_add"), f => Click(f, "ub_save")));
-            Run(() => Tool(uc, "fun_add"), Bill(page, no, 100m));
+            Assert.Equal("操作成功", Run(() => Tool(uc, "fun_add"), Bill(page, no, 100m)).Last());
             Check(uc, List(uc, no));
             Assert.Equal("操作成功", Run(() => Tool(uc, "fun_check")).Last());
             Check(uc, List(uc, no));

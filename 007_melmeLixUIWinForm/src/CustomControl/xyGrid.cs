@@ -13,7 +13,7 @@ namespace melmeLix.UI.CustomControl
 {
     /// <summary>
     /// 数据表格：Query 按 Pageview 分页（或 Str_SqlSelect 全部）查询并绑定到 grid，再引发 QueryEvent。
-    /// 分页结果带行号列 RN；IsAllowUpdate 时带行状态列 ROWSTATE（NOEDIT，新增行为 ADD，改了值的行为 EDIT）；
+    /// 分页结果带行号列 RN；IsAllowUpdate 时带行状态列 ROWSTATE（NOEDIT，新增行为 ADD，用户改过的行为 EDIT）；
     /// IsAllowMultiLineCheckBox 时首列为勾选框，勾选的行（按主键）记在 MultiLineCheckBoxStatusList / DataRowsList。
     /// </summary>
     public class xyGrid : UserControl
@@ -50,6 +50,7 @@ namespace melmeLix.UI.CustomControl
             pnl_bar.Controls.Add(lbl_page);
             ultraGrid.ClickCell += Grid_ClickCell;
             ultraGrid.KeyDown += Grid_KeyDown;
+            ultraGrid.CellChange += Grid_CellChange;
         }
 
         public UltraGrid grid { get { return ultraGrid; } }
@@ -270,12 +271,7 @@ namespace melmeLix.UI.CustomControl
 
         private void DtData_ColumnChanged(object sender, DataColumnChangeEventArgs e)
         {
-            if (e.Column.ColumnName != CheckColumn)
-            {
-                if (e.Column.ColumnName != "ROWSTATE" && e.Row.Table.Columns.Contains("ROWSTATE") && Convert.ToString(e.Row["ROWSTATE"]) == "NOEDIT")
-                    e.Row["ROWSTATE"] = "EDIT";
-                return;
-            }
+            if (e.Column.ColumnName != CheckColumn) return;
             string key = KeyOf(e.Row);
             int i = checkedKeys.IndexOf(key);
             if (e.Row[CheckColumn] is bool && (bool)e.Row[CheckColumn])
@@ -284,6 +280,12 @@ namespace melmeLix.UI.CustomControl
                 else checkedRows[i] = e.Row;
             }
             else if (i >= 0) { checkedKeys.RemoveAt(i); checkedRows.RemoveAt(i); }
+        }
+
+        private void Grid_CellChange(object sender, CellEventArgs e)
+        {
+            UltraGridRow row = e.Cell.Row;
+            if (row.Band.Columns.Exists("ROWSTATE") && Convert.ToString(row.Cells["ROWSTATE"].Value) == "NOEDIT") row.Cells["ROWSTATE"].Value = "EDIT";
         }
 
         private void DtData_RowDeleting(object sender, DataRowChangeEventArgs e)

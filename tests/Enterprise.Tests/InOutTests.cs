@@ -289,6 +289,16 @@ namespace Enterprise.Tests
             return Field<xyGrid>(uc, "xygrid_list").Rows.Cast<UltraGridRow>().ToArray();
         }
 
+        /// <summary>Types text into a grid cell as into its editor.</summary>
+        private static void Type(UltraGrid grid, UltraGridCell cell, string text)
+        {
+            grid.ActiveCell = cell;
+            DataGridView view = All(grid).OfType<DataGridView>().First();
+            view.CurrentCell = view.Rows[cell.Row.Index].Cells[cell.Column.Key];
+            view.BeginEdit(true);
+            view.EditingControl.Text = text;
+        }
+
         /// <summary>Ticks the rows of the list and selects them.</summary>
         private static void Check(Control uc, params UltraGridRow[] rows)
         {
@@ -351,11 +361,13 @@ namespace Enterprise.Tests
             Check(uc, List(uc, no));
             List<string> boxes = Run(() => Tool(uc, "fun_edit"), f =>
             {
-                Field<xyGrid>(f, "xygrid_list").grid.Rows[0].Cells["N_MONEY"].Value = 200m;
+                UltraGrid grid = Field<xyGrid>(f, "xygrid_list").grid;
+                Type(grid, grid.Rows[0].Cells["N_MONEY"], "200");
                 Click(f, "ub_save");
             });
             Assert.Equal(new[] { "确定要【保存】填写的信息吗？", "操作成功" }, boxes);
-            Assert.Equal(new object[] { 200m, 200m }, new[] { Bills(table, car).Rows[0]["N_MONEYALL"], Bills(table, car).Rows[0]["N_DETAIL"] });
+            DataRow bill = Bills(table, car).Rows[0];
+            Assert.Equal(new object[] { 200m, 200m, page == "TicketForm" ? 10m : 0m }, new[] { bill["N_MONEYALL"], bill["N_DETAIL"], bill["N_DETAILSX"] });
 
             Check(uc, List(uc, no));
             boxes = Run(() => Tool(uc, "fun_copy"), f => Click(f, "ub_copy"), f => Click(f, "ub_save"));

@@ -96,6 +96,14 @@ namespace melmeLix.UI
             DateTime date;
             if (!DateTime.TryParse(month + "-01", out date) || (date.Year == DateTime.Today.Year && date.Month == DateTime.Today.Month))
                 date = DateTime.Today;
+            // 不允许断号的规则先给出 xyComboxRoleNo 为本月预留的编号
+            if (rule["I_ALLOWDH"].ToString() == "0")
+            {
+                object reserved = ServiceLib.serviceDbHelper.GetSingle("SELECT MIN(VC_NO) FROM T_BASE_NORULEDELNO WHERE I_ID_RULE = @p0 AND I_ID_UNIT = @p1 AND TO_CHAR(DT_WRITE,'YYYY-MM') = @p2",
+                    rule["ID"], LoginInfo.int_loginUnitDeptID, date.ToString("yyyy-MM"));
+                if (reserved != null && ServiceLib.serviceDbHelper.ExecuteSql("DELETE FROM T_BASE_NORULEDELNO WHERE I_ID_RULE = @p0 AND VC_NO = @p1", rule["ID"], reserved) > 0)
+                    return reserved.ToString();
+            }
             DataTable unit = ServiceLib.serviceDbHelper.Query("SELECT VC_UNITNO, VC_UNITNAME FROM SYS_UNITINFO WHERE ID = @p0", LoginInfo.int_loginUnitDeptID).Tables[0];
             DataTable detail = ServiceLib.serviceDbHelper.Query("SELECT * FROM T_BASE_NORULEDETAIL WHERE I_ID_RULE = @p0 ORDER BY I_INDEX", rule["ID"]).Tables[0];
             List<string> parts = new List<string>();

@@ -228,7 +228,7 @@ namespace Enterprise.Tests
             string no = Unique("U");
             DbHelperOra.ExecuteSql("INSERT INTO T_BS_CGUNIT (ID, I_STATE, VC_NO, NVC_NAME, I_ID_UNIT) VALUES (T_BS_CGUNIT_ID.NEXTVAL, 1, '" + no + "', 'N" + no + "', 2)");
             string id = Rows("SELECT ID FROM T_BS_CGUNIT WHERE VC_NO = '" + no + "'").Rows[0][0].ToString();
-            DbHelperOra.ExecuteSql("INSERT INTO T_BS_CARINFO (ID, VC_NO, I_ID_CGUNIT, I_ID_UNIT) VALUES (T_BS_CARINFO_ID.NEXTVAL, '" + no + "', " + id + ", 2)");
+            DbHelperOra.ExecuteSql("INSERT INTO T_BS_CARINFO (ID, VC_NO, I_ID_CGUNIT, N_RATE, I_ID_UNIT) VALUES (T_BS_CARINFO_ID.NEXTVAL, '" + no + "', " + id + ", 0, 2)");
             var uc = Open<melmeLix.UI.WinForm.CarForm.ComeGoUnitForm_UC>("CarForm.ComeGoUnitForm");
             List<string> boxes = Run(() => Tool(uc, "func_add"), f =>
             {

@@ -90,12 +90,13 @@ namespace Enterprise.Tests
             login.Close();
         }
 
-        [Fact(Skip = "no screen opened by name is in the build yet (InOutForm is excluded in 007's csproj)")]
+        [Fact]
         public void OpenModelOpensTheHomePagesTargetWithItsToolbar()
         {
             Login("admin", "admin", 0).Close();
             FormMain main = new FormMain();
             AppGlobal.formmain = main;
+            main.Show();
             main.OpenModel("InOutForm.MoneyForm");
             Form form = main.MdiChildren.Last();
             Assert.Equal("melmeLix.UI.WinForm.InOutForm.MoneyForm", form.GetType().FullName);

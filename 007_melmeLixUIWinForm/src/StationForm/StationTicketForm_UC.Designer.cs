@@ -135,7 +135,6 @@ namespace melmeLix.UI.WinForm.StationForm
 
         private void grid_CellChange(object sender, Infragistics.Win.UltraWinGrid.CellEventArgs e)
         {
-            e.Cell.Row.Cells["ROWSTATE"].Value = "EDIT";
             try
             {
                 object val = this.xygrid_stationTicket.grid.ActiveCell.Value;

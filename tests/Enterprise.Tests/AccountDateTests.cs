@@ -15,6 +15,7 @@ using melmeLix.UI.WinForm;
 using melmeLix.UI.WinForm.BaseInfoForm;
 using melmeLix.UI.WinForm.LoginForm;
 using Xunit;
+using static Enterprise.Tests.Gui;
 
 namespace Enterprise.Tests
 {
@@ -25,34 +26,6 @@ namespace Enterprise.Tests
     public class AccountDateTests
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Any).GetValue(o);
-        }
-
-        /// <summary>Logs in as admin in 第二车队 and opens the page as the menu does; returns the page's user control.</summary>
-        private static T Open<T>(string url) where T : Control
-        {
-            FormLogin login = new FormLogin();
-            login.Show();
-            Field<TextBox>(login, "txt_username").Text = "admin";
-            Field<TextBox>(login, "txt_password").Text = "admin";
-            Field<ComboBox>(login, "cmb_unit").SelectedIndex = 2;
-            Field<Button>(login, "btn_login").PerformClick();
-            login.Close();
-            if (AppGlobal.formmain != null) AppGlobal.formmain.Close();
-            FormMain main = new FormMain();
-            AppGlobal.formmain = main;
-            main.Show();
-            main.OpenModel(url);
-            return All(main.MdiChildren.Last()).OfType<T>().First();
-        }
-
-        private static IEnumerable<Control> All(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
-        }
 
         /// <summary>
         /// Runs action; each form it opens is handled once: a message box is answered with OK (its text is
@@ -89,11 +62,6 @@ namespace Enterprise.Tests
             try { action(); }
             finally { timer.Stop(); }
             return boxes;
-        }
-
-        private static void Tool(Control uc, string key)
-        {
-            Field<UltraToolbarsManager>(uc, "ultraToolbarsManager1").PerformToolClick(key);
         }
 
         private static void Click(object form, string button)
@@ -146,7 +114,7 @@ namespace Enterprise.Tests
         /// <summary>The month-end list filtered to one car number.</summary>
         private static FormDateEnd_UC MonthEnd(string no)
         {
-            var uc = Open<FormDateEnd_UC>("BaseInfoForm.FormDateEnd");
+            var uc = Open<FormDateEnd_UC>("BaseInfoForm.FormDateEnd", 2);
             Field<Control>(uc, "ute_no").Text = no;
             Click(uc, "ub_query");
             return uc;
@@ -161,7 +129,7 @@ namespace Enterprise.Tests
         /// <summary>The period list with the unit's node clicked and the year chosen.</summary>
         private static FormsetAccountDate_UC Periods(string unit, string year)
         {
-            var uc = Open<FormsetAccountDate_UC>("BaseInfoForm.FormsetAccountDate");
+            var uc = Open<FormsetAccountDate_UC>("BaseInfoForm.FormsetAccountDate", 2);
             Show(uc, unit, year);
             return uc;
         }
@@ -361,7 +329,7 @@ namespace Enterprise.Tests
             try
             {
                 long id = Period(3, "2045-01", "2045-01-01", "2045-01-31");
-                var uc = Open<FormsetUserAccountDate_UC>("BaseInfoForm.FormsetUserAccountDate");
+                var uc = Open<FormsetUserAccountDate_UC>("BaseInfoForm.FormsetUserAccountDate", 2);
                 Assert.Equal(new[] { "请选择一条记录" }, Run(() => Tool(uc, "fun_set")));
                 Pick(Grid(uc, "xygrid_year"), "VC_YEAR", "2045年");
                 UltraGrid list = Grid(uc, "xygrid_list");

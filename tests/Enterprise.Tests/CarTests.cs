@@ -15,42 +15,13 @@ using melmeLix.UI.CustomControl;
 using melmeLix.UI.WinForm;
 using melmeLix.UI.WinForm.LoginForm;
 using Xunit;
+using static Enterprise.Tests.Gui;
 
 namespace Enterprise.Tests
 {
     /// <summary>The car screens (CarForm) opened from the main window as its menu does.</summary>
     public class CarTests
     {
-        private static T Field<T>(object o, string name)
-        {
-            Type t = o.GetType();
-            while (t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null) t = t.BaseType; // private fields of a base class
-            return (T)t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        /// <summary>Logs in as admin in 第一车队 and opens the page as the menu does; returns the page's user control.</summary>
-        private static T Open<T>(string url) where T : Control
-        {
-            FormLogin login = new FormLogin();
-            login.Show();
-            Field<TextBox>(login, "txt_username").Text = "admin";
-            Field<TextBox>(login, "txt_password").Text = "admin";
-            Field<ComboBox>(login, "cmb_unit").SelectedIndex = 1;
-            Field<Button>(login, "btn_login").PerformClick();
-            login.Close();
-            if (AppGlobal.formmain != null) AppGlobal.formmain.Close();
-            FormMain main = new FormMain();
-            AppGlobal.formmain = main;
-            main.Show();
-            main.OpenModel(url);
-            return All(main.MdiChildren.Last()).OfType<T>().First();
-        }
-
-        private static IEnumerable<Control> All(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
-        }
-
         /// <summary>
         /// Runs action; each form it opens is handled once: a message box is answered with OK (its text is
         /// returned), the other forms go in turn to the dialogs given.
@@ -95,11 +66,6 @@ namespace Enterprise.Tests
             try { action(); }
             finally { timer.Stop(); }
             return boxes;
-        }
-
-        private static void Tool(Control uc, string key)
-        {
-            Field<UltraToolbarsManager>(uc, "ultraToolbarsManager1").PerformToolClick(key);
         }
 
         private static void Click(Form f, string button)

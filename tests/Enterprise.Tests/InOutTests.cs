@@ -16,6 +16,7 @@ using melmeLix.UI.WinForm;
 using melmeLix.UI.WinForm.InOutForm;
 using melmeLix.UI.WinForm.LoginForm;
 using Xunit;
+using static Enterprise.Tests.Gui;
 
 namespace Enterprise.Tests
 {
@@ -43,11 +44,6 @@ namespace Enterprise.Tests
             DbHelperOra.ExecuteSql("DELETE FROM T_BS_MONEYIOFZTYPE WHERE NVC_NAME = @p0", "类" + no);
         }
 
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
         /// <summary>Logs in as admin in 第一车队 (unit 1; 2 is 第二车队) and opens the page from the main window's menu; returns the page's user control.</summary>
         private static T Open<T>(string url, int unit = 1) where T : Control
         {
@@ -66,11 +62,6 @@ namespace Enterprise.Tests
             main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).Single(i => i.Text == page).PerformClick();
             Assert.Equal("melmeLix.UI.WinForm." + url, main.MdiChildren.Last().GetType().FullName);
             return All(main.MdiChildren.Last()).OfType<T>().First();
-        }
-
-        private static IEnumerable<Control> All(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
         }
 
         /// <summary>
@@ -113,11 +104,6 @@ namespace Enterprise.Tests
             finally { timer.Stop(); }
             if (error != null) throw new Exception("in a dialog: " + string.Join(" | ", boxes), error);
             return boxes;
-        }
-
-        private static void Tool(Control uc, string key)
-        {
-            Field<UltraToolbarsManager>(uc, "ultraToolbarsManager1").PerformToolClick(key);
         }
 
         private static void Click(object f, string button)

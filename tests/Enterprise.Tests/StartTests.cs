@@ -9,16 +9,12 @@ using melmeLix.UI.Class;
 using melmeLix.UI.WinForm;
 using melmeLix.UI.WinForm.LoginForm;
 using Xunit;
+using static Enterprise.Tests.Gui;
 
 namespace Enterprise.Tests
 {
     public class StartTests
     {
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
         /// <summary>Shows the login form, types user and password, picks the unit and clicks 登录; returns the form.</summary>
         private static FormLogin Login(string user, string password, int unitIndex)
         {

@@ -13,6 +13,7 @@ using melmeLix.UI.WinForm;
 using melmeLix.UI.WinForm.LoginForm;
 using melmeLix.UI.WinForm.StationForm;
 using Xunit;
+using static Enterprise.Tests.Gui;
 
 namespace Enterprise.Tests
 {
@@ -30,33 +31,6 @@ namespace Enterprise.Tests
             DbHelperOra.ExecuteSql("DELETE FROM T_BS_TICKETSDETAIL WHERE I_ID_STATION IN (" + ids + ")");
             DbHelperOra.ExecuteSql("DELETE FROM T_BS_MONEYIOTYPE WHERE VC_NO IN ('01" + string.Join("','01", numbers) + "')");
             DbHelperOra.ExecuteSql("DELETE FROM T_BS_STATION WHERE VC_NO IN (" + nos + ")");
-        }
-
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        private static T Open<T>(string url) where T : Control
-        {
-            FormLogin login = new FormLogin();
-            login.Show();
-            Field<TextBox>(login, "txt_username").Text = "admin";
-            Field<TextBox>(login, "txt_password").Text = "admin";
-            Field<ComboBox>(login, "cmb_unit").SelectedIndex = 1;
-            Field<Button>(login, "btn_login").PerformClick();
-            login.Close();
-            if (AppGlobal.formmain != null) AppGlobal.formmain.Close();
-            FormMain main = new FormMain();
-            AppGlobal.formmain = main;
-            main.Show();
-            main.OpenModel(url);
-            return All(main.MdiChildren.Last()).OfType<T>().First();
-        }
-
-        private static IEnumerable<Control> All(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
         }
 
         /// <summary>Runs action; message boxes are answered by their first button (OK) and their texts returned; each other new form goes to the next of dialogs, then is closed.</summary>
@@ -91,11 +65,6 @@ namespace Enterprise.Tests
             finally { timer.Stop(); timer.Dispose(); }
             if (error != null) throw new Exception("dialog failed", error);
             return boxes;
-        }
-
-        private static void Tool(Control uc, string key)
-        {
-            Field<UltraToolbarsManager>(uc, "ultraToolbarsManager1").PerformToolClick(key);
         }
 
         private static void Click(object f, string button)

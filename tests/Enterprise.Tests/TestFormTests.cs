@@ -14,35 +14,13 @@ using melmeLix.UI.CustomControl;
 using melmeLix.UI.WinForm;
 using melmeLix.UI.WinForm.LoginForm;
 using Xunit;
+using static Enterprise.Tests.Gui;
 
 namespace Enterprise.Tests
 {
     /// <summary>The test screens: the chart of stored report 1841 (TestForm.Form2) and the rights tree (SystemForm.FormTest2).</summary>
     public class TestFormTests
     {
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        /// <summary>Logs in as admin in 第一车队 and opens the page as the menu does; returns the form.</summary>
-        private static Form Open(string url)
-        {
-            FormLogin login = new FormLogin();
-            login.Show();
-            Field<TextBox>(login, "txt_username").Text = "admin";
-            Field<TextBox>(login, "txt_password").Text = "admin";
-            Field<ComboBox>(login, "cmb_unit").SelectedIndex = 1;
-            Field<Button>(login, "btn_login").PerformClick();
-            login.Close();
-            if (AppGlobal.formmain != null) AppGlobal.formmain.Close();
-            FormMain main = new FormMain();
-            AppGlobal.formmain = main;
-            main.Show();
-            main.OpenModel(url);
-            return main.MdiChildren.Last();
-        }
-
         /// <summary>Runs action; message boxes it shows are closed and their texts returned.</summary>
         private static List<string> Boxes(Action action)
         {
@@ -80,7 +58,7 @@ namespace Enterprise.Tests
                 (990001, 1841, 'CHARTTYPE', 'PieChart3D'), (990002, 1841, 'TOPTITLE', '本月报表'), (990003, 1841, 'ICONMARGIN', 'Left')");
             try
             {
-                Form form = Open("TestForm.Form2");
+                Form form = OpenForm("TestForm.Form2", 1);
                 Click(form, "ultraButton3");
                 UltraChart chart = Field<UltraChart>(form, "chart_test");
                 Assert.Equal(ChartType.PieChart3D, chart.ChartType);
@@ -106,7 +84,7 @@ namespace Enterprise.Tests
                 (990012, 1841, 'TOPTITLEALIGN', 'middle'), (990013, 1841, 'SIGNICON', '0'), (990014, 1841, 'ICONMARGIN', 'Middle')");
             try
             {
-                Form form = Open("TestForm.Form2");
+                Form form = OpenForm("TestForm.Form2", 1);
                 Click(form, "ultraButton3");
                 UltraChart chart = Field<UltraChart>(form, "chart_test");
                 Assert.Equal(System.Drawing.StringAlignment.Near, chart.TitleTop.HorizontalAlign);
@@ -127,7 +105,7 @@ namespace Enterprise.Tests
             Sql("INSERT INTO SYS_UNITUSER (ID, I_UNITID, I_USERID, I_ROLEID, C_STATE) VALUES (990021, 3, 990021, 1, '1'), (990022, 3, 990022, 1, '1')");
             try
             {
-                Form form = Open("TestForm.Form2");
+                Form form = OpenForm("TestForm.Form2", 1);
                 Click(form, "ultraButton3");
                 Click(form, "ultraButton4");
                 UltraChart chart = Field<UltraChart>(form, "chart_test");
@@ -172,7 +150,7 @@ namespace Enterprise.Tests
         {
             WithTypedInPage(() =>
             {
-                Form form = Open("SystemForm.FormTest2");
+                Form form = OpenForm("SystemForm.FormTest2", 1);
                 Click(form, "button1");
                 xyTree tree = Field<xyTree>(form, "xyTree1");
                 Assert.Equal(CheckState.Checked, tree.GetNodeByKey("99931").CheckedState);
@@ -192,7 +170,7 @@ namespace Enterprise.Tests
         {
             WithTypedInPage(() =>
             {
-                Form form = Open("SystemForm.FormTest2");
+                Form form = OpenForm("SystemForm.FormTest2", 1);
                 Click(form, "ultraButton6");
                 xyComboxTree combo = Field<xyComboxTree>(form, "xyComboxTree1");
                 Assert.Equal("权限测试页", combo.tree.GetNodeByKey("99931").Text);
@@ -210,7 +188,7 @@ namespace Enterprise.Tests
         {
             WithTypedInPage(() =>
             {
-                Form form = Open("SystemForm.FormTest2");
+                Form form = OpenForm("SystemForm.FormTest2", 1);
                 Click(form, "ultraButton8");
                 UltraGrid grid = Field<UltraGrid>(form, "ultraGrid1");
                 Assert.Equal(Convert.ToInt32(DbHelperOra.GetSingle("SELECT COUNT(1) FROM SYS_FUNCINFO")), grid.Rows.Count);
@@ -223,7 +201,7 @@ namespace Enterprise.Tests
         {
             WithTypedInPage(() =>
             {
-                Form form = Open("SystemForm.FormTest2");
+                Form form = OpenForm("SystemForm.FormTest2", 1);
                 UltraToolbarsManager bar1 = Field<UltraToolbarsManager>(form, "ultraToolbarsManager1");
                 UltraToolbarsManager bar2 = Field<UltraToolbarsManager>(form, "ultraToolbarsManager2");
                 Assert.True(bar2.Tools.Exists("fun_bar2"));

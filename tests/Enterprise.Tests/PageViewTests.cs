@@ -56,6 +56,30 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void RidPagingKeepsAnOrConditionWhole()
+        {
+            foreach (string sql in new[] { "DROP TABLE IF EXISTS TEST_PVR", "CREATE TABLE TEST_PVR (RID NUMBER(18) PRIMARY KEY, I_ID_UNIT NUMBER(18))",
+                "INSERT INTO TEST_PVR VALUES (1, 1), (2, 3), (3, 2), (4, NULL), (5, 3), (6, 1), (7, 2), (8, NULL), (9, 3)" })
+                DbHelperOra.ExecuteSql(sql);
+            string where = "I_ID_UNIT IN (1,2) OR I_ID_UNIT IS NULL";
+            PageView pv = new PageView { SqlFields = "RID, I_ID_UNIT", SqlTables = "TEST_PVR", SqlOrder = "RID", SqlWhere = where };
+
+            DataTable dt = pv.GetSoaDataByOra(4, 2);
+
+            Assert.Equal(6, pv.TotalCount);
+            Assert.Equal(DbHelperOra.Query("SELECT RID FROM TEST_PVR WHERE " + where + " ORDER BY RID LIMIT 2 OFFSET 4").Tables[0].Rows.Cast<DataRow>().Select(r => r[0].ToString()),
+                dt.Rows.Cast<DataRow>().Select(r => r["RID"].ToString()));
+        }
+
+        [Fact]
+        public void JsonNumberColumnHoldsDecimals()
+        {
+            DataTable dt = JsonHelper.GetDataTableByJosn("[{\"AMT\":1},{\"AMT\":2.5},{\"AMT\":3.75}]");
+
+            Assert.Equal(new[] { 1m, 2.5m, 3.75m }, dt.Rows.Cast<DataRow>().Select(r => System.Convert.ToDecimal(r["AMT"])));
+        }
+
+        [Fact]
         public void RefColumnCountMismatchLeavesTableUnchanged()
         {
             DataTable dt = new DataTable();

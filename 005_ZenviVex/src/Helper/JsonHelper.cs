@@ -36,7 +36,7 @@ namespace ZenviVex.Helper
         }
 
         /// <summary>
-        /// JSON 数组文本（[{"ID":1,"NAME":"a"},...]）转为表，列类型取第一个非空值的类型
+        /// JSON 数组文本（[{"ID":1,"NAME":"a"},...]）转为表，列类型取第一个非空值的类型，数值类型不一时取 decimal
         /// </summary>
         public static DataTable GetDataTableByJosn(string json)
         {
@@ -50,6 +50,8 @@ namespace ZenviVex.Helper
                         dt.Columns.Add(kv.Key, typeof(object));
                     if (kv.Value != null && dt.Columns[kv.Key].DataType == typeof(object))
                         dt.Columns[kv.Key].DataType = kv.Value.GetType();
+                    else if (kv.Value != null && dt.Columns[kv.Key].DataType != kv.Value.GetType())
+                        dt.Columns[kv.Key].DataType = kv.Value is string || dt.Columns[kv.Key].DataType == typeof(string) ? typeof(string) : typeof(decimal);
                 }
             }
             foreach (DataColumn col in dt.Columns)

@@ -441,7 +441,7 @@ namespace ZenviVex.Helper
             Int64 endPageIndex = beginPageIndex + IntPageSize;
             if (!string.IsNullOrEmpty(FilterExpression) && FilterExpression.Trim().Length > 0 && FilterExpression != "filterstr")
             {
-                this.SqlWhere = (this.SqlWhere.Trim().Length > 0 ? this.SqlWhere + " and " + FilterExpression : FilterExpression);
+                this.SqlWhere = (this.SqlWhere.Trim().Length > 0 ? "(" + this.SqlWhere + ") and (" + FilterExpression + ")" : FilterExpression);
             }
             cmdSql = " SELECT  " + this.SqlFields
                         + ((this.SqlTables.Trim().Length > 0 ? " FROM " + this.SqlTables : " "))
@@ -458,7 +458,7 @@ namespace ZenviVex.Helper
                         + "   )  tb"
                         + "   WHERE  rownum <=  " + endPageIndex.ToString() + " )"
                         + "   WHERE  rn > " + beginPageIndex.ToString() + ") "
-                        + (this.SqlWhere.Trim().Length > 0 ? " AND " + this.SqlWhere : "  ")
+                        + (this.SqlWhere.Trim().Length > 0 ? " AND (" + this.SqlWhere + ")" : "  ")
                         + (this.SqlOrder.Trim().Length > 0 ? " ORDER BY " + this.SqlOrder : " ");
             sqlSelectDebug = cmdSql;
             String countsql = " SELECT  COUNT(1) "

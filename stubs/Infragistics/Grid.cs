@@ -690,7 +690,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal DataRow DataRow { get { return dataRow; } }
         internal bool IsAlive { get { return dataRow.RowState != DataRowState.Deleted && dataRow.RowState != DataRowState.Detached && dataRow.Table == band.Table; } }
-        public object ListObject { get { return dataRow; } }
+        /// <summary>The row's view over its table, as a grid bound to a DataTable hands it out.</summary>
+        public object ListObject { get { foreach (DataRowView v in new DataView(dataRow.Table)) if (v.Row == dataRow) return v; return null; } }
         public UltraGridBand Band { get { return band; } }
         public bool IsDataRow { get { return true; } }
         public CellsCollection Cells { get { return cells ?? (cells = new CellsCollection(this)); } }

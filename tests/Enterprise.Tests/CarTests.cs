@@ -404,6 +404,42 @@ namespace Enterprise.Tests
                 FROM T_BS_CARUSEDATE WHERE I_ID_CAR = " + car + " ORDER BY I_INDEX").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
     
+        [Fact]
+        public void CarUsePeriodDeletedAfterAMoveIsTheOneChosen()
+        {
+            string no = Unique("C");
+            string car = NewCar(no);
+            var uc = Open<melmeLix.UI.WinForm.CarForm.OBLETROCarInfoForm_UC>("CarForm.OBLETROCarInfoForm");
+            FindCar(uc, no);
+            List<string> boxes = Run(() => Tool(uc, "fun_update"), f =>
+            {
+                Click(f, "ub_useDate");
+                Click(f, "ub_close");
+            }, d =>
+            {
+                UltraToolbarsManager tools = Field<UltraToolbarsManager>(d, "ultraToolbarsManager1");
+                xyGrid periods = Field<xyGrid>(d, "xygrid_list");
+                Action<int> choose = i => { periods.grid.Selected.Rows.Clear(); periods.grid.Rows[i].Selected = true; periods.grid.ActiveRow = periods.grid.Rows[i]; };
+                DateTime[] starts = { new DateTime(2026, 1, 1), new DateTime(2026, 4, 1), new DateTime(2026, 7, 1) };
+                for (int i = 0; i < 3; i++)
+                {
+                    tools.PerformToolClick("fun_dateadd");
+                    periods.grid.Rows[i].Cells["DT_START"].Value = starts[i];
+                    periods.grid.Rows[i].Cells["DT_END"].Value = i < 2 ? starts[i + 1].AddDays(-1) : new DateTime(2099, 12, 31);
+                }
+                tools.PerformToolClick("fun_savedate");
+                choose(2);
+                tools.PerformToolClick("fun_up"); // shown: January, July, April
+                choose(2);
+                tools.PerformToolClick("fun_deletedate"); // April
+                tools.PerformToolClick("fun_savedate");
+                Click(d, "ultraButton1");
+            });
+            Assert.Equal(new[] { "确定要【保存】填写的信息吗？", "操作成功", "确定要删除选择的数据吗？", "确定要【保存】填写的信息吗？", "操作成功" }, boxes);
+            Assert.Equal(new[] { "1:2026-01-01:2026-03-31", "2:2026-07-01:2099-12-31" }, Rows(@"SELECT I_INDEX || ':' || TO_CHAR(DT_START, 'YYYY-MM-DD') || ':' || TO_CHAR(DT_END, 'YYYY-MM-DD')
+                FROM T_BS_CARUSEDATE WHERE I_ID_CAR = " + car + " ORDER BY I_INDEX").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+        }
+
         /// <summary>Answers a file dialog with this file.</summary>
         private static void ChooseFile(Form dialog, string path)
         {

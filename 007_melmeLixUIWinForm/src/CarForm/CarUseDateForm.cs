@@ -171,7 +171,7 @@ namespace melmeLix.UI.WinForm.CarForm
                 str_deleteList = str_deleteList + ((Infragistics.Win.UltraWinGrid.UltraGridBase)xygrid_list.grid).ActiveRow.Cells["ID"].Value.ToString() + ",";
             }
 
-            xygrid_list.DtData.Rows.RemoveAt(iSelectIndex);
+            xygrid_list.DtData.Rows.Remove(((DataRowView)((Infragistics.Win.UltraWinGrid.UltraGridBase)xygrid_list.grid).ActiveRow.ListObject).Row);
 
             for (int i = iSelectIndex; i < xygrid_list.DtData.Rows.Count; i++)
             {

@@ -237,7 +237,7 @@ namespace melmeLix.UI.CustomControl
         public void SetError(int rowIndex, string columnKey, string message)
         {
             UltraGridCell cell = ultraGrid.Rows[rowIndex].Cells[columnKey];
-            ((DataRow)cell.Row.ListObject).SetColumnError(columnKey, message);
+            ((DataRowView)cell.Row.ListObject).Row.SetColumnError(columnKey, message);
             cell.Appearance.BackColor = Color.MistyRose;
             tip.Show(message, this, 10, Math.Max(0, Height - 40), 3000);
         }
@@ -245,7 +245,7 @@ namespace melmeLix.UI.CustomControl
         public void SetErrorCancel(int rowIndex, string columnKey)
         {
             UltraGridCell cell = ultraGrid.Rows[rowIndex].Cells[columnKey];
-            ((DataRow)cell.Row.ListObject).SetColumnError(columnKey, "");
+            ((DataRowView)cell.Row.ListObject).Row.SetColumnError(columnKey, "");
             cell.Appearance.BackColor = Color.Empty;
         }
 
@@ -265,7 +265,7 @@ namespace melmeLix.UI.CustomControl
         private void Grid_ClickCell(object sender, ClickCellEventArgs e)
         {
             if (e.Cell.Column.Key != CheckColumn) return;
-            DataRow row = (DataRow)e.Cell.Row.ListObject;
+            DataRow row = ((DataRowView)e.Cell.Row.ListObject).Row;
             SetChecked(row, !(row[CheckColumn] is bool && (bool)row[CheckColumn]));
         }
 

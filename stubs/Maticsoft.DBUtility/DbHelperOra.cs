@@ -50,6 +50,11 @@ namespace Maticsoft.DBUtility
             {
                 DataSet ds = new DataSet();
                 new MySqlDataAdapter(cmd).Fill(ds, "ds");
+                foreach (DataTable table in ds.Tables)
+                    foreach (DataColumn column in table.Columns)
+                        if (column.DataType == typeof(decimal))
+                            foreach (DataRow row in table.Rows) row[column] = Number(row[column]);
+                ds.AcceptChanges();
                 return ds;
             }
         }
@@ -61,8 +66,14 @@ namespace Maticsoft.DBUtility
             using (MySqlCommand cmd = Command(SQLString, connection, values))
             {
                 object obj = cmd.ExecuteScalar();
-                return obj == null || obj == DBNull.Value ? null : obj;
+                return obj == null || obj == DBNull.Value ? null : Number(obj);
             }
+        }
+
+        /// <summary>A decimal as Oracle hands a NUMBER back: without trailing zeros (0, 12.5, not 0.00, 12.50).</summary>
+        private static object Number(object value)
+        {
+            return value is decimal ? (object)((decimal)value / 1.000000000000000000000000000000000m) : value;
         }
 
         public static bool Exists(string strSql, params object[] values)

@@ -14,6 +14,7 @@ using melmeLix.UI.CustomControl;
 using melmeLix.UI.WinForm;
 using melmeLix.UI.WinForm.BaseInfoForm;
 using melmeLix.UI.WinForm.LoginForm;
+using melmeLix.UI.WinForm.SubForm;
 using Xunit;
 using static Enterprise.Tests.Gui;
 
@@ -39,7 +40,8 @@ namespace Enterprise.Tests
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
-                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && !seen.Contains(x));
+                // the wait window is the program's to close
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && !seen.Contains(x) && !(x is FormWait));
                 if (f == null) return;
                 seen.Add(f);
                 if (f.GetType().Name == "MessageBoxForm")
@@ -364,6 +366,38 @@ namespace Enterprise.Tests
                 Assert.Equal("当前有1条单据未记账", Field<Control>(uc, "ul_tips").Text);
             }
             finally { Drop(car); }
+        }
+
+        [Fact]
+        public void MonthEndReopenedPutsACarGivenNothingBackToPostedAndARefusalClosesTheWaitWindow()
+        {
+            Clean("2001");
+            string no = "R" + DateTime.Now.ToString("HHmmssfff");
+            long given = Car(no + "G"), nothing = Car(no + "N"), unposted = 0;
+            long period = Period(3, "2001-01", "2001-01-01", "2001-01-31", "LOCKD");
+            string dateEnd = @"INSERT INTO T_BS_DATEEND (ID, I_ID_CAR, I_ID_ACDATE, I_STATE, N_MLAST, N_MTHISI, N_MTHISO, N_MGIVE, N_MYE, N_DATENO, I_ID_UNIT, I_ID_USER)
+                VALUES (T_BS_DATEEND_ID.NEXTVAL, @p0, @p1, @p2, 100, 0, 0, @p3, 100, 200101, 3, 1)";
+            try
+            {
+                DbHelperOra.ExecuteSql(dateEnd, given, period, 3, 12.5m);
+                DbHelperOra.ExecuteSql(dateEnd, nothing, period, 3, 0m);
+                DbHelperOra.ExecuteSql("UPDATE T_BS_USERACDATE SET I_ID_ACDATE = @p0 WHERE I_ID_USER = 1 AND I_ID_UNIT = 3", period);
+                var uc = MonthEnd(no);
+                Assert.Equal(new[] { "您确定要【反结账】吗？", "操作成功" }, Run(() => Tool(uc, "fun_uncheckout")));
+                Assert.Equal(new[] { 2m, 1m }, new[] { given, nothing }.Select(c => Convert.ToDecimal(DbHelperOra.GetSingle("SELECT I_STATE FROM T_BS_DATEEND WHERE I_ID_CAR = " + c))));
+                Assert.Equal("USING", State(period));
+
+                unposted = Car(no + "U");
+                DbHelperOra.ExecuteSql(dateEnd, unposted, period, 0, 0m);
+                Assert.Equal(new[] { "【反记账】是否清空发放金额？", "【未记账】的数据不允许反记账" }, Run(() => Tool(uc, "fun_fjizhang")));
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is FormWait && f.Visible);
+            }
+            finally
+            {
+                DbHelperOra.ExecuteSql("UPDATE T_BS_USERACDATE SET I_ID_ACDATE = 3 WHERE I_ID_USER = 1 AND I_ID_UNIT = 3");
+                foreach (long car in new[] { given, nothing, unposted }) Drop(car);
+                Clean("2001");
+            }
         }
 
         [Fact]

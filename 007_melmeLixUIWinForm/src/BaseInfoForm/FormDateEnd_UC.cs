@@ -593,6 +593,7 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
                 DataTable dt = ServiceLib.ConvertByteToDt(ServiceLib.serviceDbHelper.QueryByte(sql));
                 if (!(dt.Rows.Count > 0))
                 {
+                    Msg.WaitHide(wait);
                     Msg.Alert("没有需要记账的数据");
                     return;
                 }
@@ -777,11 +778,13 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
                 {
                     if (dt.Rows[i]["I_STATE"].ToString() == "0" || dt.Rows[i]["I_STATE"].ToString() == "")
                     {
+                        Msg.WaitHide(wait);
                         Msg.Alert("【未记账】的数据不允许反记账");
                         return;
                     }
                     if (dt.Rows[i]["I_STATE"].ToString() == "3")
                     {
+                        Msg.WaitHide(wait);
                         Msg.Alert("【已结账】的数据不允许反记账");
                         return;
                     }
@@ -977,11 +980,13 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
                 {
                     if (dt.Rows[i]["I_ID_UNIT"].ToString() != LoginInfo.int_loginUnitDeptID.ToString())
                     {
+                        Msg.WaitHide(wait);
                         Msg.Alert("只能操作自己单位录入的数据");
                         return;
                     }
                     if (dt.Rows[i]["I_STATE"].ToString() == "3")
                     {
+                        Msg.WaitHide(wait);
                         Msg.Alert("【已结账】的数据不允许自动发放");
                         return;
                     }
@@ -1072,16 +1077,19 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
                     string N_MGive = row.Cells["N_MGIVE"].Value.ToString();
                     if (row.Cells["I_ID_UNIT"].Value.ToString() != LoginInfo.int_loginUnitDeptID.ToString())
                     {
+                        Msg.WaitHide(wait);
                         Msg.Alert("只能操作自己单位录入的数据");
                         return;
                     }
                     if (row.Cells["I_STATE"].Value.ToString() != "1" && row.Cells["I_STATE"].Value.ToString() != "2")
                     {
+                        Msg.WaitHide(wait);
                         Msg.Alert("只能操作【已记账】或【已发放】的数据");
                         return;
                     }
                     if (N_MGive == "")
                     {
+                        Msg.WaitHide(wait);
                         Msg.Alert("【发放金额】不能为空");
                         return;
                     }
@@ -1229,6 +1237,7 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
                                                  C_STATE='LOCKD'", acdateno, LoginInfo.int_loginUnitDeptID);
                 if (ServiceLib.serviceDbHelper.Exists(sql))
                 {
+                    Msg.WaitHide(wait);
                     Msg.Alert("下一会计期间还未反结账,不允许此操作");
                     return;
                 }
@@ -1273,6 +1282,7 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
                                                     ) T", LoginInfo.int_loginUnitDeptID, beginDate, endDate,str_sql==""?"0":str_sql);
                 if (ServiceLib.serviceDbHelper.GetSingle(sql).ToString() != "0")
                 {
+                    Msg.WaitHide(wait);
                     Msg.Alert("还有未记账的业务单据,不允许此操作");
                     return;
                 }
@@ -1291,11 +1301,13 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
                 object count = ServiceLib.serviceDbHelper.GetSingle(sql);
                 if (Convert.ToInt32(count) > 0)
                 {
+                    Msg.WaitHide(wait);
                     Msg.Alert("业务单据还有未审核的数据,不允许此操作");
                     return;
                 }
                 if (!PublicFunc.IsLastAcDateFz())
                 {
+                    Msg.WaitHide(wait);
                     Msg.Alert("上一会计期间还未结账,不允许此操作");
                     return;
                 }

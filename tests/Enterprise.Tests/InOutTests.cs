@@ -378,10 +378,14 @@ namespace Enterprise.Tests
         [InlineData("TicketForm")]
         public void BillNeedsACarAndIsKeptOnceCheckedOrOfAnotherUnit(string page)
         {
-            Setup(page, no, 3);
+            string car = Setup(page, no, 3), shown = null;
             Control uc = Open<UserControl>("InOutForm." + page, 2);
-            Assert.Equal(new[] { "【车号】不能为空" }, Run(() => Tool(uc, "fun_add"), f => Click(f, "ub_save")));
-            Assert.Equal("操作成功", Run(() => Tool(uc, "fun_add"), Bill(page, no, 100m)).Last());
+            Assert.Equal(new[] { "【车号】不能为空" }, Run(() => Tool(uc, "fun_add"), f => { shown = Field<xyComboxRoleNo>(f, "xycomb_no").Text; Click(f, "ub_save"); }));
+            // saved once, with the number the refused dialog showed, and closed without asking to save again
+            List<string> boxes = Run(() => Tool(uc, "fun_add"), Bill(page, no, 100m));
+            Assert.DoesNotContain("关闭前是否保存数据？", boxes);
+            Assert.Equal("操作成功", boxes.Last());
+            Assert.Equal(shown, Bills(page == "MoneyForm" ? "T_BS_MONEY" : page == "MoneyInForm" ? "T_BS_MONEYIN" : "T_BS_TICKETS", car).Rows.Cast<DataRow>().Single()["VC_NO"]);
             Check(uc, List(uc, no));
             Assert.Equal("操作成功", Run(() => Tool(uc, "fun_check")).Last());
             Check(uc, List(uc, no));

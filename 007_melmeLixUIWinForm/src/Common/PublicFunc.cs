@@ -96,12 +96,12 @@ namespace melmeLix.UI
             DateTime date;
             if (!DateTime.TryParse(month + "-01", out date) || (date.Year == DateTime.Today.Year && date.Month == DateTime.Today.Month))
                 date = DateTime.Today;
-            // 不允许断号的规则先给出 xyComboxRoleNo 为本月预留的编号
+            // 不允许断号的规则先给出 xyComboxRoleNo 为本月预留、还没有单据用掉的编号（保存成功后由 DeleteNo 移出预留）
             if (rule["I_ALLOWDH"].ToString() == "0")
             {
-                object reserved = ServiceLib.serviceDbHelper.GetSingle("SELECT MIN(VC_NO) FROM T_BASE_NORULEDELNO WHERE I_ID_RULE = @p0 AND I_ID_UNIT = @p1 AND TO_CHAR(DT_WRITE,'YYYY-MM') = @p2",
+                object reserved = ServiceLib.serviceDbHelper.GetSingle(string.Format("SELECT MIN(VC_NO) FROM T_BASE_NORULEDELNO WHERE I_ID_RULE = @p0 AND I_ID_UNIT = @p1 AND TO_CHAR(DT_WRITE,'YYYY-MM') = @p2 AND VC_NO NOT IN (SELECT VC_NO FROM {0} WHERE VC_NO IS NOT NULL)", table),
                     rule["ID"], LoginInfo.int_loginUnitDeptID, date.ToString("yyyy-MM"));
-                if (reserved != null && ServiceLib.serviceDbHelper.ExecuteSql("DELETE FROM T_BASE_NORULEDELNO WHERE I_ID_RULE = @p0 AND VC_NO = @p1", rule["ID"], reserved) > 0)
+                if (reserved != null)
                     return reserved.ToString();
             }
             DataTable unit = ServiceLib.serviceDbHelper.Query("SELECT VC_UNITNO, VC_UNITNAME FROM SYS_UNITINFO WHERE ID = @p0", LoginInfo.int_loginUnitDeptID).Tables[0];

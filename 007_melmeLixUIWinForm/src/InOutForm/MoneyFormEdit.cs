@@ -840,6 +840,7 @@ namespace melmeLix.UI.WinForm.InOutForm
                     }
                     if (ServiceLib.serviceDbHelper.ExecuteSqlTran3(list_sql.ToArray(), list_sql.Count) > 0)
                     {
+                        b_isClose = true;
                         this.DialogResult = DialogResult.Yes;
                         this.xycomb_no.DeleteNo(str_fyno);
                         if (this.rowCells != null || str_cztype == "copy")
@@ -856,7 +857,6 @@ namespace melmeLix.UI.WinForm.InOutForm
                         Utility utility = new Utility();
                         utility.WriteKeyValue("MoneyPrint", this.uce_savePrint.Text, str_savaprint);
                         Msg.Alert("操作成功");
-                        b_isClose = true;
                         this.Close();
                     }
                     else

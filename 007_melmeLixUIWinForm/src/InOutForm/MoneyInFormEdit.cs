@@ -672,6 +672,7 @@ namespace melmeLix.UI.WinForm.InOutForm
                         }
                         if (ServiceLib.serviceDbHelper.ExecuteSqlTran3(this.list_sql.ToArray(), this.list_sql.Count) > 0)
                         {
+                            b_isClose = true;
                             this.DialogResult = DialogResult.Yes;
                             xycomb_no.DeleteNo(str_no);
                             if (this.rowCells != null || str_cztype == "copy")
@@ -689,7 +690,6 @@ namespace melmeLix.UI.WinForm.InOutForm
                             Utility uti = new Utility();
                             uti.WriteKeyValue("MoneyInPrint", uce_savePrint.Text, str_saveprint);
                             Msg.Alert("操作成功");
-                            b_isClose = true;
                             this.Close();
                         }
                         else

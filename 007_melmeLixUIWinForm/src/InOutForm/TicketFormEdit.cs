@@ -922,6 +922,7 @@ namespace melmeLix.UI.WinForm.InOutForm
                     }
                     if (ServiceLib.serviceDbHelper.ExecuteSqlTran3(list_sql.ToArray(), list_sql.Count) > 0)
                     {
+                        b_isClose = true;
                         DialogResult = DialogResult.Yes;
                         //无新增下当前不获取新的号
                         xycomb_no.DeleteNo(str_no);
@@ -941,7 +942,6 @@ namespace melmeLix.UI.WinForm.InOutForm
                         Utility ut = new Utility();
                         ut.WriteKeyValue("TicketPrint", uce_savePrint.Text, str_saveprint);
                         Msg.Alert("操作成功");
-                        b_isClose = true;
                         Close();
                     }
                     else

@@ -80,15 +80,17 @@ namespace melmeLix.UI.WinForm
 
         /// <summary>
         /// 打开页面：url 为 "Folder.FormName"（可带 ?参数），创建 melmeLix.UI.WinForm.Folder.FormName，
-        /// 其 PageInfo 取自 SYS_PAGEINFO.VC_PAGEURL
+        /// 其 PageInfo 与标题（页面名称）取自 SYS_PAGEINFO.VC_PAGEURL
         /// </summary>
         public void OpenModel(string url)
         {
             Type type = GetType().Assembly.GetType("melmeLix.UI.WinForm." + url.Split('?')[0], true);
             DataTable dt = ServiceLib.ConvertByteToDt(ServiceLib.serviceDbHelper.QueryByte(
-                "SELECT ID FROM SYS_PAGEINFO WHERE VC_PAGEURL = @p0", url));
+                "SELECT ID, VC_PAGENAME FROM SYS_PAGEINFO WHERE VC_PAGEURL = @p0", url));
             FormMaster form = (FormMaster)Activator.CreateInstance(type);
             form.pageinfo = new PageInfo { PageID = dt.Rows.Count > 0 ? Convert.ToInt32(dt.Rows[0]["ID"]) : 0 };
+            if (dt.Rows.Count > 0)
+                form.Text = dt.Rows[0]["VC_PAGENAME"].ToString();
             form.MdiParent = this;
             form.Show();
         }

@@ -439,7 +439,8 @@ namespace Infragistics.Win.UltraWinGrid
             if (e.RowIndex >= 0 && e.RowIndex < Rows.Count) owner.RaiseDoubleClickRow(Rows[e.RowIndex]);
         }
 
-        void BeginEdit(UltraGridCell cell, int c, int r, bool selectAll)
+        /// <summary>A click on a cell with a drop-down opens its list; a key typed on a cell edits its text (typed).</summary>
+        void BeginEdit(UltraGridCell cell, int c, int r, bool selectAll, bool typed = false)
         {
             var col = cell.Column;
             if (col.IsCheckBox)
@@ -452,7 +453,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
             var combo = col.EditorControl as UltraCombo;
             var items = UltraGridBase.ValueItemsOf(col);
-            if (combo != null || (items != null && items.Count > 0))
+            if ((combo != null && !typed) || (items != null && items.Count > 0))
             {
                 if (!owner.RaiseBeforeEnterEditMode()) return;
                 if (!owner.RaiseBeforeCellListDropDown(cell)) return;
@@ -541,7 +542,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (owner.editingCell == cell) return;
             var col = cell.Column;
             var action = ClickAction;
-            if (!CanEdit(cell) || col.IsCheckBox || col.EditorControl is UltraCombo || UltraGridBase.ValueItemsOf(col) != null
+            if (!CanEdit(cell) || col.IsCheckBox || UltraGridBase.ValueItemsOf(col) != null
                 || action == CellClickAction.RowSelect || action == CellClickAction.CellSelect) { e.Cancel = true; return; }
             if (owner.ActiveCell != cell) Activate(cell, true, false);
             if (!owner.RaiseBeforeEnterEditMode()) { e.Cancel = true; return; }
@@ -565,6 +566,8 @@ namespace Infragistics.Win.UltraWinGrid
             owner.editBox = box;
             if (box == null) return;
             box.TextChanged += OnEditTextChanged;
+            box.KeyDown -= OnEditKeyDown;
+            box.KeyDown += OnEditKeyDown;
             var cell = owner.editingCell;
             int max = 0; CharacterCasing casing = CharacterCasing.Normal;
             if (cell != null)
@@ -581,6 +584,22 @@ namespace Infragistics.Win.UltraWinGrid
         {
             var cell = owner.editingCell;
             if (cell != null && sender == owner.editBox) owner.RaiseChange(cell);
+        }
+
+        // F4 or Alt+Down in a cell whose editor is an UltraCombo opens its list (its BeforeDropDown reads the typed text);
+        // a pick drops the typed text and stores the picked row.
+        void OnEditKeyDown(object sender, KeyEventArgs e)
+        {
+            var cell = owner.editingCell;
+            var combo = cell == null ? null : cell.Column.EditorControl as UltraCombo;
+            var cur = Grid.CurrentCell;
+            if (combo == null || cur == null || !(e.KeyCode == Keys.F4 || (e.Alt && e.KeyCode == Keys.Down)) || !owner.RaiseBeforeCellListDropDown(cell)) return;
+            e.Handled = true;
+            combo.DropDownFor(Grid, Grid.GetCellDisplayRectangle(cur.ColumnIndex, cur.RowIndex, false), picked =>
+            {
+                owner.EndEdit(false);
+                AfterComboPick(cell, combo, picked);
+            });
         }
 
         void OnHeaderClick(object sender, DataGridViewCellMouseEventArgs e)
@@ -611,10 +630,10 @@ namespace Infragistics.Win.UltraWinGrid
             var cell = owner.ActiveCell;
             var cur = Grid.CurrentCell;
             if (cell == null || cur == null || CellAt(cur.RowIndex, cur.ColumnIndex) != cell || !CanEdit(cell)) return;
-            if (cell.Column.IsCheckBox || cell.Column.EditorControl is UltraCombo || UltraGridBase.ValueItemsOf(cell.Column) != null) return;
+            if (cell.Column.IsCheckBox || UltraGridBase.ValueItemsOf(cell.Column) != null) return;
             var action = ClickAction;
             if (action == CellClickAction.RowSelect || action == CellClickAction.CellSelect) return;
-            BeginEdit(cell, cur.ColumnIndex, cur.RowIndex, true);
+            BeginEdit(cell, cur.ColumnIndex, cur.RowIndex, true, true);
             if (owner.editingCell == cell && owner.editBox != null)
             {
                 owner.editBox.Text = e.KeyChar.ToString();

@@ -252,7 +252,7 @@ namespace Enterprise.Tests
             combo.Text = text;
         }
 
-        /// <summary>Fills a bill dialog: the car no, one detail row (for tickets the station 站+no) of item 项目+no and its money; clicks 保存.</summary>
+        /// <summary>Fills a bill dialog: the car no, one detail row (for tickets the station 站+no) of item 项目+no, typed and picked, and its money; clicks 保存.</summary>
         private static Action<Form> Bill(string page, string no, decimal money)
         {
             return f =>
@@ -260,11 +260,42 @@ namespace Enterprise.Tests
                 Pick(Field<xyComboxQueryGrid>(f, "xycomb_carNo"), no);
                 Field<UltraToolbarsManager>(f, "ultraToolbarsManager1").PerformToolClick("fun_add");
                 UltraGridRow row = Field<xyGrid>(f, "xygrid_list").grid.ActiveRow;
-                if (page == "TicketForm") Pick(Field<xyComboxQueryGrid>(f, "xycomb_cz"), "站" + no);
-                row.Cells["N_MONEY"].Value = money;
-                Pick(Field<xyComboxQueryGrid>(f, page == "TicketForm" ? "xycomb_pk" : "xycomb_fy"), "项目" + no);
+                if (page == "TicketForm") PickInCell(f, "NVC_CZNAME", "站" + no);
+                PickInCell(f, page == "TicketForm" ? "NVC_PKNAME" : page == "MoneyForm" ? "NVC_FYNAME" : "NVC_NAME", "项目" + no); // typing a name clears the money
+                Type(Field<xyGrid>(f, "xygrid_list").grid, row.Cells["N_MONEY"], money.ToString());
                 Click(f, "ub_save");
             };
+        }
+
+        /// <summary>Types text into the active detail row's cell, opens the cell's pick list (F4) and picks the list's first row.</summary>
+        private static void PickInCell(Form f, string column, string text)
+        {
+            UltraGrid grid = Field<xyGrid>(f, "xygrid_list").grid;
+            Type(grid, grid.ActiveRow.Cells[column], text);
+            MethodInfo keyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+            keyDown.Invoke(All(grid).OfType<DataGridView>().First().EditingControl, new object[] { new KeyEventArgs(Keys.F4) });
+            DataGridView list = (DataGridView)((ToolStripControlHost)Field<ToolStripDropDown>(grid.ActiveCell.Column.EditorControl, "drop").Items[0]).Control;
+            list.CurrentCell = list.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            keyDown.Invoke(list, new object[] { new KeyEventArgs(Keys.Enter) });
+        }
+
+        [Fact]
+        public void DetailPickListSearchesTheTypedTextPastTheFirstTwenty()
+        {
+            Setup("MoneyForm", no, 2);
+            for (int i = 1; i <= 25; i++)
+                DbHelperOra.ExecuteSql("INSERT INTO T_BS_MONEYIOTYPE (ID, I_IOTYPE, VC_NO, I_ID_PARENT, NVC_NAME, NVC_ALLNAME, I_ID_UNIT) VALUES (T_BS_MONEYIOTYPE_ID.NEXTVAL, -1, @p0, 0, @p1, @p1, 2)",
+                    no + i.ToString("00"), "甲" + no + i.ToString("00"));
+            Control uc = Open<UserControl>("InOutForm.MoneyForm");
+            object picked = null;
+            Run(() => Tool(uc, "fun_add"), f =>
+            {
+                Pick(Field<xyComboxQueryGrid>(f, "xycomb_carNo"), no);
+                Field<UltraToolbarsManager>(f, "ultraToolbarsManager1").PerformToolClick("fun_add");
+                PickInCell(f, "NVC_FYNAME", "甲" + no + "25");
+                picked = Field<xyGrid>(f, "xygrid_list").grid.ActiveRow.Cells["I_ID_FY"].Value;
+            });
+            Assert.Equal(DbHelperOra.GetSingle("SELECT ID FROM T_BS_MONEYIOTYPE WHERE VC_NO = @p0", no + "25"), picked);
         }
 
         /// <summary>The list filtered to one car (as typed into 车辆信息 and 查询 clicked); returns its rows.</summary>

@@ -152,6 +152,9 @@ namespace Enterprise.Tests
             Field<xyGrid>(uc, "xygrid_list").grid.Selected.Rows.Add(Field<xyGrid>(uc, "xygrid_list").grid.Rows[0]);
             Assert.Equal(new[] { "确认要【删除】选择的信息吗？", "操作成功" }, Run(() => Tool(uc, "fun_delete")));
             Assert.Null(Station(no));
+            // the page carries its menu name, and the log its module
+            Assert.Equal("车站信息管理", uc.FindForm().Text);
+            Assert.Equal(new object[] { "车站信息管理", "删除" }, DbHelperOra.Query("SELECT NVC_MODULE, NVC_ACTION FROM SYS_OPERATELOG WHERE NVC_CONTENT LIKE @p0 ORDER BY ID DESC", "编号：" + no + ",%").Tables[0].Rows[0].ItemArray);
         }
 
         [Theory]

@@ -8,7 +8,7 @@ namespace melmeLix.UI.CustomControl
 {
     /// <summary>
     /// 查询下拉表格：打开下拉（或回车）时把输入的文字（为空时为 ALL）代入 Str_Select 的 {0} 查询并列出，
-    /// 值取 Str_ValueField，显示 Str_DisplayField；用作表格单元格编辑器时（ContainerGrid）列出全部（ALL）
+    /// 值取 Str_ValueField，显示 Str_DisplayField；用作表格单元格编辑器时（ContainerGrid）代入表格活动单元格里输入的文字
     /// </summary>
     public class xyComboxQueryGrid : UltraCombo
     {
@@ -53,7 +53,7 @@ namespace melmeLix.UI.CustomControl
 
         public void Query()
         {
-            string text = ContainerGrid != null ? "" : Text.Trim();
+            string text = (ContainerGrid != null ? (ContainerGrid.ActiveCell != null ? ContainerGrid.ActiveCell.Text : "") : Text).Trim();
             Dt_Data = ServiceLib.ConvertByteToDt(ServiceLib.serviceDbHelper.QueryByte(
                 string.Format(Str_Select, text == "" ? "ALL" : text.Replace("'", "''"))));
             ValueMember = Str_ValueField;

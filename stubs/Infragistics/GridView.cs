@@ -685,7 +685,9 @@ namespace Infragistics.Win.UltraWinGrid
             var cell = CellAt(e.RowIndex, e.ColumnIndex);
             if (cell == null) return;
             var own = cell.AppearanceIfSet; var col = cell.Column.CellAppearance;
-            var img = (own != null ? own.Image : null) as Image ?? col.Image as Image;
+            var items = UltraGridBase.ValueItemsOf(cell.Column);
+            int item = items == null ? -1 : items.IndexOfValue(cell.Value);
+            var img = (own != null ? own.Image : null) as Image ?? col.Image as Image ?? (item < 0 ? null : items[item].Image as Image);
             if (img == null) return;
             e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
             HAlign ha = own != null && own.ImageHAlign != HAlign.Default ? own.ImageHAlign : col.ImageHAlign;

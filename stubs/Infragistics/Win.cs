@@ -93,6 +93,10 @@ namespace Infragistics.Win
         public ValueListItem() { }
         public ValueListItem(object dataValue, string displayText) { DataValue = dataValue; DisplayText = displayText; }
         public object DataValue { get; set; }
+        Appearance appearance;
+        /// <summary>The item's picture (Image), drawn where a grid cell holds the item's value.</summary>
+        public Appearance Appearance { get { return appearance ?? (appearance = new Appearance()); } }
+        internal object Image { get { return appearance == null ? null : appearance.Image; } }
         string displayText;
         public string DisplayText
         {

@@ -225,6 +225,7 @@ namespace Enterprise.Tests
                 Assert.Equal(new[] { "确定要财务封帐会计期间【2043-01】吗？", "”财务封帐”会计期间成功" }, Run(() => Tool(uc, "fun_fz")));
                 Assert.Equal("LOCKD", State(id));
                 Assert.Equal("1", grid.Rows[0].Cells["C_STATE"].Value.ToString());
+                Assert.True(Pictured(grid, grid.Rows[0].Cells["C_STATE"], "lock2.png"));
 
                 // a closed period may be neither set nor deleted
                 Pick(grid, "VC_MONTH", "2043-01");
@@ -233,6 +234,7 @@ namespace Enterprise.Tests
 
                 Assert.Equal(new[] { "确定要【取消封帐】吗？", "操作成功" }, Run(() => Tool(uc, "fun_cencel")));
                 Assert.Equal("USING", State(id));
+                Assert.False(Pictured(grid, grid.Rows[0].Cells["C_STATE"], "lock2.png"));
             }
             finally { Clean("2043"); }
         }

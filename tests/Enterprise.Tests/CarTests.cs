@@ -286,6 +286,10 @@ namespace Enterprise.Tests
             string[] unitAndType = NewUnitAndType(no);
             var uc = Open<melmeLix.UI.WinForm.CarForm.OBLETROCarInfoForm_UC>("CarForm.OBLETROCarInfoForm");
             string birth = null, age = null;
+            // the attachment window opens for the saved car; one file added there marks the car
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), no, no + ".txt");
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file));
+            System.IO.File.WriteAllText(file, "附件" + no);
             List<string> boxes = Run(() => Tool(uc, "fun_add"), f =>
             {
                 Field<Control>(f, "utxt_no").Text = no;
@@ -297,7 +301,12 @@ namespace Enterprise.Tests
                 birth = Field<Control>(f, "utxt_birth").Text;
                 age = Field<Control>(f, "utxt_age").Text;
                 Click(f, "ub_save");
-            }, f => Click(f, "ub_close"));
+            }, a =>
+            {
+                Field<Button>(a, "ub_upload").PerformClick();
+                Field<Button>(a, "ub_close").PerformClick();
+            }, d => ChooseFile(d, file), f => Click(f, "ub_close")); // the next car's dialog (继续新增)
+            System.IO.Directory.Delete(System.IO.Path.GetDirectoryName(file), true);
             Assert.Equal(new[] { "确定要保存填写的信息吗？" }, boxes);
             Assert.Equal("1990-03-07", birth);
             DateTime today = DateTime.Today;
@@ -311,6 +320,8 @@ namespace Enterprise.Tests
             search.Text = "P" + no;
             Raise(search, "OnKeyUp", new KeyEventArgs(Keys.Enter));
             Assert.Equal(new[] { no }, Column(grid, "VC_NO"));
+            Assert.Equal(Rows("SELECT ID FROM T_BS_ATTACHINFO WHERE I_ID_BS = " + car["ID"]).Rows[0][0], Rows("SELECT I_ID_FILE FROM T_BS_CARINFO WHERE ID = " + car["ID"]).Rows[0][0]);
+            Assert.True(Pictured(grid.grid, grid.grid.Rows[0].Cells["I_ID_FILE"], "attachment.png"));
 
             Pick(grid, "VC_NO", no);
             string shown = null;

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using melmeLix.UI.Class;
 using melmeLix.UI.WinForm;
@@ -46,6 +47,25 @@ namespace Enterprise.Tests
         internal static IEnumerable<Control> All(Control c)
         {
             return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        }
+
+        /// <summary>Whether the grid draws a picture in the cell: a pixel of the icon's colour (the icons are plain placeholders).</summary>
+        internal static bool Pictured(UltraGrid grid, UltraGridCell cell, string icon)
+        {
+            DataGridView view = All(grid).OfType<DataGridView>().First();
+            System.Drawing.Color color;
+            using (System.Drawing.Bitmap png = new System.Drawing.Bitmap(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Images", "Icon", icon)))
+                color = png.GetPixel(png.Width / 2, png.Height / 2);
+            view.FirstDisplayedScrollingColumnIndex = view.Columns[cell.Column.Key].Index;
+            System.Drawing.Rectangle r = view.GetCellDisplayRectangle(view.Columns[cell.Column.Key].Index, cell.Row.Index, false);
+            using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(view.Width, view.Height))
+            {
+                view.DrawToBitmap(shot, new System.Drawing.Rectangle(0, 0, view.Width, view.Height));
+                for (int x = r.Left; x < r.Right; x++)
+                    for (int y = r.Top; y < r.Bottom; y++)
+                        if (shot.GetPixel(x, y).ToArgb() == color.ToArgb()) return true;
+            }
+            return false;
         }
 
         internal static void Tool(Control uc, string key)

@@ -60,7 +60,7 @@ namespace melmeLix.UI.Class
                 if (imageList == null)
                 {
                     imageList = new ImageList();
-                    string dir = Path.Combine(Application.StartupPath, "Images", "Icon");
+                    string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images", "Icon");
                     if (Directory.Exists(dir))
                         foreach (string file in Directory.GetFiles(dir, "*.png"))
                             imageList.Images.Add(Path.GetFileName(file), System.Drawing.Image.FromFile(file));

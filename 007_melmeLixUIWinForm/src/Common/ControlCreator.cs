@@ -48,7 +48,7 @@ namespace melmeLix.UI
         }
 
         /// <summary>
-        /// 由固定的值/文字创建下拉框（用作表格列编辑器）
+        /// 由固定的值/文字/图标（Images/Icon 下的文件名）创建下拉框（用作表格列编辑器）
         /// </summary>
         public static UltraComboEditor CreateComboEditor(params ValueListItemControl[] items)
         {
@@ -56,7 +56,7 @@ namespace melmeLix.UI
             comboEditor.DropDownStyle = DropDownStyle.DropDownList;
             foreach (ValueListItemControl item in items)
             {
-                comboEditor.Items.Add(new ValueListItem(item.Value, item.Text));
+                comboEditor.Items.Add(new ValueListItem(item.Value, item.Text)).Appearance.Image = melmeLix.UI.Class.AppGlobal.GetImageObj(item.ImageName);
             }
             return comboEditor;
         }

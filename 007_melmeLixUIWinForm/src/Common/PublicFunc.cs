@@ -225,10 +225,10 @@ namespace melmeLix.UI
             return Regex.Replace(code ?? "", "[^A-Za-z0-9]", "");
         }
 
-        /// <summary>附件窗口：show 为 true 时打开表 table 中记录 id 的附件</summary>
+        /// <summary>附件窗口：打开（模式对话框）表 table 中记录 id 的附件；mode 与最后一个参数不影响打开</summary>
         public static void OpenFileForm(string table, string mode, string id, bool show)
         {
-            if (show) new WinForm.SystemForm.FormAttachInfo { str_table = table, str_ywid = id }.ShowDialog();
+            new WinForm.SystemForm.FormAttachInfo { str_table = table, str_ywid = id }.ShowDialog();
         }
 
         /// <summary>读取当前会计月份（PublicFuncEx.str_month）并显示在主窗口状态栏</summary>

@@ -224,6 +224,8 @@ namespace melmeLix.UI.WinForm.SystemForm
             }
             List<string[]> result;
             excelimport(rows, out result);
+            if (result != null)
+                result = result.FindAll(msg => msg.Length > 2 && !string.IsNullOrEmpty(msg[2])); // 调用者为每条导入成功的行也返回一条空提示
 
             dgv_result.Rows.Clear();
             if (result == null || result.Count == 0)

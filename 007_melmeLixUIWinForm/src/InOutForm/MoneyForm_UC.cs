@@ -774,7 +774,7 @@ namespace melmeLix.UI.WinForm.InOutForm
                         list.Add(new string[] { row[a].Index.ToString(), "费用名称", "【费用名称】错误" });
                         return;
                     }
-                    DataRow[] rows2 = dt_sub.Select(" I_ID_TYPE=" + rows[0]["I_ID_FZ"].ToString());//导入费用辅助
+                    DataRow[] rows2 = dt_sub.Select(" I_ID_TYPE=" + rows[0]["I_ID_FZ"].ToString() + " AND NVC_NAME='" + NVC_FZ.Replace("'", "''") + "'");//导入费用辅助
                     if (!string.IsNullOrEmpty(NVC_FZ))
                     {
                         if (rows2.Length == 0)
@@ -919,7 +919,7 @@ namespace melmeLix.UI.WinForm.InOutForm
                         list.Add(new string[] { row[a].Index.ToString(), "费用名称", "【费用名称】错误" });
                         return;
                     }
-                    DataRow[] rows3 = dt_sub.Select(" I_ID_TYPE=" + rows2[0]["I_ID_FZ"].ToString());//导入费用辅助
+                    DataRow[] rows3 = dt_sub.Select(" I_ID_TYPE=" + rows2[0]["I_ID_FZ"].ToString() + " AND NVC_NAME='" + NVC_FZ.Replace("'", "''") + "'");//导入费用辅助
                     if (!string.IsNullOrEmpty(NVC_FZ))
                     {
                         if (rows3.Length == 0)

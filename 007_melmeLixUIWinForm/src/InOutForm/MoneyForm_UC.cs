@@ -1057,7 +1057,7 @@ namespace melmeLix.UI.WinForm.InOutForm
                                                                I_ID_UNIT={2}", LoginInfo.int_UserId, im.I_ID_CAR, LoginInfo.int_loginUnitDeptID);
                 Object state = ServiceLib.serviceDbHelper.GetSingle(str_sql);
                 if (state != null)
-                    this.list_sql.Add(string.Format(@"UPDATE T_BS_DATEEND
+                    str_sql2.Add(string.Format(@"UPDATE T_BS_DATEEND
                                                        SET I_STATE=0,N_MGIVE=0,N_MTHISI=0,N_MTHISO=0,N_MYE=0,I_ID_JIZ=0,I_ID_FF=0,I_FF=0
                                                      WHERE I_ID_ACDATE=(SELECT I_ID_ACDATE FROM T_BS_USERACDATE WHERE I_ID_USER={0} AND I_ID_UNIT={2}) AND
                                                            I_ID_CAR={1} AND 

@@ -845,7 +845,7 @@ namespace melmeLix.UI.WinForm.InOutForm
                 object obj3 = ServiceLib.serviceDbHelper.GetSingle(str21);
                 if (obj3 != null)
                 {
-                    this.list_sql.Add(string.Format("UPDATE T_BS_DATEEND\r\n                                                    SET I_STATE=0,N_MGIVE=0,N_MTHISI=0,N_MTHISO=0,N_MYE=0,I_ID_JIZ=0,I_ID_FF=0,I_FF=0\r\n                                                  WHERE I_ID_ACDATE=(SELECT I_ID_ACDATE FROM T_BS_USERACDATE WHERE I_ID_USER={0} AND I_ID_UNIT={2}) AND\r\n                                                        I_ID_CAR={1} AND \r\n                                                        I_ID_UNIT={2}", LoginInfo.int_UserId, import.I_ID_CAR, LoginInfo.int_loginUnitDeptID));
+                    list4.Add(string.Format("UPDATE T_BS_DATEEND\r\n                                                    SET I_STATE=0,N_MGIVE=0,N_MTHISI=0,N_MTHISO=0,N_MYE=0,I_ID_JIZ=0,I_ID_FF=0,I_FF=0\r\n                                                  WHERE I_ID_ACDATE=(SELECT I_ID_ACDATE FROM T_BS_USERACDATE WHERE I_ID_USER={0} AND I_ID_UNIT={2}) AND\r\n                                                        I_ID_CAR={1} AND \r\n                                                        I_ID_UNIT={2}", LoginInfo.int_UserId, import.I_ID_CAR, LoginInfo.int_loginUnitDeptID));
                 }
                 if (PublicFunc.IsFzAccountDate(import.DT_BS, "dt_bs"))
                 {

@@ -1107,7 +1107,7 @@ namespace melmeLix.UI.WinForm.InOutForm
                     sql_third.AddColumnValue("I_ID_MAIN", str_id, ColumnDataType.Integer);
                     sql_third.AddColumnValue("I_ID_STATION", tqq2.I_ID_STATION, ColumnDataType.Integer);
                     sql_third.AddColumnValue("I_ID_MONEY", tqq2.I_ID_MONEY, ColumnDataType.Integer);
-                    sql_third.AddColumnValue("N_RATE", tqq2.N_RATE.ToString("0.00"), ColumnDataType.Decimal);
+                    sql_third.AddColumnValue("N_RATE", tqq2.N_RATE, ColumnDataType.Decimal);
                     sql_third.AddColumnValue("N_RATECY", tqq2.N_RATECY.ToString("0.00"), ColumnDataType.Decimal);
                     sql_third.AddColumnValue("N_MONEY", tqq2.N_MONEY, ColumnDataType.Decimal);
                     sql_third.AddColumnValue("N_FUEL", tqq2.N_FUEL, ColumnDataType.Decimal);

@@ -1,15 +1,19 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
+using ExcelDataReader;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using Maticsoft.DBUtility;
+using melmeLix.UI;
 using melmeLix.UI.Class;
 using melmeLix.UI.CustomControl;
 using melmeLix.UI.WinForm;
@@ -30,6 +34,8 @@ namespace Enterprise.Tests
         public void Dispose()
         {
             string cars = "SELECT ID FROM T_BS_CARINFO WHERE VC_NO = '" + no + "'";
+            DbHelperOra.ExecuteSql("DELETE FROM T_BS_DATEEND WHERE I_ID_CAR IN (" + cars + ")");
+            foreach (string file in Directory.GetFiles(Path.GetTempPath(), no + "*.csv")) File.Delete(file);
             foreach (string t in new[] { "T_BS_MONEY", "T_BS_MONEYIN", "T_BS_TICKETS" })
             {
                 DbHelperOra.ExecuteSql("DELETE FROM " + t + "DETAIL WHERE I_ID_MAIN IN (SELECT ID FROM " + t + " WHERE I_ID_CAR IN (" + cars + "))");
@@ -426,6 +432,83 @@ namespace Enterprise.Tests
             Field<xyComboxTree>(uc, "xycomTree_Unit").SetData(3, "第二车队");
             Check(uc, List(uc, no));
             Assert.Equal(new[] { "只能操作自己单位录入的数据" }, Run(() => Tool(uc, "fun_delete")));
+        }
+
+        /// <summary>
+        /// Writes the file to import (no+name.csv in the temp folder): the header row of the shipped template
+        /// ExcelTemplate/导入格式_name.xls, then a line per row, given as column name, value, ... (columns it does not name are empty).
+        /// </summary>
+        private string ImportFile(string name, params string[][] rows)
+        {
+            string[] header;
+            using (FileStream fs = File.OpenRead(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExcelTemplate", "导入格式_" + name + ".xls")))
+            using (IExcelDataReader reader = ExcelReaderFactory.CreateReader(fs))
+            {
+                reader.Read();
+                header = Enumerable.Range(0, reader.FieldCount).Select(i => reader.GetString(i)).ToArray();
+            }
+            string file = Path.Combine(Path.GetTempPath(), no + name + ".csv");
+            File.WriteAllLines(file, new[] { string.Join(",", header) }.Concat(rows.Select(r =>
+                string.Join(",", header.Select(h => Enumerable.Range(0, r.Length / 2).Where(k => r[2 * k] == h).Select(k => r[2 * k + 1]).FirstOrDefault() ?? "")))), new UTF8Encoding(true));
+            return file;
+        }
+
+        /// <summary>Imports the file through the page's 导入 dialog; returns the message boxes, and adds the messages the dialog lists to listed.</summary>
+        private static List<string> Import(Control uc, string file, List<string> listed)
+        {
+            return Run(() => Tool(uc, "fun_import"), f =>
+            {
+                Field<TextBox>(f, "txt_file").Text = file;
+                Click(f, "ub_import");
+                listed.AddRange(Field<DataGridView>(f, "dgv_result").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["MSG"].Value.ToString()));
+            });
+        }
+
+        /// <summary>Gives the car a posted (记账) month-end row in admin's period of 第一车队.</summary>
+        private static void PostMonthEnd(string car)
+        {
+            DbHelperOra.ExecuteSql("INSERT INTO T_BS_DATEEND (ID, I_ID_CAR, I_ID_ACDATE, I_STATE, I_ID_UNIT) SELECT T_BS_DATEEND_ID.NEXTVAL, @p0, I_ID_ACDATE, 1, 2 FROM T_BS_USERACDATE WHERE I_ID_USER = 1 AND I_ID_UNIT = 2", car);
+        }
+
+        [Fact]
+        public void PaymentsImportWithTheNamedAuxiliaryItemAndResetTheCarsPostedMonthEnd()
+        {
+            string car = Setup("MoneyForm", no, 2), type = "类" + no;
+            DbHelperOra.ExecuteSql("INSERT INTO T_BS_MONEYIOFZTYPE (ID, NVC_NAME, I_ID_UNIT) VALUES (T_BS_MONEYIOFZTYPE_ID.NEXTVAL, @p0, 2)", type);
+            foreach (string item in new[] { "加油站", "维修厂" })
+                DbHelperOra.ExecuteSql("INSERT INTO T_BS_MONEYIOFZINFO (ID, NVC_NAME, I_ID_TYPE, I_ID_UNIT) SELECT T_BS_MONEYIOFZINFO_ID.NEXTVAL, @p0, ID, 2 FROM T_BS_MONEYIOFZTYPE WHERE NVC_NAME = @p1", item, type);
+            DbHelperOra.ExecuteSql("UPDATE T_BS_MONEYIOTYPE SET I_ID_FZ = (SELECT ID FROM T_BS_MONEYIOFZTYPE WHERE NVC_NAME = @p0) WHERE VC_NO = @p1", type, no);
+            PostMonthEnd(car);
+            Control uc = Open<UserControl>("InOutForm.MoneyForm");
+            string date = PublicFuncEx.str_month + "-01";
+            List<string> listed = new List<string>();
+            // a bill row and a detail row under it, both of 维修厂 (the type's second item)
+            string file = ImportFile("费用录入", new[] { "业务日期", date, "车号", no, "费用名称", "项目" + no, "辅助", "维修厂", "金额", "100" },
+                new[] { "费用名称", "项目" + no, "辅助", "维修厂", "金额", "50" });
+            Assert.Equal(new[] { "导入成功" }, Import(uc, file, listed));
+            Assert.Empty(listed);
+            string details = "SELECT F.NVC_NAME, D.N_MONEY FROM T_BS_MONEYDETAIL D INNER JOIN T_BS_MONEY M ON M.ID = D.I_ID_MAIN LEFT JOIN T_BS_MONEYIOFZINFO F ON F.ID = D.I_ID_FZ WHERE M.I_ID_CAR = " + car + " ORDER BY D.N_MONEY";
+            Assert.Equal(new[] { "维修厂 50", "维修厂 100" }, DbHelperOra.Query(details).Tables[0].Rows.Cast<DataRow>().Select(r => r[0] + " " + ((decimal)r[1]).ToString("0")));
+            Assert.Equal(0m, DbHelperOra.GetSingle("SELECT I_STATE FROM T_BS_DATEEND WHERE I_ID_CAR = " + car));
+
+            file = ImportFile("费用录入", new[] { "业务日期", date, "车号", no, "费用名称", "项目" + no, "辅助", "洗车场", "金额", "30" });
+            Assert.Equal(new[] { "导入完成，有1条提示，请查看" }, Import(uc, file, listed));
+            Assert.Equal(new[] { "【辅助】错误" }, listed);
+            Assert.Equal(2, DbHelperOra.Query(details).Tables[0].Rows.Count);
+        }
+
+        [Fact]
+        public void TicketImportStoresTheRateItsFeeIsComputedFromAndResetsThePostedMonthEnd()
+        {
+            string car = Setup("TicketForm", no, 2);
+            DbHelperOra.ExecuteSql("UPDATE T_BS_STATIONTICKET SET N_RATESXF = 0.025 WHERE I_ID_STATION IN (SELECT ID FROM T_BS_STATION WHERE VC_NO = @p0)", no);
+            PostMonthEnd(car);
+            Control uc = Open<UserControl>("InOutForm.TicketForm");
+            string file = ImportFile("票款录入", new[] { "业务日期", PublicFuncEx.str_month + "-01", "车号", no, "车站名称", "站" + no, "票款名称", "项目" + no, "金额", "100" });
+            Assert.Equal(new[] { "导入成功" }, Import(uc, file, new List<string>()));
+            DataRow detail = DbHelperOra.Query("SELECT D.N_RATE, D.N_MONEYSX FROM T_BS_TICKETSDETAIL D INNER JOIN T_BS_TICKETS M ON M.ID = D.I_ID_MAIN WHERE M.I_ID_CAR = " + car).Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { 0.025m, 2.5m }, detail.ItemArray);
+            Assert.Equal(0m, DbHelperOra.GetSingle("SELECT I_STATE FROM T_BS_DATEEND WHERE I_ID_CAR = " + car));
         }
     }
 }

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -509,6 +511,67 @@ namespace Enterprise.Tests
             DataRow detail = DbHelperOra.Query("SELECT D.N_RATE, D.N_MONEYSX FROM T_BS_TICKETSDETAIL D INNER JOIN T_BS_TICKETS M ON M.ID = D.I_ID_MAIN WHERE M.I_ID_CAR = " + car).Tables[0].Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { 0.025m, 2.5m }, detail.ItemArray);
             Assert.Equal(0m, DbHelperOra.GetSingle("SELECT I_STATE FROM T_BS_DATEEND WHERE I_ID_CAR = " + car));
+        }
+
+        /// <summary>What Drawn collects: each string Graphics.DrawString is given while Drawn draws.</summary>
+        private static List<string> drawn;
+
+        private static void DrawString(string __0)
+        {
+            drawn.Add(__0);
+        }
+
+        /// <summary>The strings the print dialog's document draws on its first page, drawn into a bitmap (there is no printer to preview on here).</summary>
+        private static List<string> Drawn(Form dialog)
+        {
+            PrintDocument doc = (PrintDocument)dialog.GetType().GetMethod("CreateDocument", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, null);
+            drawn = new List<string>();
+            HarmonyLib.Harmony harmony = new HarmonyLib.Harmony("InOutTests");
+            // on Mono every DrawString ends in this one
+            harmony.Patch(typeof(Graphics).GetMethod("DrawString", new[] { typeof(string), typeof(Font), typeof(Brush), typeof(RectangleF), typeof(StringFormat) }),
+                new HarmonyLib.HarmonyMethod(typeof(InOutTests).GetMethod("DrawString", BindingFlags.Static | BindingFlags.NonPublic)));
+            try
+            {
+                using (Bitmap page = new Bitmap(827, 1169))
+                using (Graphics g = Graphics.FromImage(page))
+                    typeof(PrintDocument).GetMethod("OnPrintPage", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(doc, new object[] { new PrintPageEventArgs(g, new Rectangle(80, 80, 667, 1009), new Rectangle(0, 0, 827, 1169), null) });
+            }
+            finally { harmony.UnpatchAll("InOutTests"); }
+            return drawn;
+        }
+
+        [Theory]
+        [InlineData("MoneyForm", "T_BS_MONEY")]
+        [InlineData("MoneyInForm", "T_BS_MONEYIN")]
+        [InlineData("TicketForm", "T_BS_TICKETS")]
+        public void PrintedBillNamesItsCarAndItsDetails(string page, string table)
+        {
+            string car = Setup(page, no, 2);
+            // a second item 乙+no (for tickets sold at the same station) and a bill with a detail of each, 100 and 200
+            DbHelperOra.ExecuteSql("INSERT INTO T_BS_MONEYIOTYPE (ID, I_IOTYPE, VC_NO, I_ID_PARENT, NVC_NAME, NVC_ALLNAME, I_ID_UNIT) SELECT T_BS_MONEYIOTYPE_ID.NEXTVAL, I_IOTYPE, @p0, I_ID_PARENT, @p1, @p1, 2 FROM T_BS_MONEYIOTYPE WHERE VC_NO = @p2",
+                no + "B", "乙" + no, no);
+            DbHelperOra.ExecuteSql(@"INSERT INTO T_BS_STATIONTICKET (ID, I_ID_STATION, I_ID_IOMONEY, N_RATESXF, N_RATECYSF, I_ID_UNIT)
+                SELECT T_BS_STATIONTICKET_ID.NEXTVAL, S.ID, M.ID, 0.05, 0.02, 2 FROM T_BS_STATION S, T_BS_MONEYIOTYPE M WHERE S.VC_NO = @p0 AND M.VC_NO = @p1", no, no + "B");
+            object id = DbHelperOra.GetSingle("SELECT " + table + "_ID.NEXTVAL FROM DUAL");
+            DbHelperOra.ExecuteSql("INSERT INTO " + table + " (ID, VC_NO, DT_BS, I_ID_CAR, N_MONEYALL, I_ID_UNIT, I_ID_USER) VALUES (@p0, @p1, SYSDATE, @p2, 300, 2, 1)", id, "P" + no, car);
+            DbHelperOra.ExecuteSql("INSERT INTO " + table + "2 (ID, NVC_CARNO) SELECT @p0, NVC_CARNO FROM T_BS_CARINFO WHERE ID = @p1", id, car);
+            string detail = table == "T_BS_TICKETS"
+                ? @"INSERT INTO T_BS_TICKETSDETAIL (ID, I_ID_MAIN, I_ID_STATION, I_ID_MONEY, N_MONEY, N_MONEYSX) SELECT T_BS_TICKETSDETAIL_ID.NEXTVAL, @p0, A.I_ID_STATION, A.ID, @p1, @p1 * 0.05
+                    FROM T_BS_STATIONTICKET A INNER JOIN T_BS_MONEYIOTYPE B ON A.I_ID_IOMONEY = B.ID WHERE B.VC_NO = @p2"
+                : "INSERT INTO " + table + "DETAIL (ID, I_ID_MAIN, I_ID_MONEY, N_MONEY) SELECT " + table + "DETAIL_ID.NEXTVAL, @p0, ID, @p1 FROM T_BS_MONEYIOTYPE WHERE VC_NO = @p2";
+            DbHelperOra.ExecuteSql(detail, id, 100m, no);
+            DbHelperOra.ExecuteSql(detail, id, 200m, no + "B");
+
+            Control uc = Open<UserControl>("InOutForm." + page);
+            Check(uc, List(uc, no));
+            List<string> text = null;
+            Run(() => Tool(uc, "fun_print"), f => text = Drawn(f));
+            Assert.Contains("车号：" + no, text);
+            Assert.Contains("车牌号：粤A" + no.Substring(no.Length - 5), text);
+            Assert.Contains("录入人：admin", text);
+            string[] details = { "项目" + no, "100.00", "乙" + no, "200.00" };
+            Assert.Equal(details, text.Where(details.Contains));
+            Assert.DoesNotContain(text, t => t.StartsWith("ID") || t.StartsWith("车辆："));
         }
     }
 }

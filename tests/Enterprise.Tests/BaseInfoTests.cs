@@ -47,16 +47,7 @@ namespace Enterprise.Tests
         public BaseInfoTests()
         {
             foreach (string sql in Made) Sql(sql);
-            FormLogin login = new FormLogin();
-            login.Show();
-            F<TextBox>(login, "txt_username").Text = "admin";
-            F<TextBox>(login, "txt_password").Text = "admin";
-            F<ComboBox>(login, "cmb_unit").SelectedIndex = 1;
-            F<Button>(login, "btn_login").PerformClick();
-            login.Close();
-            main = new FormMain();
-            AppGlobal.formmain = main;
-            main.Show();
+            main = Gui.Login(1);
         }
 
         public void Dispose()
@@ -99,44 +90,7 @@ namespace Enterprise.Tests
         {
             UltraToolbarsManager tools = uc.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
                 .Where(f => f.FieldType == typeof(UltraToolbarsManager)).Select(f => (UltraToolbarsManager)f.GetValue(uc)).Single();
-            return Answer(() => tools.PerformToolClick(key), dialogs);
-        }
-
-        /// <summary>
-        /// Runs act while a timer answers the forms it opens: a message box by its first button (OK), its text
-        /// kept; each other new form by the next of dialogs, then closed if it is still open. Returns the texts.
-        /// </summary>
-        private static List<string> Answer(Action act, params Action<Form>[] dialogs)
-        {
-            HashSet<Form> known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            List<string> texts = new List<string>();
-            Exception error = null;
-            int next = 0;
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => !known.Contains(x) && x.Visible);
-                if (f == null) return;
-                known.Add(f);
-                if (f.GetType().Name == "MessageBoxForm")
-                {
-                    texts.Add(F<string>(f, "msgbox_text"));
-                    f.Controls.OfType<Button>().First().PerformClick();
-                    return;
-                }
-                Action<Form> dialog = next < dialogs.Length ? dialogs[next++] : null;
-                f.BeginInvoke((Action)delegate
-                {
-                    try { if (dialog != null) dialog(f); }
-                    catch (Exception ex) { error = error ?? ex; }
-                    if (!f.IsDisposed && f.Visible) f.Close();
-                });
-            };
-            timer.Start();
-            try { act(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            if (error != null) throw new Exception("dialog failed", error);
-            return texts;
+            return Gui.Answer(() => tools.PerformToolClick(key), dialogs);
         }
 
         private static UltraGridRow Row(xyGrid grid, string column, object value)
@@ -337,7 +291,7 @@ namespace Enterprise.Tests
         private static List<string> ActivateFlow(FormsetChekcFlow_UC uc, object id)
         {
             xyGrid flows = F<xyGrid>(uc, "xygrid_lc");
-            return Answer(() => flows.grid.ActiveRow = Row(flows, "ID", id));
+            return Gui.Answer(() => flows.grid.ActiveRow = Row(flows, "ID", id));
         }
 
         private static void NewFlow(Form d, string name, object unit, object bill)

@@ -383,21 +383,36 @@ namespace Enterprise.Tests
             Assert.Equal(new object[] { "202611" }, Rows("SELECT C_MONTH FROM T_BS_GFINFO WHERE I_ID_CAR = " + car).Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
         }
 
-        [Fact]
-        public void CarUsePeriodsAreAddedAndSavedInOrderAndMayNotOverlap()
+        /// <summary>Opens the car's edit dialog, then its use-period dialog, where work runs with its toolbar and list before it is closed; returns the message boxes.</summary>
+        private static List<string> UsePeriods(string no, Action<UltraToolbarsManager, xyGrid> work)
         {
-            string no = Unique("C");
-            string car = NewCar(no);
             var uc = Open<melmeLix.UI.WinForm.CarForm.OBLETROCarInfoForm_UC>("CarForm.OBLETROCarInfoForm");
             FindCar(uc, no);
-            List<string> boxes = Run(() => Tool(uc, "fun_update"), f =>
+            return Run(() => Tool(uc, "fun_update"), f =>
             {
                 Click(f, "ub_useDate");
                 Click(f, "ub_close");
             }, d =>
             {
-                UltraToolbarsManager tools = Field<UltraToolbarsManager>(d, "ultraToolbarsManager1");
-                xyGrid periods = Field<xyGrid>(d, "xygrid_list");
+                work(Field<UltraToolbarsManager>(d, "ultraToolbarsManager1"), Field<xyGrid>(d, "xygrid_list"));
+                Click(d, "ultraButton1");
+            });
+        }
+
+        /// <summary>The car's stored use periods as index:start:end, in order.</summary>
+        private static string[] StoredPeriods(string car)
+        {
+            return Rows(@"SELECT I_INDEX || ':' || TO_CHAR(DT_START, 'YYYY-MM-DD') || ':' || TO_CHAR(DT_END, 'YYYY-MM-DD')
+                FROM T_BS_CARUSEDATE WHERE I_ID_CAR = " + car + " ORDER BY I_INDEX").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+        }
+
+        [Fact]
+        public void CarUsePeriodsAreAddedAndSavedInOrderAndMayNotOverlap()
+        {
+            string no = Unique("C");
+            string car = NewCar(no);
+            List<string> boxes = UsePeriods(no, (tools, periods) =>
+            {
                 tools.PerformToolClick("fun_dateadd");
                 periods.grid.Rows[0].Cells["DT_START"].Value = new DateTime(2026, 1, 1);
                 periods.grid.Rows[0].Cells["DT_END"].Value = new DateTime(2026, 6, 30);
@@ -407,12 +422,10 @@ namespace Enterprise.Tests
                 tools.PerformToolClick("fun_savedate");
                 periods.grid.Rows[1].Cells["DT_START"].Value = new DateTime(2026, 7, 1);
                 tools.PerformToolClick("fun_savedate");
-                Click(d, "ultraButton1");
             });
             Assert.Equal(new[] { "确定要【保存】填写的信息吗？", "操作成功", "确定要【保存】填写的信息吗？", "【开始时间】必须大于上一时间段的【结束时间】",
                 "确定要【保存】填写的信息吗？", "操作成功" }, boxes);
-            Assert.Equal(new[] { "1:2026-01-01:2026-06-30", "2:2026-07-01:2099-12-31" }, Rows(@"SELECT I_INDEX || ':' || TO_CHAR(DT_START, 'YYYY-MM-DD') || ':' || TO_CHAR(DT_END, 'YYYY-MM-DD')
-                FROM T_BS_CARUSEDATE WHERE I_ID_CAR = " + car + " ORDER BY I_INDEX").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.Equal(new[] { "1:2026-01-01:2026-06-30", "2:2026-07-01:2099-12-31" }, StoredPeriods(car));
         }
     
         [Fact]
@@ -420,16 +433,8 @@ namespace Enterprise.Tests
         {
             string no = Unique("C");
             string car = NewCar(no);
-            var uc = Open<melmeLix.UI.WinForm.CarForm.OBLETROCarInfoForm_UC>("CarForm.OBLETROCarInfoForm");
-            FindCar(uc, no);
-            List<string> boxes = Run(() => Tool(uc, "fun_update"), f =>
+            List<string> boxes = UsePeriods(no, (tools, periods) =>
             {
-                Click(f, "ub_useDate");
-                Click(f, "ub_close");
-            }, d =>
-            {
-                UltraToolbarsManager tools = Field<UltraToolbarsManager>(d, "ultraToolbarsManager1");
-                xyGrid periods = Field<xyGrid>(d, "xygrid_list");
                 Action<int> choose = i => { periods.grid.Selected.Rows.Clear(); periods.grid.Rows[i].Selected = true; periods.grid.ActiveRow = periods.grid.Rows[i]; };
                 DateTime[] starts = { new DateTime(2026, 1, 1), new DateTime(2026, 4, 1), new DateTime(2026, 7, 1) };
                 for (int i = 0; i < 3; i++)
@@ -444,11 +449,9 @@ namespace Enterprise.Tests
                 choose(2);
                 tools.PerformToolClick("fun_deletedate"); // April
                 tools.PerformToolClick("fun_savedate");
-                Click(d, "ultraButton1");
             });
             Assert.Equal(new[] { "确定要【保存】填写的信息吗？", "操作成功", "确定要删除选择的数据吗？", "确定要【保存】填写的信息吗？", "操作成功" }, boxes);
-            Assert.Equal(new[] { "1:2026-01-01:2026-03-31", "2:2026-07-01:2099-12-31" }, Rows(@"SELECT I_INDEX || ':' || TO_CHAR(DT_START, 'YYYY-MM-DD') || ':' || TO_CHAR(DT_END, 'YYYY-MM-DD')
-                FROM T_BS_CARUSEDATE WHERE I_ID_CAR = " + car + " ORDER BY I_INDEX").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.Equal(new[] { "1:2026-01-01:2026-03-31", "2:2026-07-01:2099-12-31" }, StoredPeriods(car));
         }
 
         /// <summary>Answers a file dialog with this file.</summary>

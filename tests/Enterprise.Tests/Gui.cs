@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -20,8 +21,8 @@ namespace Enterprise.Tests
             return (T)t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
-        /// <summary>Logs in as admin in the unit at this index (1 第一车队, 2 第二车队), opens the page with a new main window as the menu does; returns its form.</summary>
-        internal static Form OpenForm(string url, int unit)
+        /// <summary>Logs in as admin in the unit at this index (1 第一车队, 2 第二车队) and shows a new main window; returns it.</summary>
+        internal static FormMain Login(int unit)
         {
             FormLogin login = new FormLogin();
             login.Show();
@@ -34,6 +35,13 @@ namespace Enterprise.Tests
             FormMain main = new FormMain();
             AppGlobal.formmain = main;
             main.Show();
+            return main;
+        }
+
+        /// <summary>As Login, then opens the page as the menu does; returns its form.</summary>
+        internal static Form OpenForm(string url, int unit)
+        {
+            FormMain main = Login(unit);
             main.OpenModel(url);
             return main.MdiChildren.Last();
         }
@@ -42,6 +50,43 @@ namespace Enterprise.Tests
         internal static T Open<T>(string url, int unit = 1) where T : Control
         {
             return All(OpenForm(url, unit)).OfType<T>().First();
+        }
+
+        /// <summary>
+        /// Runs act while a timer answers the forms it opens: a message box by its first button (OK), its text
+        /// kept; each other new form by the next of dialogs, then closed if it is still open. Returns the texts.
+        /// </summary>
+        internal static List<string> Answer(Action act, params Action<Form>[] dialogs)
+        {
+            HashSet<Form> known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            List<string> texts = new List<string>();
+            Exception error = null;
+            int next = 0;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => !known.Contains(x) && x.Visible);
+                if (f == null) return;
+                known.Add(f);
+                if (f.GetType().Name == "MessageBoxForm")
+                {
+                    texts.Add(Field<string>(f, "msgbox_text"));
+                    f.Controls.OfType<Button>().First().PerformClick();
+                    return;
+                }
+                Action<Form> dialog = next < dialogs.Length ? dialogs[next++] : null;
+                f.BeginInvoke((Action)delegate
+                {
+                    try { if (dialog != null) dialog(f); }
+                    catch (Exception ex) { error = error ?? ex; }
+                    if (!f.IsDisposed && f.Visible) f.Close();
+                });
+            };
+            timer.Start();
+            try { act(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            if (error != null) throw new Exception("dialog failed", error);
+            return texts;
         }
 
         internal static IEnumerable<Control> All(Control c)

@@ -55,17 +55,7 @@ namespace Enterprise.Tests
         /// <summary>Logs in as admin in 第一车队 (unit 1; 2 is 第二车队) and opens the page from the main window's menu; returns the page's user control.</summary>
         private static T Open<T>(string url, int unit = 1) where T : Control
         {
-            FormLogin login = new FormLogin();
-            login.Show();
-            Field<TextBox>(login, "txt_username").Text = "admin";
-            Field<TextBox>(login, "txt_password").Text = "admin";
-            Field<ComboBox>(login, "cmb_unit").SelectedIndex = unit;
-            Field<Button>(login, "btn_login").PerformClick();
-            login.Close();
-            if (AppGlobal.formmain != null) AppGlobal.formmain.Close();
-            FormMain main = new FormMain();
-            AppGlobal.formmain = main;
-            main.Show();
+            FormMain main = Login(unit);
             string page = DbHelperOra.GetSingle("SELECT VC_PAGENAME FROM SYS_PAGEINFO WHERE VC_PAGEURL = @p0", url).ToString();
             main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).Single(i => i.Text == page).PerformClick();
             Assert.Equal("melmeLix.UI.WinForm." + url, main.MdiChildren.Last().GetType().FullName);

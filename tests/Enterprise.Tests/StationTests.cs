@@ -33,40 +33,6 @@ namespace Enterprise.Tests
             DbHelperOra.ExecuteSql("DELETE FROM T_BS_STATION WHERE VC_NO IN (" + nos + ")");
         }
 
-        /// <summary>Runs action; message boxes are answered by their first button (OK) and their texts returned; each other new form goes to the next of dialogs, then is closed.</summary>
-        private static List<string> Run(Action action, params Action<Form>[] dialogs)
-        {
-            List<string> boxes = new List<string>();
-            HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            Exception error = null;
-            int next = 0;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && !seen.Contains(x));
-                if (f == null) return;
-                seen.Add(f);
-                if (f.GetType().Name == "MessageBoxForm")
-                {
-                    boxes.Add(Field<string>(f, "msgbox_text"));
-                    f.Controls.OfType<Button>().First().PerformClick();
-                    return;
-                }
-                Action<Form> dialog = next < dialogs.Length ? dialogs[next++] : null;
-                f.BeginInvoke((Action)delegate
-                {
-                    try { if (dialog != null) dialog(f); }
-                    catch (Exception ex) { error = error ?? ex; }
-                    if (!f.IsDisposed && f.Visible) f.Close();
-                });
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            if (error != null) throw new Exception("dialog failed", error);
-            return boxes;
-        }
-
         private static void Click(object f, string button)
         {
             ((Button)Field<Control>(f, button)).PerformClick();
@@ -108,7 +74,7 @@ namespace Enterprise.Tests
             string no = Unique("S");
             StationInfoForm_UC uc = OpenStations(no);
             DialogResult closed = DialogResult.None;
-            List<string> boxes = Run(() => Tool(uc, "fun_add"), f =>
+            List<string> boxes = Answer(() => Tool(uc, "fun_add"), f =>
             {
                 Field<Control>(f, "ute_no").Text = no;
                 Field<Control>(f, "ute_name").Text = "东站" + no;
@@ -130,7 +96,7 @@ namespace Enterprise.Tests
             string no = Unique("E");
             NewStation(no, 2, 1);
             StationInfoForm_UC uc = OpenStations(no);
-            List<string> boxes = Run(() => Tool(uc, "fun_edit"), f =>
+            List<string> boxes = Answer(() => Tool(uc, "fun_edit"), f =>
             {
                 Field<Control>(f, "ute_name").Text = "西站" + no;
                 Field<Control>(f, "ute_pyNo").Text = "XZ";
@@ -147,10 +113,10 @@ namespace Enterprise.Tests
             string no = Unique("D");
             NewStation(no, 2, 1);
             StationInfoForm_UC uc = OpenStations(no);
-            Assert.Equal(new[] { "确定要【禁用】选择的车站信息吗？", "操作成功" }, Run(() => Tool(uc, "fun_state")));
+            Assert.Equal(new[] { "确定要【禁用】选择的车站信息吗？", "操作成功" }, Answer(() => Tool(uc, "fun_state")));
             Assert.Equal(0m, Station(no)["I_STATE"]);
             Field<xyGrid>(uc, "xygrid_list").grid.Selected.Rows.Add(Field<xyGrid>(uc, "xygrid_list").grid.Rows[0]);
-            Assert.Equal(new[] { "确认要【删除】选择的信息吗？", "操作成功" }, Run(() => Tool(uc, "fun_delete")));
+            Assert.Equal(new[] { "确认要【删除】选择的信息吗？", "操作成功" }, Answer(() => Tool(uc, "fun_delete")));
             Assert.Null(Station(no));
             // the page carries its menu name, and the log its module
             Assert.Equal("车站信息管理", uc.FindForm().Text);
@@ -164,7 +130,7 @@ namespace Enterprise.Tests
         {
             if (no == "dup") NewStation(no = Unique("P"), 2, 1);
             StationInfoForm_UC uc = OpenStations(no);
-            List<string> boxes = Run(() => Tool(uc, "fun_add"), f =>
+            List<string> boxes = Answer(() => Tool(uc, "fun_add"), f =>
             {
                 Field<Control>(f, "ute_no").Text = no;
                 Field<Control>(f, "ute_name").Text = "新站" + Unique("");
@@ -181,7 +147,7 @@ namespace Enterprise.Tests
             string no = Unique("O");
             NewStation(no, 3, 1);
             StationInfoForm_UC uc = OpenStations(no, 3);
-            Assert.Equal(new[] { "只能操作自己单位录入的数据" }, Run(() => Tool(uc, "fun_state")));
+            Assert.Equal(new[] { "只能操作自己单位录入的数据" }, Answer(() => Tool(uc, "fun_state")));
             Assert.Equal(1m, Station(no)["I_STATE"]);
         }
 
@@ -194,7 +160,7 @@ namespace Enterprise.Tests
             decimal id = NewStation(no, 2, state);
             if (used) DbHelperOra.ExecuteSql("INSERT INTO T_BS_TICKETSDETAIL (ID, I_ID_MAIN, I_ID_STATION) VALUES (T_BS_TICKETSDETAIL_ID.NEXTVAL, 0, " + id + ")");
             StationInfoForm_UC uc = OpenStations(no);
-            Assert.Equal(new[] { message }, Run(() => Tool(uc, "fun_delete")));
+            Assert.Equal(new[] { message }, Answer(() => Tool(uc, "fun_delete")));
             Assert.NotNull(Station(no));
         }
 
@@ -224,7 +190,7 @@ namespace Enterprise.Tests
             foreach (string rate in new[] { "5", "7.5" })
             {
                 Type(tickets, tickets.Rows.Cast<UltraGridRow>().Single(r => r.Cells["I_ID_TYPE"].Value.Equals(item)).Cells["N_RATESXF"], rate);
-                Assert.Equal(new[] { "确定【保存】填写的信息吗？", "操作成功" }, Run(() => Tool(uc, "fun_save")));
+                Assert.Equal(new[] { "确定【保存】填写的信息吗？", "操作成功" }, Answer(() => Tool(uc, "fun_save")));
                 DataRow saved = DbHelperOra.Query("SELECT * FROM T_BS_STATIONTICKET WHERE I_ID_STATION = " + station).Tables[0].Rows.Cast<DataRow>().Single();
                 Assert.Equal(item, saved["I_ID_IOMONEY"]);
                 Assert.Equal(decimal.Parse(rate) / 100, saved["N_RATESXF"]);
@@ -237,7 +203,7 @@ namespace Enterprise.Tests
         public void TicketSaveWithoutAStationIsRefused()
         {
             StationTicketForm_UC uc = Open<StationTicketForm_UC>("StationForm.StationTicketForm");
-            Assert.Equal(new[] { "请选择车站信息" }, Run(() => Tool(uc, "fun_save")));
+            Assert.Equal(new[] { "请选择车站信息" }, Answer(() => Tool(uc, "fun_save")));
         }
     }
 }

@@ -461,10 +461,10 @@ namespace ZenviVex.Helper
                         + (this.SqlWhere.Trim().Length > 0 ? " AND (" + this.SqlWhere + ")" : "  ")
                         + (this.SqlOrder.Trim().Length > 0 ? " ORDER BY " + this.SqlOrder : " ");
             sqlSelectDebug = cmdSql;
-            String countsql = " SELECT  COUNT(1) "
+            String countsql = " SELECT  COUNT(1) FROM (SELECT 1 "
                           + (this.SqlTables.Trim().Length > 0 ? " FROM " + this.SqlTables : " ")
                           + (this.SqlWhere.Trim().Length > 0 ? " WHERE " + this.SqlWhere : " WHERE 1=1 ")
-                          + (this.SqlOrder.Trim().Length > 0 ? " ORDER BY " + this.SqlOrder : " ");
+                          + (this.SqlOrder.Trim().Length > 0 ? " ORDER BY " + this.SqlOrder : " ") + ") ";
             this.totalCount = Convert.ToInt32(Maticsoft.DBUtility.DbHelperOra.GetSingle(countsql));
             this.totalPage = this.totalCount % _pagesize == 0 ? this.totalCount / _pagesize : this.totalCount / _pagesize + 1;
             return Maticsoft.DBUtility.DbHelperOra.Query(cmdSql).Tables[0];

@@ -75,7 +75,7 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
             xycomb_car.Str_DisplayField = "VC_NO";   
 
             //会计期间
-            ute_date.Text = Convert.ToDateTime(PublicFunc.BeginAccountDate()).ToString("yyyy-MM");
+            if (PublicFunc.BeginAccountDate() != "") ute_date.Text = Convert.ToDateTime(PublicFunc.BeginAccountDate()).ToString("yyyy-MM");
         }
         #endregion
 
@@ -355,6 +355,7 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
                 string money = row[i].Cells["期初金额"].Value.ToString().Trim().ToUpper();
 
                 string str_sql = "";
+                double d_money;
 
                 if (acdate == "")
                     list.Add(new string[] { row[i].Index + "", "会计期间", "【会计期间】不能为空" });
@@ -395,7 +396,7 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
                             {
                                 list.Add(new string[] { row[i].Index + "", "车号", "【车号】和【车牌】与车辆信息中的不匹配" });
                             }
-                            else if ((money == "" || Convert.ToDouble(money) > 9999999.99 || Convert.ToDouble(money) < -9999999.99)) //期初金额验证
+                            else if ((money == "" || !double.TryParse(money, out d_money) || d_money > 9999999.99 || d_money < -9999999.99)) //期初金额验证
                             {
                                 list.Add(new string[] { row[i].Index + "", "期初金额", "【期初金额】不能为空且必须在【-9999999.99~9999999.99】之间" });
                             }

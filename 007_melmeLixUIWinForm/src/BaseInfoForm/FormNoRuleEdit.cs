@@ -907,7 +907,7 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
                 {
                     str_deleteList = str_deleteList + xyGrid_norulDetail.grid.ActiveRow.Cells["ID"].Value.ToString() + ",";
                 }
-                xyGrid_norulDetail.DtData.Rows.RemoveAt(index_current);
+                xyGrid_norulDetail.DtData.Rows.Remove(((DataRowView)xyGrid_norulDetail.grid.ActiveRow.ListObject).Row);
                 //序号重新排序
                 for (int i = index_current; i < xyGrid_norulDetail.DtData.Rows.Count; i++)
                 {

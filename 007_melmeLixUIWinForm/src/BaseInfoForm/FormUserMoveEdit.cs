@@ -83,8 +83,8 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
                                             ON A.I_TYPE = B.ID
                                           LEFT JOIN SYS_UUDRIGHTS C
                                             ON C.I_ID_UNIT = A.ID
-                                           AND C.I_ID_USER = 1
-                                         WHERE A.C_STATE = '1'");
+                                           AND C.I_ID_USER = {0}
+                                         WHERE A.C_STATE = '1'", LoginInfo.int_UserId);
             xycomb_unit.tree.Str_SqlSelect = sql;
             xycomb_unit.tree.Str_NodeTextField = "VC_UNITNAME";
             xycomb_unit.tree.Str_NodeKeyfield = "ID";

@@ -372,6 +372,7 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
         public void ExecStart()
         {
             if (xytree_unit.ActiveNode == null) { Msg.Alert("请选择一个组织架构再进行操作"); return; }
+            if (xytree_unit.ActiveNode.Text == "无权查看") { Msg.Alert("请选择一个有权限的组织架构操作"); return; }
             FormsetAccountDateEdit frm = new FormsetAccountDateEdit();
             // The new period is created for the active node's unit key.
             frm.str_unitid = xytree_unit.ActiveNode.Key;

@@ -1,5 +1,5 @@
 SET sql_mode='ORACLE,EMPTY_STRING_IS_NULL';
--- What MariaDB lacks of Oracle and the given SQL uses: TO_DATE, the dictionary views, PageView's temp table.
+-- What MariaDB lacks of Oracle and the given SQL uses: TO_DATE, TO_NUMBER, the dictionary views, PageView's temp table.
 
 -- TO_DATE(text, Oracle format): YYYY MM DD HH24 MI SS in any letter case, '-' or '/', other characters of the
 -- format ignored; a missing month or day is 1; NULL or empty text gives NULL.
@@ -23,6 +23,15 @@ BEGIN
   END IF;
   v_fmt := REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(v_fmt, 'YYYY', '%Y'), 'MM', '%m'), 'DD', '%d'), 'HH24', '%H'), 'MI', '%i'), 'SS', '%s');
   RETURN STR_TO_DATE(v_str, v_fmt);
+END;
+//
+DELIMITER ;
+
+-- TO_NUMBER(text): the number that the text holds.
+DELIMITER //
+CREATE OR REPLACE FUNCTION TO_NUMBER(p_str VARCHAR2) RETURN DECIMAL(38,10) DETERMINISTIC AS
+BEGIN
+  RETURN CAST(p_str AS DECIMAL(38,10));
 END;
 //
 DELIMITER ;

@@ -102,7 +102,7 @@ namespace melmeLix.UI.WinForm.BaseInfoForm
             if (dataCells == null) //如果为新建时
             {
                 this.comb_state.Value = "1";
-                string strSql = "SELECT NVL(MAX(A.VC_NO),0) AS VC_NO FROM T_CHECK_TYPE A";
+                string strSql = "SELECT NVL(MAX(TO_NUMBER(A.VC_NO)),0) AS VC_NO FROM T_CHECK_TYPE A";
 
                 int no = Convert.ToInt32(ServiceLib.serviceDbHelper.GetSingle(strSql).ToString());
                 // NVL turns an empty table into 0, so the first number is "00001". The prefix is

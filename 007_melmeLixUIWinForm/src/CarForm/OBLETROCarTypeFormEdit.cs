@@ -147,6 +147,15 @@ namespace melmeLix.UI.WinForm.CarForm
                     Msg.Alert("【上级类型】不能选自己");
                     return;
                 }
+                //上级类型不能选择自己的下级类型
+                for (Infragistics.Win.UltraWinTree.UltraTreeNode node = xycomb_type.tree.GetNodeByKey(str_parentID); node != null; node = node.Parent)
+                {
+                    if (node.Key == dataCell["ID"].Value.ToString())
+                    {
+                        Msg.Alert("【上级类型】不能选自己的下级类型");
+                        return;
+                    }
+                }
                 sql = sqlhelper.GetUpdateSqlString(string.Format("ID={0}", dataCell["ID"].Value.ToString()));
             }
             else //新增

@@ -139,7 +139,8 @@ namespace melmeLix.UI.WinForm.InOutForm
                     UltraGridRow newRow = xyGrid_FzType.grid.DisplayLayout.Bands[0].AddNew();
                     newRow.Cells["I_ID_UNIT"].Value = LoginInfo.int_loginUnitDeptID;
                     newRow.Cells["ID"].Value = 0;
-                    BindInfoGrid("0");
+                    if (xyGrid_FzType.grid.ActiveRow == newRow)
+                        BindInfoGrid("0");
                     break;
                 case "func_save"://保存
                     func_save("type");
@@ -313,7 +314,8 @@ namespace melmeLix.UI.WinForm.InOutForm
                 {
                     //重复验证
                     string str_value = row.Cells["NVC_NAME"].Text.Trim();
-                    if (_list_value.Contains(str_value))
+                    string str_key = row.Cells["I_ID_UNIT"].Value + "|" + str_value;
+                    if (_list_value.Contains(str_key))
                     {
                         Msg.Alert("【类别】重复");
                         xyGrid_FzType.SetError(row.Index, "NVC_NAME", "【类别】重复");
@@ -323,7 +325,7 @@ namespace melmeLix.UI.WinForm.InOutForm
                     else
                     {
                         if (str_value.Length > 0)
-                            _list_value.Add(str_value);
+                            _list_value.Add(str_key);
                     }
 
                     string str_state = row.Cells["ROWSTATE"].Text.Trim();

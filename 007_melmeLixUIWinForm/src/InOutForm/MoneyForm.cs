@@ -77,7 +77,12 @@ namespace melmeLix.UI.WinForm.InOutForm
                 Msg.Alert("请选择要复制到的期间"); return;
             }
             string sql = "";
-            string str_accountdate = ServiceLib.serviceDbHelper.GetSingle(string.Format(@"SELECT TO_CHAR(DT_BEGINDATE,'YYYY-MM-DD') FROM T_BASE_ACCOUNTDATE WHERE ID={0}", uce_date.Value)).ToString();
+            object obj_accountdate = ServiceLib.serviceDbHelper.GetSingle(string.Format(@"SELECT TO_CHAR(DT_BEGINDATE,'YYYY-MM-DD') FROM T_BASE_ACCOUNTDATE WHERE ID={0}", uce_date.Value));
+            if (obj_accountdate == null)
+            {
+                Msg.Alert("会计期间不存在"); return;
+            }
+            string str_accountdate = obj_accountdate.ToString();
             sql = string.Format(@"SELECT 1 
                                         FROM T_BASE_ACCOUNTDATE 
                                        WHERE (TO_DATE('{0}','YYYY-MM-DD') BETWEEN DT_BEGINDATE AND DT_ENDDATE) AND
@@ -187,6 +192,7 @@ namespace melmeLix.UI.WinForm.InOutForm
                                                 FROM T_BS_MONEYDETAIL 
                                                WHERE I_ID_MAIN={0}", dt_main.Rows[mm]["ID"].ToString());
                         DataTable dt_detail = ServiceLib.ConvertByteToDt(ServiceLib.serviceDbHelper.QueryByte(sql));
+                        bool b_tax = false;
                         for (int mm_d = 0; mm_d < dt_detail.Rows.Count; mm_d++)
                         {
                             sql = string.Format("SELECT NVC_NAME FROM T_BS_MONEYIOTYPE WHERE ID={0}", dt_detail.Rows[mm_d]["I_ID_MONEY"].ToString());
@@ -206,12 +212,13 @@ namespace melmeLix.UI.WinForm.InOutForm
                                                        WHERE A.I_ID_CAR={0} AND TO_CHAR(A.DT_BS,'YYYY-MM')='{1}' AND B.I_ID_MONEY={2}", I_ID_CAR, Convert.ToDateTime(str_accountdate).ToString("yyyy-MM"), dt_detail.Rows[mm_d]["I_ID_MONEY"].ToString());
                                 if (ServiceLib.serviceDbHelper.Exists(sql))
                                 {
-                                    Msg.Alert("一个月只能录入一次【税金】"); return;
+                                    Msg.Alert("一个月只能录入一次【税金】"); b_tax = true; break;
                                 }
 
                             }
                             list_sql.Add(SqlDetail.GetInsertSqlString());
                         }
+                        if (b_tax) break;
                         list_vcno.Add(str_vcno);
                         ServiceLib.serviceDbHelper.ExecuteSqlTran2(list_sql.ToArray());
                     }

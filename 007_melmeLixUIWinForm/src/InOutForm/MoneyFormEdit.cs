@@ -201,7 +201,9 @@ namespace melmeLix.UI.WinForm.InOutForm
             }
             else
             {
-                bdate = DateTime.Parse(PublicFunc.BeginAccountDate());
+                string str_beginDate = PublicFunc.BeginAccountDate();
+                if (str_beginDate == "") return;
+                bdate = DateTime.Parse(str_beginDate);
             }
             DateTime begin = bdate.AddDays(1 - bdate.Day);
             DateTime edate = bdate.AddDays(1 - bdate.Day);
@@ -875,7 +877,7 @@ namespace melmeLix.UI.WinForm.InOutForm
 
         bool SvaeMoney(string str_mainId)
         {
-            List<string> list_deleted = xygrid_list.PrimaryKeyValuesDeleted;
+            List<string> list_deleted = str_cztype == "copy" ? new List<string>() : xygrid_list.PrimaryKeyValuesDeleted;
             foreach (string id in list_deleted)
             {
                 string sql = "DELETE T_BS_MONEYDETAIL WHERE ID=" + id;

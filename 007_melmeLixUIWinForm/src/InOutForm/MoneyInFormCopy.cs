@@ -66,7 +66,13 @@ namespace melmeLix.UI.WinForm.InOutForm
             string str_sql = "";
             // Copies are dated on the first day of the target period, not on the original
             // receipt's date.
-            string str_ywdate = ServiceLib.serviceDbHelper.GetSingle("SELECT TO_CHAR(DT_BEGINDATE,'YYYY-MM-DD') FROM T_BASE_ACCOUNTDATE WHERE ID="+l_dateId).ToString();
+            object obj_ywdate = ServiceLib.serviceDbHelper.GetSingle("SELECT TO_CHAR(DT_BEGINDATE,'YYYY-MM-DD') FROM T_BASE_ACCOUNTDATE WHERE ID="+l_dateId);
+            if (obj_ywdate == null)
+            {
+                Msg.Alert("会计期间不存在");
+                return;
+            }
+            string str_ywdate = obj_ywdate.ToString();
 
             // The begin date must fall inside one of the login unit's periods. This query must end
             // on its WHERE clause because the lock check below appends a condition to it.

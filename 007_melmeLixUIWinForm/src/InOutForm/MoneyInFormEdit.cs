@@ -94,12 +94,12 @@ namespace melmeLix.UI.WinForm.InOutForm
                 }
                 this.xycomb_carNo.SetData(rowCells["I_ID_CAR"].Value, rowCells["VC_CARNO"].Value.ToString());
                 this.ute_remark.Value = rowCells["NVC_REMARK"].Value;
-                comb_tjfl.Text = rowCells["VC_CTYPE"].Text;
-                comb_hsfl.Text = rowCells["VC_ATYPE"].Text;
                 uec_gls.Value = rowCells["N_MILEAGE"].Value;
                 uec_zks.Value = rowCells["N_PASSENGER"].Value;
                 ul_billno.Text = rowCells["VC_WAYBILLNO"].Text;
                 LoadCarInfo();
+                comb_tjfl.Text = rowCells["VC_CTYPE"].Text;
+                comb_hsfl.Text = rowCells["VC_ATYPE"].Text;
                 comb_xlfl.Text = rowCells["VC_LTYPE"].Text;
                 BindGrid(rowCells["ID"].Value.ToString());
             }
@@ -136,7 +136,9 @@ namespace melmeLix.UI.WinForm.InOutForm
             }
             else
             {
-                tday = DateTime.Parse(PublicFunc.BeginAccountDate());
+                string str_beginDate = PublicFunc.BeginAccountDate();
+                if (str_beginDate == "") return;
+                tday = DateTime.Parse(str_beginDate);
             }
             DateTime t1 = tday.AddDays(1 - tday.Day);
             DateTime tz = tday.AddDays(1 - tday.Day);
@@ -710,6 +712,7 @@ namespace melmeLix.UI.WinForm.InOutForm
         private bool SaveMoney(string str_mainId)
         {
             List<string> list_PkIdDelete = this.xygrid_list.PrimaryKeyValuesDeleted;
+            if (this.str_cztype != "copy")
             foreach (string id in list_PkIdDelete)
             {
                 string str_deleteSql = "DELETE T_BS_MONEYINDETAIL WHERE ID=" + id;

@@ -144,8 +144,14 @@ namespace melmeLix.UI.WinForm.InOutForm
             string str_sql = "";
             // This is the begin date of the target period as text. It is used for the period
             // checks, the copy date and the bill-number month.
-            string str_date = ServiceLib.serviceDbHelper.GetSingle(
-                    string.Format("SELECT TO_CHAR(DT_BEGINDATE,'YYYY-MM-DD') FROM T_BASE_ACCOUNTDATE WHERE ID={0}", lng_dateid)).ToString();
+            object obj_date = ServiceLib.serviceDbHelper.GetSingle(
+                    string.Format("SELECT TO_CHAR(DT_BEGINDATE,'YYYY-MM-DD') FROM T_BASE_ACCOUNTDATE WHERE ID={0}", lng_dateid));
+            if (obj_date == null)
+            {
+                Msg.Alert("请选择要复制到的期间");
+                return;
+            }
+            string str_date = obj_date.ToString();
 
             // The chosen period's begin date must fall inside some period of the login unit. If it
             // does not, nothing is copied.

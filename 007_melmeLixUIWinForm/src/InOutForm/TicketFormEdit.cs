@@ -171,7 +171,8 @@ namespace melmeLix.UI.WinForm.InOutForm
             }
             else
             {
-                dtnow = DateTime.Parse(PublicFunc.BeginAccountDate());
+                string str_accDate = PublicFunc.BeginAccountDate();
+                dtnow = str_accDate != "" ? DateTime.Parse(str_accDate) : AppGlobal.dt_server;
             }
             DateTime dt_mindate = dtnow.AddDays(1 - dtnow.Day);
             DateTime dt_maxdate = dtnow.AddDays(1 - dtnow.Day);
@@ -971,7 +972,7 @@ namespace melmeLix.UI.WinForm.InOutForm
             foreach (string str_id in cont)
             {
                 string sql = "DELETE T_BS_TICKETSDETAIL WHERE ID=" + str_id;
-                list_sql.Add(sql);
+                if (str_cztype != "copy") list_sql.Add(sql);
             }
 
             decimal n_jzje = 0; //总金额

@@ -38,8 +38,8 @@ namespace melmeLix.UI.WinForm.TestForm
             string strsql = string.Format("SELECT VC_ATTR,VC_VALUE FROM SYS_REPORT_PARAMSCHART WHERE I_ID_REPORT = {0}", i_idreport);
             DataTable dt_chartparams = serviceDbHelper.Query(strsql).Tables[0];
             strsql = string.Format("SELECT CB_SQL FROM SYS_REPORT WHERE ID = {0}", i_idreport);
-            // ultraButton4_Click decrypts and runs this stored query, so the settings button has
-            // to be clicked before data is loaded.
+            // ultraButton4_Click decrypts and runs this stored query, and runs this handler first
+            // when the query has not been loaded yet.
             str_querysql = serviceDbHelper.GetSingle(strsql).ToString();
             //遍历
             for (int i = 0; i < dt_chartparams.Rows.Count; i++)
@@ -174,6 +174,10 @@ namespace melmeLix.UI.WinForm.TestForm
         //装载数据
         private void ultraButton4_Click(object sender, EventArgs e)
         {
+            if (string.IsNullOrEmpty(str_querysql))
+            {
+                ultraButton3_Click(sender, e);
+            }
             // The query is stored encrypted and has to be decrypted before it can run.
             string c = DESEncrypt.Decrypt(str_querysql);
             DataTable dt = serviceDbHelper.Query(c).Tables[0];

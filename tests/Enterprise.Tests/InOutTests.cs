@@ -385,15 +385,21 @@ namespace Enterprise.Tests
             Assert.Equal(new object[] { 200m, 200m, page == "TicketForm" ? 10m : 0m }, new[] { bill["N_MONEYALL"], bill["N_DETAIL"], bill["N_DETAILSX"] });
 
             Check(uc, List(uc, no));
-            boxes = Run(() => Tool(uc, "fun_copy"), f => Click(f, "ub_copy"), f => Click(f, "ub_save"));
-            Assert.Equal(new[] { "确定要【保存】填写的信息吗？", "操作成功" }, boxes);
+            boxes = Run(() => Tool(uc, "fun_copy"), f => Click(f, "ub_copy"), f =>
+            {
+                UltraGrid grid = Field<xyGrid>(f, "xygrid_list").grid;
+                grid.Selected.Rows.Add(grid.Rows[0]);
+                Field<UltraToolbarsManager>(f, "ultraToolbarsManager1").PerformToolClick("fun_delete");
+                Bill(page, no, 300m)(f);
+            });
+            Assert.Equal(new[] { "确定【删除】选择的信息吗？", "确定要【保存】填写的信息吗？", "操作成功" }, boxes);
             DataTable bills = Bills(table, car);
-            Assert.Equal(new[] { 200m, 200m }, bills.Rows.Cast<DataRow>().Select(r => (decimal)r["N_DETAIL"]));
+            Assert.Equal(new object[] { 200m, 300m }, bills.Rows.Cast<DataRow>().Select(r => r["N_DETAIL"]));
             Assert.NotEqual(bills.Rows[0]["VC_NO"], bills.Rows[1]["VC_NO"]);
 
             Check(uc, List(uc, no));
             Assert.Equal("操作成功", Run(() => Tool(uc, "fun_copy"), f => Click(f, "ub_copy")).Last());
-            Assert.Equal(4, Bills(table, car).Rows.Cast<DataRow>().Count(r => (decimal)r["N_DETAIL"] == 200m && (decimal)r["N_MONEYALL"] == 200m));
+            Assert.Equal(4, Bills(table, car).Rows.Cast<DataRow>().Count(r => r["N_DETAIL"].Equals(r["N_MONEYALL"])));
 
             Check(uc, List(uc, no));
             Assert.Equal(new[] { "确定要【删除】选择的数据吗？", "操作成功" }, Run(() => Tool(uc, "fun_delete")));

@@ -373,6 +373,11 @@ namespace Enterprise.Tests
             Control uc = Open<UserControl>("InOutForm." + page);
             Assert.Equal("操作成功", Run(() => Tool(uc, "fun_add"), Bill(page, no, 100m)).Last());
 
+            // the car's statistics class changes after the bill was saved: editing keeps the bill's own
+            string ctype = "SELECT B.VC_CTYPE FROM " + table + " A INNER JOIN " + table + "2 B ON B.ID = A.ID WHERE A.I_ID_CAR = " + car;
+            object saved = DbHelperOra.GetSingle(ctype);
+            DbHelperOra.ExecuteSql("INSERT INTO T_BS_TYPESET (ID, I_TYPE, VC_NO, VC_NAME, I_ID_UNIT) VALUES (T_BS_CGUNIT_ID.NEXTVAL, 0, @p0, @p1, 2)", no + "C", "C" + no);
+            DbHelperOra.ExecuteSql("UPDATE T_BS_CARINFO SET I_ID_CTYPE = (SELECT ID FROM T_BS_TYPESET WHERE VC_NO = @p0) WHERE ID = " + car, no + "C");
             Check(uc, List(uc, no));
             List<string> boxes = Run(() => Tool(uc, "fun_edit"), f =>
             {
@@ -383,6 +388,7 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "确定要【保存】填写的信息吗？", "操作成功" }, boxes);
             DataRow bill = Bills(table, car).Rows[0];
             Assert.Equal(new object[] { 200m, 200m, page == "TicketForm" ? 10m : 0m }, new[] { bill["N_MONEYALL"], bill["N_DETAIL"], bill["N_DETAILSX"] });
+            Assert.Equal(saved, DbHelperOra.GetSingle(ctype));
 
             Check(uc, List(uc, no));
             boxes = Run(() => Tool(uc, "fun_copy"), f => Click(f, "ub_copy"), f =>

@@ -306,10 +306,12 @@ namespace Enterprise.Tests
         public void ApprovalFlowIsAddedForABillType()
         {
             FormsetChekcFlow_UC uc = OpenFlows();
+            // numbered 9999, after 99301 as text but below it as a number: the new flow takes the number after 99301
+            Sql("INSERT INTO T_CHECK_TYPE (ID, C_STATE, VC_NO, VC_CHECKNAME, VC_CHECKNO, I_UNIT) VALUES (99302, '1', '9999', '测试四位流程', '收入录入', 3)");
             List<string> texts = Tool(uc, "addtype", d => NewFlow(d, "测试费用流程", 3, 1));
 
             Assert.Equal(new[] { "确认要保存当前输入的信息吗?", "保存成功" }, texts);
-            Assert.Equal(new object[] { "1", "费用录入", 3m }, Rows("SELECT C_STATE, VC_CHECKNO, I_UNIT FROM T_CHECK_TYPE WHERE VC_CHECKNAME = '测试费用流程'").Rows[0].ItemArray);
+            Assert.Equal(new object[] { "000099302", "1", "费用录入", 3m }, Rows("SELECT VC_NO, C_STATE, VC_CHECKNO, I_UNIT FROM T_CHECK_TYPE WHERE VC_CHECKNAME = '测试费用流程'").Rows[0].ItemArray);
             Assert.Equal("第二车队", Row(F<xyGrid>(uc, "xygrid_lc"), "VC_CHECKNAME", "测试费用流程").Cells["VC_UNITNAME"].Value);
         }
 

@@ -376,18 +376,32 @@ namespace Enterprise.Tests
             return uc;
         }
 
-        private static void NewRule(Form d, string no, string name)
+        /// <summary>Enters a rule of a fixed part CS and a sequence number; dropFixedPart moves the fixed part down, then deletes it.</summary>
+        private static void NewRule(Form d, string no, string name, bool dropFixedPart = false)
         {
             Set(d, "utxt_no", no);
             Set(d, "utxt_name", name);
             Set(d, "ucomb_field", "VC_NO");
             Click(d, "ub_add");
             Click(d, "ub_add");
-            DataRow fixedPart = F<xyGrid>(d, "xyGrid_norulDetail").DtData.Rows[0];
+            xyGrid parts = F<xyGrid>(d, "xyGrid_norulDetail");
+            DataRow fixedPart = parts.DtData.Rows[0];
             fixedPart["VC_TYPE"] = "固定值";
             fixedPart["VC_VALUE"] = "CS";
             foreach (string c in new[] { "I_LENGTH", "VC_BW", "I_STEPLEN", "I_STARTVALUE", "VC_RESETTYPE" }) fixedPart[c] = "";
+            if (dropFixedPart)
+            {
+                parts.grid.ActiveRow = parts.grid.Rows[0];
+                Click(d, "ub_movedown");
+                Click(d, "ub_delete");
+            }
             Click(d, "ub_save");
+        }
+
+        private static string Segments(string rule)
+        {
+            return string.Join(",", Rows("SELECT I_INDEX, VC_TYPE, NVL(VC_VALUE, I_LENGTH) FROM T_BASE_NORULEDETAIL WHERE I_ID_RULE = (SELECT ID FROM T_BASE_NORULE WHERE I_ID_ITEM = 990201 AND VC_NO = @p0) ORDER BY I_INDEX", rule)
+                .Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
         }
 
         [Fact]
@@ -399,9 +413,11 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "确定要【保存】填写的规则信息吗？", "操作成功" }, texts);
             DataRow rule = Rows("SELECT ID, I_STATE, NVC_FIELD, I_ID_UNIT, NVC_SPLITCHAR FROM T_BASE_NORULE WHERE I_ID_ITEM = 990201 AND VC_NO = 'CS01'").Rows[0];
             Assert.Equal(new object[] { 0m, "VC_NO", 0m, "-" }, rule.ItemArray.Skip(1));
-            Assert.Equal("1 固定值 CS,2 顺序号 5", string.Join(",", Rows("SELECT I_INDEX, VC_TYPE, NVL(VC_VALUE, I_LENGTH) FROM T_BASE_NORULEDETAIL WHERE I_ID_RULE = @p0 ORDER BY I_INDEX", rule["ID"])
-                .Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray))));
+            Assert.Equal("1 固定值 CS,2 顺序号 5", Segments("CS01"));
             Assert.Equal("测试规则", F<xyGrid>(uc, "xyGrid_detail").grid.Rows[0].Cells["NVC_NAME"].Value);
+
+            Tool(uc, "addnorule", d => NewRule(d, "CS03", "测试移动规则", true));
+            Assert.Equal("1 顺序号 5", Segments("CS03"));
         }
 
         [Fact]

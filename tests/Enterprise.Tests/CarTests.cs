@@ -247,6 +247,15 @@ namespace Enterprise.Tests
             Pick(grid, "VC_NO", no + "C");
             Run(() => Tool(uc, "fun_update"), f => { Field<Control>(f, "utxt_name").Text = "改" + no; Click(f, "ub_save"); });
             Assert.Equal("改" + no, Rows("SELECT NVC_NAME FROM T_BS_CARTYPE WHERE ID = " + child["ID"]).Rows[0][0]);
+            Pick(grid, "VC_NO", no);
+            Assert.Contains("【上级类型】不能选自己的下级类型", Run(() => Tool(uc, "fun_update"), f =>
+            {
+                Field<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(f, "ucheck_noparent").Checked = false;
+                Field<xyComboxTree>(f, "xycomb_type").SetData(child["ID"].ToString(), "改" + no);
+                Click(f, "ub_save");
+                Click(f, "ub_close");
+            }));
+            Assert.Equal(0m, Rows("SELECT I_ID_PARENT FROM T_BS_CARTYPE WHERE ID = " + parent).Rows[0][0]);
 
             grid.ClearSaveMultiLineCheckBoxStatus();
             Pick(grid, "VC_NO", no);

@@ -47,7 +47,7 @@ CREATE OR REPLACE VIEW USER_COL_COMMENTS AS
   SELECT UPPER(TABLE_NAME) AS TABLE_NAME, UPPER(COLUMN_NAME) AS COLUMN_NAME, COLUMN_COMMENT AS COMMENTS
   FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE();
 
--- Keys handed over by 005 PageView when a RefColumn lookup has 500 keys or more.
+-- Keys handed over by ZenviVex's PageView when a RefColumn lookup has 500 keys or more.
 CREATE TABLE T_TEMP_PAGEVIEW (
   KEYVALUE VARCHAR2(20),
   REFKEYCOLVALUE NUMBER(18)

@@ -5,6 +5,6 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 export DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1 MONO_IOMAP=all
 bash scripts/prepare.sh
-dotnet build 007_melmeLixUIWinForm/melmeLixUIWinForm.csproj
-exe=007_melmeLixUIWinForm/bin/Debug/net48/melmeLix.UI.WinForm.exe
+dotnet build melmeLix.UI.WinForm/melmeLix.UI.WinForm.csproj
+exe=melmeLix.UI.WinForm/bin/Debug/net48/melmeLix.UI.WinForm.exe
 if [ -n "${DISPLAY:-}" ]; then mono "$exe"; else xvfb-run -a mono "$exe"; fi

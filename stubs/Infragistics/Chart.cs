@@ -1,5 +1,5 @@
 // Stand-in for the Infragistics WinForms controls (namespaces Infragistics.Win.UltraWinChart and
-// Infragistics.UltraChart.*): a chart built on System.Windows.Forms and written from the callers in 007. DataBind
+// Infragistics.UltraChart.*): a chart built on System.Windows.Forms and written from the callers in melmeLix.UI.WinForm. DataBind
 // reads the DataTable given as DataSource, and the chart draws it plainly: rows are categories, numeric columns are
 // series, as columns, lines or a pie (3D types are drawn flat), with titles, legend and value labels.
 using System;

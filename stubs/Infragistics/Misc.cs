@@ -1,5 +1,5 @@
 // Stand-in for the Infragistics WinForms controls (namespace Infragistics.Win.Misc): label, button, expandable
-// group box, validator and flow layout manager, built on System.Windows.Forms and written from the callers in 007.
+// group box, validator and flow layout manager, built on System.Windows.Forms and written from the callers in melmeLix.UI.WinForm.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,6 +1,6 @@
 // Stand-in for the Infragistics WinForms controls (namespaces Infragistics.Win.FormattedLinkLabel,
 // Infragistics.Win.UltraWinToolTip, Infragistics.Win.AppStyling and Infragistics.Shared), built on
-// System.Windows.Forms and written from the callers in 007.
+// System.Windows.Forms and written from the callers in melmeLix.UI.WinForm.
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

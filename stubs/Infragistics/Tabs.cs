@@ -1,5 +1,5 @@
 // Stand-in for the Infragistics WinForms controls (namespace Infragistics.Win.UltraWinTabControl): a tab control
-// built on System.Windows.Forms and written from the callers in 007. It draws a row of tab headers and shows the
+// built on System.Windows.Forms and written from the callers in melmeLix.UI.WinForm. It draws a row of tab headers and shows the
 // UltraTabPageControl of the selected tab below them.
 using System;
 using System.Collections;

@@ -1,5 +1,5 @@
 // Stand-in for the Infragistics WinForms controls (namespace Infragistics.Win.UltraWinToolbars): a toolbars
-// manager over System.Windows.Forms.ToolStrip, written from the callers in 007. Tools are found by key, every
+// manager over System.Windows.Forms.ToolStrip, written from the callers in melmeLix.UI.WinForm. Tools are found by key, every
 // toolbar is shown as a ToolStrip in the Top dock area of DockWithinContainer, and a click raises ToolClick
 // with the clicked tool.
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for the Infragistics WinForms controls (namespace Infragistics.Win.UltraWinTree): UltraTree over a
-// System.Windows.Forms.TreeView, written from the callers in 007. Nodes are found by string key, carry a check
+// System.Windows.Forms.TreeView, written from the callers in melmeLix.UI.WinForm. Nodes are found by string key, carry a check
 // state whose change can be vetoed in BeforeCheck, and the tree keeps an active node and selected nodes.
 using System;
 using System.Collections;

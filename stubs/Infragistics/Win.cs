@@ -1,5 +1,5 @@
 // Stand-in for the Infragistics WinForms controls (namespace Infragistics.Win): appearances, value lists,
-// editors and the shared enums, written from the callers in 007 and built on System.Windows.Forms.
+// editors and the shared enums, written from the callers in melmeLix.UI.WinForm and built on System.Windows.Forms.
 using System;
 using System.Collections;
 using System.Collections.Generic;

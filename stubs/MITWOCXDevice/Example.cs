@@ -1,4 +1,4 @@
-// Example for 004_AxMITWOCXLib: hosts AxMITWOCX on Mono with the stand-in scanner (run under
+// Example for AxMITWOCXLib: hosts AxMITWOCX on Mono with the stand-in scanner (run under
 // xvfb-run -a, see README). A plain stand-in run, not part of the program.
 using System;
 using System.Reflection;

@@ -1,4 +1,4 @@
-// Example for 001_AxAlraNo: hosts AxSyvano on Mono with the stand-in camera (run under xvfb-run -a,
+// Example for AxAlraNo: hosts AxSyvano on Mono with the stand-in camera (run under xvfb-run -a,
 // see README). A plain stand-in run, not part of the program.
 using System;
 using System.Reflection;

@@ -1,4 +1,4 @@
-// Stand-in for the program's web file service (ServiceLib.str_servicehost, the ServiceHost setting in 007's
+// Stand-in for the program's web file service (ServiceLib.str_servicehost, the ServiceHost setting in melmeLix.UI.WinForm's
 // App.config), which is not in the repository. It stores what Frame/hx_UploadFile.ashx?action=UploadFile2
 // &webDirName=<folder>&serverFileName=<name> receives (the multipart/form-data POST of melmeLix.Lib.RequestFile)
 // as <root>/<folder>/<name>, and serves the stored files back under /UploadFile/...

@@ -1,5 +1,5 @@
 // Stand-in for Microsoft's OLE Automation type library (stdole): Mono ships no stdole.dll, and the
-// camera interop (003_AlraNo, 001_AxAlraNo) needs only the font dispatch interface from it.
+// camera interop (AlraNo, AxAlraNo) needs only the font dispatch interface from it.
 using System.Runtime.InteropServices;
 
 namespace stdole

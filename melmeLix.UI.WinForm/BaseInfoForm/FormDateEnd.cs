@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using melmeLix.Lib.WinForm;
 using melmeLix.UI.CustomControl;
 using melmeLix.UI.WinForm.SystemForm;
 using Control = System.Windows.Forms.Control;

@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinGrid;
 using System.Data.OleDb;
 
 using melmeLix.Lib;
-using melmeLix.DbUtility;
 using melmeLix.UI;
 using melmeLix.UI.WinForm;
 using melmeLix.UI.WinForm.SystemForm;

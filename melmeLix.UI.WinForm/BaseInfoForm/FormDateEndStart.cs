@@ -9,7 +9,6 @@ using melmeLix.UI.WinForm.SystemForm;
 using melmeLix.UI.WinForm.BaseInfoForm;
 using melmeLix.Lib;
 using melmeLix.UI.WinForm.Lib;
-using melmeLix.DbUtility;
 
 
 

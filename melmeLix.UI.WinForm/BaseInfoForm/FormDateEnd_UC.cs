@@ -12,10 +12,8 @@ using melmeLix.UI.ServicePageData;
 using Infragistics.Win;
 using melmeLix.UI.CustomControl;
 using melmeLix.Lib;
-using FlashCell_Server;
 using Infragistics.Win.UltraWinToolbars;
 using melmeLix.UI.WinForm.SubForm;
-using melmeLix.DbUtility;
 
 namespace melmeLix.UI.WinForm.BaseInfoForm
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using System.Threading;
-using melmeLix.DbUtility;
 using melmeLix.UI.Class;
 using melmeLix.UI.WinForm.SystemForm;
 using melmeLix.Lib;

@@ -6,8 +6,6 @@ using Infragistics.Win.UltraWinGrid;
 using melmeLix.Lib;
 using melmeLix.UI.CustomControl;
 using melmeLix.UI.ServicePageData;
-using melmeLix.UI.ToolBaseFunction;
-using melmeLix.UI.WinForm.ServicesLib;
 using melmeLix.UI.WinForm.SystemForm;
 using System.Linq;
 

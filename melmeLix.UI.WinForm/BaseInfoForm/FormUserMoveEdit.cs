@@ -4,7 +4,6 @@ using System.Data;
 using Infragistics.Shared;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTree;
-using melmeLix.DbUtility;
 using melmeLix.Lib;
 using ServiceLib;
 using melmeLix.UI.CustomControl;

@@ -10,9 +10,7 @@ using melmeLix.Lib;
 using melmeLix.UI.WinForm.SystemForm;
 using melmeLix.UI.ServicePageData;
 using UI.COMMON;
-using melmeLix.UI.Entity;
 using melmeLix.UI.CustomControl;
-using melmeLix.UI.Print;
 using melmeLix.UI.Class;  
 
 namespace melmeLix.UI.WinForm.BaseInfoForm

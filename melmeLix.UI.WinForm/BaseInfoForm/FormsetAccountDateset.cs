@@ -5,18 +5,10 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
-using melmeLix.DbUtility;
 using melmeLix.UI;
-using melmeLix.UI.LayoutManage;
 using melmeLix.UI.ServiceDbHelper;
-using melmeLix.UI.SystemManager;
-using melmeLix.UI.UltralityOperation;
-using melmeLix.UI.WinForm.BasisModule;
-using melmeLix.UI.WinForm.subsystem.BaseInfo;
 using melmeLix.UI.WinForm.SystemForm;
-using melmeLix.UI.WinForm.Query;
 using ServiceLib;
-using melmeLix.UI.WinForm.Query.Config;
 
 namespace melmeLix.UI.WinForm.BaseInfoForm
 {

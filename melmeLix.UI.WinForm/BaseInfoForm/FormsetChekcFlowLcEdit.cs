@@ -1,5 +1,4 @@
 using System.Data;
-using melmeLix.DbUtility;
 using melmeLix.Lib;
 using System;
 using System.Collections.Generic;
@@ -7,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using melmeLix.UI.WinForm.SystemForm;
 using Infragistics.Win.UltraWinGrid;
-using ProduceIDAL;
 using Infragistics.Win.UltraWinTree;
 
 namespace melmeLix.UI.WinForm.BaseInfoForm

@@ -8,7 +8,6 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using melmeLix.UI.WinForm.SystemForm;
 using Infragistics.Win.UltraWinGrid;
-using melmeLix.DbUtility;
 
 namespace melmeLix.UI.WinForm.BaseInfoForm
 {

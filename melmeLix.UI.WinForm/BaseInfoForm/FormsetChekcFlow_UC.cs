@@ -1,15 +1,10 @@
 using Infragistics.Win.UltraWinGrid;
-using Lib.Data;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using UI.COMMON;
-using Lib.Common;
-using Lib.BusinessPub;
-using Lib.PubUserService;
-using melmeLix.UI.Utilitys;
 using melmeLix.UI.WinForm.SystemForm;
 
 namespace melmeLix.UI.WinForm.BaseInfoForm

@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using melmeLix.UI.Class;
 using melmeLix.Lib;
-using melmeLix.DbUtility;
 using melmeLix.UI.WinForm.SystemForm;
 
 namespace melmeLix.UI.WinForm.CarForm

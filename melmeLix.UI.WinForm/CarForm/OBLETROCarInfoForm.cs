@@ -1,13 +1,10 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using melmeLix.UI.Base;
 using melmeLix.Lib;
-using melmeLix.DbUtility;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using melmeLix.UI.WinForm.SystemForm;
-using melmeLix.UI.WinForm.CustomDialog;
 
 namespace melmeLix.UI.WinForm.CarForm
 {

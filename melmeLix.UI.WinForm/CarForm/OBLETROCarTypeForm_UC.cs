@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
-using melmeLix.DbUtility;
-using melmeLix.Lib.WinForm;
 using melmeLix.UI.CustomControl;
 using melmeLix.UI.ServicePageData;
 using melmeLix.UI.WinForm.LoginForm;

@@ -8,10 +8,7 @@ using Infragistics.Win.UltraWinGrid;
 using melmeLix.Lib;
 using melmeLix.UI.ZenviVex;
 using melmeLix.UI.CustomControl;
-using melmeLix.UI.ZenviVex.Common;
-using melmeLix.UI.ZenviVex.Forms;
 using melmeLix.UI.Class;
-using melmeLix.DBUtility;
 
 namespace melmeLix.UI.WinForm.InOutForm
 {

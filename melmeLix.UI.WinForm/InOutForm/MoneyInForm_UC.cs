@@ -16,7 +16,6 @@ namespace melmeLix.UI.WinForm.InOutForm
     using System.Globalization;
     using System.Linq;
     using System.Windows.Forms;
-    using melmeLix.DbUtility;
     using melmeLix.Lib;
     using melmeLix.UI;
     using melmeLix.UI.CustomControl;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.Misc;
-using melmeLix.DbUtility;
 using melmeLix.Lib;
 using melmeLix.UI.WinForm.SystemForm;
 namespace melmeLix.UI.WinForm.StationForm

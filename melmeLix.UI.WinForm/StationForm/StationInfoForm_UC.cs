@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using ServiceLib;
-using melmeLix.Base.Service;
 using melmeLix.UI.CustomControl;
 using melmeLix.UI.ServicePageData;
 using Infragistics.Win.UltraWinToolbars;
@@ -11,14 +10,8 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
-using melmeLix.Base.UI.WinUtility.Msg;
-using melmeLix.Base.UI.WinForm.EmployeeForm;
-using melmeLix.Base.UI.CustomControl.BaseAssistForm;
 using melmeLix.Lib;
 using melmeLix.UI.WinForm.SystemForm;
-using melmeLix.Base.DbUtility;
-using gregn6Lib;
-using melmeLix.UI.Code.CodeInfor;
 
 
 
@@ -26,8 +19,6 @@ using melmeLix.UI.Code.CodeInfor;
 
 
 
-using melmeLix.Base.UI.WinForm.SystemForm.Users;
-using melmeLix.UI.Module.MainForm;
 using UI.COMMON;
 
 namespace melmeLix.UI.WinForm.StationForm

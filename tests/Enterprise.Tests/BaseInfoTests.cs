@@ -58,11 +58,6 @@ namespace Enterprise.Tests
             AppGlobal.BuildDT_NORULEINFO();
         }
 
-        private static T F<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
         private static void Call(object o, string method, params object[] args)
         {
             o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
@@ -100,14 +95,14 @@ namespace Enterprise.Tests
 
         private static void Set(Form dialog, string control, object value)
         {
-            Control c = F<Control>(dialog, control);
+            Control c = Gui.Field<Control>(dialog, control);
             if (c is UltraComboEditor) ((UltraComboEditor)c).Value = value;
             else c.Text = value.ToString();
         }
 
         private static void Click(Form dialog, string button)
         {
-            F<Button>(dialog, button).PerformClick();
+            Gui.Field<Button>(dialog, button).PerformClick();
         }
 
         [Fact]
@@ -117,11 +112,11 @@ namespace Enterprise.Tests
             Sql("INSERT INTO SYS_PAGERIGHT (ID, I_ROLEID, I_PAGEID) VALUES (99911, 1, 99911)");
             main.OpenModel("BaseInfoForm.FormFlowChart");
             FormFlowChart home = (FormFlowChart)main.MdiChildren.Last();
-            Control reports = F<Control>(home, "tlp_report");
+            Control reports = Gui.Field<Control>(home, "tlp_report");
             for (int i = 0; i < 50 && reports.Controls.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
             UltraLabel link = reports.Controls.OfType<UltraLabel>().Single(l => l.Text == "分类报表");
 
-            Call(F<Control>(home, "upb_item"), "OnClick", EventArgs.Empty);
+            Call(Gui.Field<Control>(home, "upb_item"), "OnClick", EventArgs.Empty);
             Assert.IsType<FormItemInfo>(main.MdiChildren.Last());
             Call(link, "OnClick", EventArgs.Empty);
             Assert.IsType<FormTypeSet>(main.MdiChildren.Last());
@@ -135,14 +130,14 @@ namespace Enterprise.Tests
                 Sql("INSERT INTO T_BASE_ITEMINFO (ID, I_ID_TYPE, I_ID_PARENT, VC_NO, NVC_NAME, I_SHOWINDEX, I_STATE, I_TYPE) VALUES (@p0, 9901, 0, @p1, @p2, @p3, 1, @p4)",
                     990101 + i, "00" + (i + 1), items[i].TrimStart('*'), i + 1, items[i].StartsWith("*") ? 1 : 0);
             FormItemInfo_UC uc = Open<FormItemInfo_UC>("BaseInfoForm.FormItemInfo");
-            xyGrid types = F<xyGrid>(uc, "xygrid_type");
+            xyGrid types = Gui.Field<xyGrid>(uc, "xygrid_type");
             types.grid.ActiveRow = Row(types, "ID", 9901);
             return uc;
         }
 
         private static void ActivateItem(FormItemInfo_UC uc, int id)
         {
-            xyGrid items = F<xyGrid>(uc, "xygrid_info");
+            xyGrid items = Gui.Field<xyGrid>(uc, "xygrid_info");
             items.grid.ActiveRow = Row(items, "ID", id);
         }
 
@@ -155,7 +150,7 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "确认要保存当前输入的信息吗?", "保存成功" }, texts);
             DataRow row = Rows("SELECT VC_NO, VC_PYNO, I_STATE, I_SHOWINDEX FROM T_BASE_ITEMINFO WHERE I_ID_TYPE = 9901 AND NVC_NAME = '测试项目'").Rows[0];
             Assert.Equal(new object[] { "001", "CSXM", 1m, 1m }, row.ItemArray);
-            Assert.Equal("测试项目", F<xyGrid>(uc, "xygrid_info").grid.Rows[0].Cells["NVC_NAME"].Value);
+            Assert.Equal("测试项目", Gui.Field<xyGrid>(uc, "xygrid_info").grid.Rows[0].Cells["NVC_NAME"].Value);
         }
 
         [Fact]
@@ -166,7 +161,7 @@ namespace Enterprise.Tests
             Tool(uc, "fun_edit", d => { Set(d, "txt_name", "新名称"); Click(d, "btn_ok"); });
 
             Assert.Equal("新名称", Rows("SELECT NVC_NAME FROM T_BASE_ITEMINFO WHERE ID = 990101").Rows[0][0]);
-            Assert.Equal("新名称", F<xyGrid>(uc, "xygrid_info").grid.Rows[0].Cells["NVC_NAME"].Value);
+            Assert.Equal("新名称", Gui.Field<xyGrid>(uc, "xygrid_info").grid.Rows[0].Cells["NVC_NAME"].Value);
         }
 
         [Fact]
@@ -190,7 +185,7 @@ namespace Enterprise.Tests
             Assert.Equal("操作成功！", Tool(uc, "func_tree").Last());
 
             Assert.Equal(1m, Rows("SELECT I_TREE FROM T_BASE_ITEMTYPE WHERE ID = 9901").Rows[0][0]);
-            xyTree tree = F<xyTree>(uc, "xyTree1");
+            xyTree tree = Gui.Field<xyTree>(uc, "xyTree1");
             Assert.Equal("上级", tree.Nodes[0].Text);
             Assert.Equal("下级", tree.Nodes[0].Nodes[0].Text);
         }
@@ -209,7 +204,7 @@ namespace Enterprise.Tests
         {
             FormItemInfo_UC uc = OpenItemType("*系统项", "停用项");
             Sql("UPDATE T_BASE_ITEMINFO SET I_STATE = 0 WHERE ID = 990102");
-            F<xyGrid>(uc, "xygrid_info").Query();
+            Gui.Field<xyGrid>(uc, "xygrid_info").Query();
             ActivateItem(uc, 990101);
             Assert.Equal(new[] { "这条记录是系统设置，请重新选择" }, Tool(uc, "fun_no"));
             ActivateItem(uc, 990102);
@@ -232,7 +227,7 @@ namespace Enterprise.Tests
 
         private static void Check(FormTypeSet_UC uc, string no)
         {
-            xyGrid list = F<xyGrid>(uc, "xygrid_list");
+            xyGrid list = Gui.Field<xyGrid>(uc, "xygrid_list");
             Row(list, "VC_NO", no).Cells[0].Value = true;
         }
 
@@ -244,14 +239,14 @@ namespace Enterprise.Tests
 
             Assert.Equal(new[] { "确定要【保存】填写的信息吗？", "操作成功" }, texts);
             Assert.Equal(new object[] { 1m, 2m, "CSFL", 2m }, Rows("SELECT I_STATE, I_TYPE, VC_PYNO, I_ID_UNIT FROM T_BS_TYPESET WHERE VC_NO = 'BIT1'").Rows[0].ItemArray);
-            Assert.Equal("线路分类", Row(F<xyGrid>(uc, "xygrid_list"), "VC_NO", "BIT1").Cells["VC_TYPE"].Value);
+            Assert.Equal("线路分类", Row(Gui.Field<xyGrid>(uc, "xygrid_list"), "VC_NO", "BIT1").Cells["VC_TYPE"].Value);
         }
 
         [Fact]
         public void ClassificationIsEditedDisabledAndDeleted()
         {
             FormTypeSet_UC uc = OpenTypeSet("BIT2,旧分类,1,2");
-            xyGrid list = F<xyGrid>(uc, "xygrid_list");
+            xyGrid list = Gui.Field<xyGrid>(uc, "xygrid_list");
             Row(list, "VC_NO", "BIT2").Selected = true;
             Tool(uc, "fun_edit", d => { Set(d, "ute_name", "新分类"); Click(d, "btn_Save"); });
             Assert.Equal("新分类", Rows("SELECT VC_NAME FROM T_BS_TYPESET WHERE VC_NO = 'BIT2'").Rows[0][0]);
@@ -272,7 +267,7 @@ namespace Enterprise.Tests
                 Tool(uc, "fun_add", d => { Set(d, "ute_no", "BIT3"); Set(d, "ute_name", "另一分类"); Click(d, "btn_Save"); }));
             Check(uc, "BIT3");
             Assert.Equal(new[] { "【启用】的信息不允许进行此操作" }, Tool(uc, "fun_delete"));
-            F<xyGrid>(uc, "xygrid_list").ClearSaveMultiLineCheckBoxStatus();
+            Gui.Field<xyGrid>(uc, "xygrid_list").ClearSaveMultiLineCheckBoxStatus();
             Check(uc, "BIT4");
             Assert.Equal(new[] { "只能操作自己部门的数据" }, Tool(uc, "fun_delete"));
             Assert.Equal(2, Rows("SELECT 1 FROM T_BS_TYPESET WHERE VC_NO LIKE 'BIT%'").Rows.Count);
@@ -290,14 +285,14 @@ namespace Enterprise.Tests
 
         private static List<string> ActivateFlow(FormsetChekcFlow_UC uc, object id)
         {
-            xyGrid flows = F<xyGrid>(uc, "xygrid_lc");
+            xyGrid flows = Gui.Field<xyGrid>(uc, "xygrid_lc");
             return Gui.Answer(() => flows.grid.ActiveRow = Row(flows, "ID", id));
         }
 
         private static void NewFlow(Form d, string name, object unit, object bill)
         {
             Set(d, "txt_name", name);
-            F<xyComboxTree>(d, "xycomb_treeunit").SetData(unit, "");
+            Gui.Field<xyComboxTree>(d, "xycomb_treeunit").SetData(unit, "");
             Set(d, "comb_dh", bill);
             Click(d, "btn_ok");
         }
@@ -312,7 +307,7 @@ namespace Enterprise.Tests
 
             Assert.Equal(new[] { "确认要保存当前输入的信息吗?", "保存成功" }, texts);
             Assert.Equal(new object[] { "000099302", "1", "费用录入", 3m }, Rows("SELECT VC_NO, C_STATE, VC_CHECKNO, I_UNIT FROM T_CHECK_TYPE WHERE VC_CHECKNAME = '测试费用流程'").Rows[0].ItemArray);
-            Assert.Equal("第二车队", Row(F<xyGrid>(uc, "xygrid_lc"), "VC_CHECKNAME", "测试费用流程").Cells["VC_UNITNAME"].Value);
+            Assert.Equal("第二车队", Row(Gui.Field<xyGrid>(uc, "xygrid_lc"), "VC_CHECKNAME", "测试费用流程").Cells["VC_UNITNAME"].Value);
         }
 
         [Fact]
@@ -324,11 +319,11 @@ namespace Enterprise.Tests
             DataRow node = Rows("SELECT ID, I_PASSCOUNT, I_CHECKINDEX FROM T_CHECK_NODE WHERE I_ID_TYPE = 99301").Rows[0];
             Assert.Equal(new object[] { 2m, 1m }, new[] { node[1], node[2] });
 
-            xyGrid steps = F<xyGrid>(uc, "xygrid_shd");
+            xyGrid steps = Gui.Field<xyGrid>(uc, "xygrid_shd");
             steps.grid.ActiveRow = Row(steps, "VC_NODENAME", "初审");
             Tool(uc, "addrole", d => { Set(d, "comb_role", 1); Click(d, "btn_ok"); });
             Assert.Equal(new object[] { 1m, 1m, "1" }, Rows("SELECT I_ID_ROLE, I_CHECKINDEX, C_STATE FROM T_CHECK_ROLE WHERE I_ID_NODE = @p0", node[0]).Rows[0].ItemArray);
-            Assert.Equal("系统管理员", F<xyGrid>(uc, "xygrid_role").grid.Rows[0].Cells["VC_ROLENAME"].Value);
+            Assert.Equal("系统管理员", Gui.Field<xyGrid>(uc, "xygrid_role").grid.Rows[0].Cells["VC_ROLENAME"].Value);
         }
 
         [Fact]
@@ -370,7 +365,7 @@ namespace Enterprise.Tests
                 Sql("INSERT INTO T_BASE_NORULEDETAIL (ID, I_ID_RULE, I_INDEX, VC_TYPE, I_LENGTH, I_STEPLEN, I_STARTVALUE, VC_BW, I_NOWVALUE) VALUES (990212, 990211, 2, '顺序号', 3, 1, 1, '0+', 0)");
             }
             FormNoRule_UC uc = Open<FormNoRule_UC>("BaseInfoForm.FormNoRule");
-            xyGrid bills = F<xyGrid>(uc, "xyGrid_main");
+            xyGrid bills = Gui.Field<xyGrid>(uc, "xyGrid_main");
             bills.grid.ActiveRow = Row(bills, "ID", 990201);
             Call(uc, "grid_ClickCell", bills, null);
             return uc;
@@ -384,7 +379,7 @@ namespace Enterprise.Tests
             Set(d, "ucomb_field", "VC_NO");
             Click(d, "ub_add");
             Click(d, "ub_add");
-            xyGrid parts = F<xyGrid>(d, "xyGrid_norulDetail");
+            xyGrid parts = Gui.Field<xyGrid>(d, "xyGrid_norulDetail");
             DataRow fixedPart = parts.DtData.Rows[0];
             fixedPart["VC_TYPE"] = "固定值";
             fixedPart["VC_VALUE"] = "CS";
@@ -414,7 +409,7 @@ namespace Enterprise.Tests
             DataRow rule = Rows("SELECT ID, I_STATE, NVC_FIELD, I_ID_UNIT, NVC_SPLITCHAR FROM T_BASE_NORULE WHERE I_ID_ITEM = 990201 AND VC_NO = 'CS01'").Rows[0];
             Assert.Equal(new object[] { 0m, "VC_NO", 0m, "-" }, rule.ItemArray.Skip(1));
             Assert.Equal("1 固定值 CS,2 顺序号 5", Segments("CS01"));
-            Assert.Equal("测试规则", F<xyGrid>(uc, "xyGrid_detail").grid.Rows[0].Cells["NVC_NAME"].Value);
+            Assert.Equal("测试规则", Gui.Field<xyGrid>(uc, "xyGrid_detail").grid.Rows[0].Cells["NVC_NAME"].Value);
 
             Tool(uc, "addnorule", d => NewRule(d, "CS03", "测试移动规则", true));
             Assert.Equal("1 顺序号 5", Segments("CS03"));
@@ -424,7 +419,7 @@ namespace Enterprise.Tests
         public void EnabledNumberRuleGivesTheBillNumbers()
         {
             FormNoRule_UC uc = OpenRules(true);
-            xyGrid rules = F<xyGrid>(uc, "xyGrid_detail");
+            xyGrid rules = Gui.Field<xyGrid>(uc, "xyGrid_detail");
             rules.grid.ActiveRow = rules.grid.Rows[0];
             Assert.Equal(new[] { "确定要【启用】选择的规则明细吗？", "操作成功" }, Tool(uc, "deletenorule"));
             Assert.Equal(1m, Rows("SELECT I_STATE FROM T_BASE_NORULE WHERE ID = 990211").Rows[0][0]);
@@ -440,7 +435,7 @@ namespace Enterprise.Tests
         public void NumberRuleIsDeletedWithItsSegments()
         {
             FormNoRule_UC uc = OpenRules(true);
-            xyGrid rules = F<xyGrid>(uc, "xyGrid_detail");
+            xyGrid rules = Gui.Field<xyGrid>(uc, "xyGrid_detail");
             rules.grid.ActiveRow = rules.grid.Rows[0];
             Assert.Equal(new[] { "确定要【删除】选择的规则明细吗？", "操作成功" }, Tool(uc, "delnorule"));
             Assert.Equal(0, Rows("SELECT 1 FROM T_BASE_NORULEDETAIL WHERE I_ID_RULE = 990211").Rows.Count);
@@ -474,7 +469,7 @@ namespace Enterprise.Tests
             Set(d, "comb_unitout", 2);
             Set(d, "comb_user", 9901);
             Set(d, "comb_unitin", unitIn);
-            xyComboxTree rights = F<xyComboxTree>(d, "xycomb_unit");
+            xyComboxTree rights = Gui.Field<xyComboxTree>(d, "xycomb_unit");
             rights.SetData("2,3", "");
             Click(d, "ultraButton1");
         }
@@ -487,14 +482,14 @@ namespace Enterprise.Tests
 
             Assert.Equal(new object[] { 0m, 2m, 3m, 1m, "2,3", 2m },
                 Rows("SELECT I_STATE, I_ID_UNITOUT, I_ID_UNITIN, I_ID_ROLE, VC_UNITRIGHTS, I_ID_UNIT FROM T_BS_USERMOVE WHERE I_ID_MAN = 9901").Rows[0].ItemArray);
-            Assert.Equal("第二车队", Row(F<xyGrid>(uc, "xygrid_Move"), "VC_USERNAME", "调动测试").Cells["UNITNAMEIN"].Value);
+            Assert.Equal("第二车队", Row(Gui.Field<xyGrid>(uc, "xygrid_Move"), "VC_USERNAME", "调动测试").Cells["UNITNAMEIN"].Value);
         }
 
         [Fact]
         public void ApprovedUserMoveWritesTheUsersUnitsAndRights()
         {
             FormUserMove_UC uc = OpenMoves(true);
-            xyGrid moves = F<xyGrid>(uc, "xygrid_Move");
+            xyGrid moves = Gui.Field<xyGrid>(uc, "xygrid_Move");
             moves.grid.ActiveRow = Row(moves, "ID", 9901);
             Assert.Equal(new[] { "确认【审核】该条记录吗?", "操作成功" }, Tool(uc, "fun_examine"));
 
@@ -509,7 +504,7 @@ namespace Enterprise.Tests
             FormUserMove_UC uc = OpenMoves(true);
             Assert.Contains("调出部门和调入部门不能相同", Tool(uc, "fun_add", d => NewMove(d, 2)));
             Sql("UPDATE T_BS_USERMOVE SET I_STATE = 1 WHERE ID = 9901");
-            xyGrid moves = F<xyGrid>(uc, "xygrid_Move");
+            xyGrid moves = Gui.Field<xyGrid>(uc, "xygrid_Move");
             moves.Query();
             moves.grid.ActiveRow = Row(moves, "ID", 9901);
             Assert.Equal(new[] { "只能删除状态为【未审核】的数据" }, Tool(uc, "fun_drop"));

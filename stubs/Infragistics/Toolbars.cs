@@ -321,7 +321,7 @@ namespace Infragistics.Win.UltraWinToolbars
                 position = value;
                 Dock = value == DockedPosition.Left ? DockStyle.Left : value == DockedPosition.Right ? DockStyle.Right
                     : value == DockedPosition.Top ? DockStyle.Top : DockStyle.Bottom;
-                Resize0();
+                FitToToolbars();
                 if (manager != null) manager.RefreshToolbars();
             }
         }
@@ -339,7 +339,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         int contentHeight;
 
-        void Resize0()
+        void FitToToolbars()
         {
             if (position == DockedPosition.Left || position == DockedPosition.Right) Width = 0; else Height = contentHeight;
         }
@@ -375,7 +375,7 @@ namespace Infragistics.Win.UltraWinToolbars
                 for (int i = strips.Count - 1; i >= 0; i--) Controls.Add(strips[i]);
             }
             contentHeight = height;
-            Resize0();
+            FitToToolbars();
             ResumeLayout(true);
         }
 
@@ -385,7 +385,7 @@ namespace Infragistics.Win.UltraWinToolbars
             foreach (ToolStrip s in strips) height += s.Height;
             if (height == contentHeight) return;
             contentHeight = height;
-            Resize0();
+            FitToToolbars();
         }
 
         ToolStripItem CreateItem(ToolBase tool)

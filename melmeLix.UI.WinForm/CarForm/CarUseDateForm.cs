@@ -252,7 +252,7 @@ namespace melmeLix.UI.WinForm.CarForm
                 string ROWSTATE = cc["ROWSTATE"].Value.ToString(); ;
                 string ID = cc["ID"].Value.ToString();
                 string I_ID_CAR = cc["I_ID_CAR"].Value.ToString();
-                string DT_START = Convert.ToDateTime(cc["DT_START"].Value).ToString("yyyy-MM-dd");
+                string DT_START = cc["DT_START"].Value.ToString() == "" ? "" : Convert.ToDateTime(cc["DT_START"].Value).ToString("yyyy-MM-dd");
                 string DT_END = cc["DT_END"].Value.ToString();
                 string I_INDEX = cc["I_INDEX"].Value.ToString();
                 string NVC_REMARK = cc["NVC_REMARK"].Value.ToString();
@@ -287,10 +287,8 @@ namespace melmeLix.UI.WinForm.CarForm
                     CellsCollection cclast = ((Infragistics.Win.UltraWinGrid.UltraGridBase)xygrid_list.grid).Rows[i - 1].Cells;
 
                     strSql = string.Format(@"SELECT 1
-  FROM T_BS_CARUSEDATE
- WHERE I_ID_CAR={0}
-   AND TO_DATE('{1}', 'YYYY-MM-DD HH24:MI:SS') > TO_DATE('{2}', 'YYYY-MM-DD')
-   AND I_INDEX={3}", I_ID_CAR, Convert.ToDateTime(cclast["DT_END"].Value).ToString("yyyy-MM-dd 23:59:59"), DT_START, Convert.ToInt32(cc["I_INDEX"].Value) - 1);
+  FROM DUAL
+ WHERE TO_DATE('{0}', 'YYYY-MM-DD HH24:MI:SS') > TO_DATE('{1}', 'YYYY-MM-DD')", Convert.ToDateTime(cclast["DT_END"].Value).ToString("yyyy-MM-dd 23:59:59"), DT_START);
 
                     if (ServiceLib.serviceDbHelper.Exists(strSql))
                     {

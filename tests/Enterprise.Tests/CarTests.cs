@@ -425,14 +425,15 @@ namespace Enterprise.Tests
                 tools.PerformToolClick("fun_dateadd");
                 periods.grid.Rows[0].Cells["DT_START"].Value = new DateTime(2026, 1, 1);
                 periods.grid.Rows[0].Cells["DT_END"].Value = new DateTime(2026, 6, 30);
-                tools.PerformToolClick("fun_savedate");
                 tools.PerformToolClick("fun_dateadd");
                 periods.grid.Rows[1].Cells["DT_START"].Value = new DateTime(2026, 6, 1);
+                tools.PerformToolClick("fun_savedate"); // neither period stored yet
+                periods.grid.Rows[1].Cells["DT_START"].Value = DBNull.Value;
                 tools.PerformToolClick("fun_savedate");
                 periods.grid.Rows[1].Cells["DT_START"].Value = new DateTime(2026, 7, 1);
                 tools.PerformToolClick("fun_savedate");
             });
-            Assert.Equal(new[] { "确定要【保存】填写的信息吗？", "操作成功", "确定要【保存】填写的信息吗？", "【开始时间】必须大于上一时间段的【结束时间】",
+            Assert.Equal(new[] { "确定要【保存】填写的信息吗？", "【开始时间】必须大于上一时间段的【结束时间】", "确定要【保存】填写的信息吗？", "【开始时间】不能为空",
                 "确定要【保存】填写的信息吗？", "操作成功" }, boxes);
             Assert.Equal(new[] { "1:2026-01-01:2026-06-30", "2:2026-07-01:2099-12-31" }, StoredPeriods(car));
         }

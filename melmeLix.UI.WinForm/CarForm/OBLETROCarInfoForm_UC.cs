@@ -1007,9 +1007,9 @@ namespace melmeLix.UI.WinForm.CarForm
                                     smh.AddColumnValue("DT_WRITE", "SYSDATE", ColumnDataType._date);
                                     smh.AddColumnValue("VC_BEGINDATE", begin, ColumnDataType._varchar2);
 
-                                    int results = smh.ExecuteSqlInsert();
                                     try
                                     {
+                                        int results = smh.ExecuteSqlInsert();
                                         if (results > 0)
                                         {
                                             list.Add(new string[] { row[i].Index + "", "", "" });

@@ -327,7 +327,7 @@ namespace melmeLix.UI.WinForm.InOutForm
             if (str_gestart != "" || str_gesend != "")
             {
                 str_gestart = (str_gestart != null && str_gestart != "") ? str_gestart : "0";
-                str_gesend = (str_gesend != null && str_gesend != "") ? str_gesend : "0";
+                str_gesend = (str_gesend != null && str_gesend != "") ? str_gesend : decimal.MaxValue.ToString();
 
                 if (str_gestart != "" && str_gesend != "" && Convert.ToDouble(str_gesend) < Convert.ToDouble(str_gestart))
                 {

@@ -315,7 +315,7 @@ namespace melmeLix.UI.WinForm.InOutForm
             if (!str5.Equals("") || !str6.Equals(""))
             {
                 str5 = ((str5 != null) && !str5.Equals("")) ? str5 : "0";
-                str6 = ((str6 != null) && !str6.Equals("")) ? str6 : "0";
+                str6 = ((str6 != null) && !str6.Equals("")) ? str6 : decimal.MaxValue.ToString();
                 if (((!str5.Equals("") && !str6.Equals("")) && (Convert.ToDouble(str6) < Convert.ToDouble(str5))))
                 {
                     Msg.Alert("结束金额必须大于开始金额");

@@ -330,7 +330,7 @@ namespace melmeLix.UI.WinForm.InOutForm
             if (str_monenystart != "" || str_moneyend != "")
             {
                 str_monenystart = (str_monenystart != null && str_monenystart != "") ? str_monenystart : "0";
-                str_moneyend = (str_moneyend != null && str_moneyend != "") ? str_moneyend : "0";
+                str_moneyend = (str_moneyend != null && str_moneyend != "") ? str_moneyend : decimal.MaxValue.ToString();
                 if (str_monenystart != "" && str_moneyend != "" && Convert.ToDouble(str_moneyend) < Convert.ToDouble(str_monenystart))
                 {
                     Msg.Alert("结束金额必须大于开始金额");

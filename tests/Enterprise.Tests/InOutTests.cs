@@ -358,6 +358,9 @@ namespace Enterprise.Tests
             Assert.Empty(List(uc, no));
             Field<UltraOptionSet>(uc, "uos_state").Value = "0";
             Assert.Single(List(uc, no));
+            Field<UltraNumericEditor>(uc, "une_start").Value = 120m; // a lower amount bound alone
+            Assert.Empty(Run(() => Assert.Single(List(uc, no))));
+            Field<UltraNumericEditor>(uc, "une_start").Value = null;
             Field<ComboBox>(Field<xyDateSearch>(uc, "xyDateSearch"), "comb_range").SelectedItem = "上月";
             Assert.Empty(List(uc, no));
             Assert.StartsWith("金额合计：0.00元", Field<UltraLabel>(uc, "ul_money").Text);

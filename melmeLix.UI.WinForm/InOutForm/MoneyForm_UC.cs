@@ -1236,8 +1236,8 @@ namespace melmeLix.UI.WinForm.InOutForm
                 try
                 {
                     list_sql.Add(string.Format("DELETE FROM T_BS_MONEY WHERE ID IN ({0}) AND I_STATE=0", str_ids));
-                    list_sql.Add(string.Format("DELETE FROM T_BS_MONEY2 WHERE ID IN ({0})", str_ids));
-                    list_sql.Add(string.Format("DELETE FROM T_BS_MONEYDETAIL WHERE I_ID_MAIN IN ({0})", str_ids));
+                    list_sql.Add(string.Format("DELETE FROM T_BS_MONEY2 WHERE ID IN ({0}) AND ID NOT IN (SELECT ID FROM T_BS_MONEY)", str_ids));
+                    list_sql.Add(string.Format("DELETE FROM T_BS_MONEYDETAIL WHERE I_ID_MAIN IN ({0}) AND I_ID_MAIN NOT IN (SELECT ID FROM T_BS_MONEY)", str_ids));
 
                     if (ServiceLib.serviceDbHelper.ExecuteSqlTran2(list_sql.ToArray()) > 0)
                     {

@@ -1008,8 +1008,8 @@ namespace melmeLix.UI.WinForm.InOutForm
                         try
                         {
                             this.list_sql.Add(string.Format("DELETE FROM T_BS_MONEYIN WHERE ID IN ({0}) AND I_STATE=0", str));
-                            this.list_sql.Add(string.Format("DELETE FROM T_BS_MONEYIN2 WHERE ID IN ({0})", str));
-                            this.list_sql.Add(string.Format("DELETE FROM T_BS_MONEYINDETAIL WHERE I_ID_MAIN IN ({0})", str));
+                            this.list_sql.Add(string.Format("DELETE FROM T_BS_MONEYIN2 WHERE ID IN ({0}) AND ID NOT IN (SELECT ID FROM T_BS_MONEYIN)", str));
+                            this.list_sql.Add(string.Format("DELETE FROM T_BS_MONEYINDETAIL WHERE I_ID_MAIN IN ({0}) AND I_ID_MAIN NOT IN (SELECT ID FROM T_BS_MONEYIN)", str));
                             if (ServiceLib.serviceDbHelper.ExecuteSqlTran2(this.list_sql.ToArray()) > 0)
                             {
                                 Msg.Alert("操作成功");

@@ -1366,8 +1366,8 @@ namespace melmeLix.UI.WinForm.InOutForm
                 try
                 {
                     list_sql.Add(string.Format("DELETE FROM T_BS_TICKETS WHERE ID IN ({0}) AND I_STATE=0", str_ids));
-                    list_sql.Add(string.Format("DELETE FROM T_BS_TICKETS2 WHERE ID IN ({0})", str_ids));
-                    list_sql.Add(string.Format("DELETE FROM T_BS_TICKETSDETAIL WHERE I_ID_MAIN IN ({0})", str_ids));
+                    list_sql.Add(string.Format("DELETE FROM T_BS_TICKETS2 WHERE ID IN ({0}) AND ID NOT IN (SELECT ID FROM T_BS_TICKETS)", str_ids));
+                    list_sql.Add(string.Format("DELETE FROM T_BS_TICKETSDETAIL WHERE I_ID_MAIN IN ({0}) AND I_ID_MAIN NOT IN (SELECT ID FROM T_BS_TICKETS)", str_ids));
                     if (ServiceLib.serviceDbHelper.ExecuteSqlTran2(list_sql.ToArray()) > 0)
                     {
                         Msg.Alert("操作成功");

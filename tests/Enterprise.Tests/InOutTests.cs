@@ -411,9 +411,12 @@ namespace Enterprise.Tests
             Assert.Equal(4, Bills(table, car).Rows.Cast<DataRow>().Count(r => r["N_DETAIL"].Equals(r["N_MONEYALL"])));
 
             Check(uc, List(uc, no));
+            object audited = Bills(table, car).Rows[0]["ID"]; // by another user, after the list was shown
+            DbHelperOra.ExecuteSql("UPDATE " + table + " SET I_STATE = 1 WHERE ID = @p0", audited);
             Assert.Equal(new[] { "确定要【删除】选择的数据吗？", "操作成功" }, Run(() => Tool(uc, "fun_delete")));
-            Assert.Equal(0, Bills(table, car).Rows.Count);
-            Assert.Empty(List(uc, no));
+            DataRow kept = Bills(table, car).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new[] { audited, kept["N_MONEYALL"] }, new[] { kept["ID"], kept["N_DETAIL"] });
+            Assert.Single(List(uc, no));
         }
 
         [Theory]

@@ -1005,6 +1005,11 @@ namespace melmeLix.UI.WinForm.InOutForm
                 if (o != null)
                 {
                     id = o.ToString();
+                    if (ServiceLib.serviceDbHelper.Exists("SELECT 1 FROM T_BS_MONEY WHERE ID = @p0 AND I_STATE = 1", id))
+                    {
+                        list.Add(new string[] { im.index.ToString(), "", "【已审核】的数据不能修改" });
+                        return;
+                    }
                 }
                 else
                 {

@@ -803,6 +803,11 @@ namespace melmeLix.UI.WinForm.InOutForm
                 if (single != null)
                 {
                     str18 = single.ToString();
+                    if (ServiceLib.serviceDbHelper.Exists("SELECT 1 FROM T_BS_MONEYIN WHERE ID = @p0 AND I_STATE = 1", str18))
+                    {
+                        list.Add(new string[] { import.index + "", "", "【已审核】的数据不能修改" });
+                        return;
+                    }
                 }
                 else
                 {

@@ -1044,6 +1044,11 @@ namespace melmeLix.UI.WinForm.InOutForm
                 if (obj_id != null)
                 {
                     str_id = obj_id.ToString();
+                    if (ServiceLib.serviceDbHelper.Exists("SELECT 1 FROM T_BS_TICKETS WHERE ID = @p0 AND I_STATE = 1", str_id))
+                    {
+                        list.Add(new string[] { tqq.index.ToString(), "", "【已审核】的数据不能修改" });
+                        return;
+                    }
                 }
                 else
                 {

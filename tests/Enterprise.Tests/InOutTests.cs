@@ -521,6 +521,24 @@ namespace Enterprise.Tests
             Assert.Equal(0m, DbHelperOra.GetSingle("SELECT I_STATE FROM T_BS_DATEEND WHERE I_ID_CAR = " + car));
         }
 
+        [Theory]
+        [InlineData("MoneyForm", "费用录入", "T_BS_MONEY")]
+        [InlineData("MoneyInForm", "其他收入录入", "T_BS_MONEYIN")]
+        [InlineData("TicketForm", "票款录入", "T_BS_TICKETS")]
+        public void ImportLeavesAnAuditedBillAsItIs(string page, string template, string table)
+        {
+            string car = Setup(page, no, 2);
+            Control uc = Open<UserControl>("InOutForm." + page);
+            string file = ImportFile(template, new[] { "业务日期", PublicFuncEx.str_month + "-01", "车号", no, "线路", "L" + no, "车站名称", "站" + no, "票款名称", "项目" + no, "费用名称", "项目" + no, "金额", "100" });
+            Assert.Equal(new[] { "导入成功" }, Import(uc, file, new List<string>()));
+            DbHelperOra.ExecuteSql("UPDATE " + table + " SET I_STATE = 1 WHERE I_ID_CAR = " + car);
+            List<string> listed = new List<string>();
+            Assert.Equal(new[] { "导入完成，有1条提示，请查看" }, Import(uc, file, listed));
+            Assert.Equal(new[] { "【已审核】的数据不能修改" }, listed);
+            DataRow bill = Bills(table, car).Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { 100m, 100m }, new[] { bill["N_MONEYALL"], bill["N_DETAIL"] });
+        }
+
         /// <summary>What Drawn collects: each string Graphics.DrawString is given while Drawn draws.</summary>
         private static List<string> drawn;
 

@@ -938,7 +938,8 @@ namespace melmeLix.UI.WinForm.CarForm
                                 {
                                     list.Add(new string[] { row[i].Index + "", "性别", "【性别】只能是【男】或【女】" });
                                 }
-                                else if (cer != "" && (!Lib.RegexExp.IsMatch(cer, Lib.RegexExp.验证身份证号15位或18位) || cer.Length > 18))
+                                else if (cer != "" && (!Lib.RegexExp.IsMatch(cer, Lib.RegexExp.验证身份证号15位或18位) || cer.Length > 18 ||
+                                    !DateTime.TryParseExact(cer.Length == 15 ? "19" + cer.Substring(6, 6) : cer.Substring(6, 8), "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out _)))
                                 {
                                     list.Add(new string[] { row[i].Index + "", "身份证", "【身份证】要求格式有效" });
                                 }

@@ -392,6 +392,28 @@ namespace Enterprise.Tests
             Assert.Equal(new object[] { "202611" }, Rows("SELECT C_MONTH FROM T_BS_GFINFO WHERE I_ID_CAR = " + car).Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
         }
 
+        [Fact]
+        public void CarsAreImportedAndAnImpossibleBirthDateIsListed()
+        {
+            string no = Unique("C");
+            NewUnitAndType(no);
+            DbHelperOra.ExecuteSql("UPDATE T_BS_CARTYPE SET NVC_ALLNAME = @p0 WHERE VC_NO = @p0", no);
+            Func<string, string, string[]> car = (n, id) => new[] { "编号", n, "营运单位", "单位" + no, "车牌号", "P" + n, "车辆类型", no, "车主名称", "李四", "启用期间", "2026-12", "身份证", id };
+            string file = ImportFile(no, "车辆信息", car(no + "A", "110101199002300011"), car(no + "B", "110101199001010011")); // 30 February, 1 January
+            var uc = Open<melmeLix.UI.WinForm.CarForm.OBLETROCarInfoForm_UC>("CarForm.OBLETROCarInfoForm");
+            string[] listed = null;
+            List<string> boxes = Run(() => Tool(uc, "fun_enter"), f =>
+            {
+                Field<TextBox>(f, "txt_file").Text = file;
+                Click(f, "ub_import");
+                listed = Field<DataGridView>(f, "dgv_result").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["MSG"].Value.ToString()).ToArray();
+                f.Close();
+            });
+            Assert.Equal(new[] { "导入完成，有1条提示，请查看" }, boxes);
+            Assert.Equal(new[] { "【身份证】要求格式有效" }, listed);
+            Assert.Equal(new object[] { no + "B", "1990-01-01" }, Rows("SELECT VC_NO, TO_CHAR(DT_BIRTH, 'YYYY-MM-DD') FROM T_BS_CARINFO WHERE VC_NO LIKE '" + no + "%'").Rows.Cast<DataRow>().Single().ItemArray);
+        }
+
         /// <summary>Opens the car's edit dialog, then its use-period dialog, where work runs with its toolbar and list before it is closed; returns the message boxes.</summary>
         private static List<string> UsePeriods(string no, Action<UltraToolbarsManager, xyGrid> work)
         {

@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
+using ExcelDataReader;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using melmeLix.UI.Class;
@@ -111,6 +114,25 @@ namespace Enterprise.Tests
                         if (shot.GetPixel(x, y).ToArgb() == color.ToArgb()) return true;
             }
             return false;
+        }
+
+        /// <summary>
+        /// Writes the file to import (no+name.csv in the temp folder): the header row of the shipped template
+        /// ExcelTemplate/导入格式_name.xls, then a line per row, given as column name, value, ... (columns it does not name are empty).
+        /// </summary>
+        internal static string ImportFile(string no, string name, params string[][] rows)
+        {
+            string[] header;
+            using (FileStream fs = File.OpenRead(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExcelTemplate", "导入格式_" + name + ".xls")))
+            using (IExcelDataReader reader = ExcelReaderFactory.CreateReader(fs))
+            {
+                reader.Read();
+                header = Enumerable.Range(0, reader.FieldCount).Select(i => reader.GetString(i)).ToArray();
+            }
+            string file = Path.Combine(Path.GetTempPath(), no + name + ".csv");
+            File.WriteAllLines(file, new[] { string.Join(",", header) }.Concat(rows.Select(r =>
+                string.Join(",", header.Select(h => Enumerable.Range(0, r.Length / 2).Where(k => r[2 * k] == h).Select(k => r[2 * k + 1]).FirstOrDefault() ?? "")))), new UTF8Encoding(true));
+            return file;
         }
 
         internal static void Tool(Control uc, string key)

@@ -6,9 +6,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Reflection;
-using System.Text;
 using System.Windows.Forms;
-using ExcelDataReader;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
@@ -444,25 +442,6 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "只能操作自己单位录入的数据" }, Run(() => Tool(uc, "fun_delete")));
         }
 
-        /// <summary>
-        /// Writes the file to import (no+name.csv in the temp folder): the header row of the shipped template
-        /// ExcelTemplate/导入格式_name.xls, then a line per row, given as column name, value, ... (columns it does not name are empty).
-        /// </summary>
-        private string ImportFile(string name, params string[][] rows)
-        {
-            string[] header;
-            using (FileStream fs = File.OpenRead(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExcelTemplate", "导入格式_" + name + ".xls")))
-            using (IExcelDataReader reader = ExcelReaderFactory.CreateReader(fs))
-            {
-                reader.Read();
-                header = Enumerable.Range(0, reader.FieldCount).Select(i => reader.GetString(i)).ToArray();
-            }
-            string file = Path.Combine(Path.GetTempPath(), no + name + ".csv");
-            File.WriteAllLines(file, new[] { string.Join(",", header) }.Concat(rows.Select(r =>
-                string.Join(",", header.Select(h => Enumerable.Range(0, r.Length / 2).Where(k => r[2 * k] == h).Select(k => r[2 * k + 1]).FirstOrDefault() ?? "")))), new UTF8Encoding(true));
-            return file;
-        }
-
         /// <summary>Imports the file through the page's 导入 dialog; returns the message boxes, and adds the messages the dialog lists to listed.</summary>
         private static List<string> Import(Control uc, string file, List<string> listed)
         {
@@ -493,7 +472,7 @@ namespace Enterprise.Tests
             string date = PublicFuncEx.str_month + "-01";
             List<string> listed = new List<string>();
             // a bill row and a detail row under it, both of 维修厂 (the type's second item)
-            string file = ImportFile("费用录入", new[] { "业务日期", date, "车号", no, "费用名称", "项目" + no, "辅助", "维修厂", "金额", "100" },
+            string file = ImportFile(no, "费用录入", new[] { "业务日期", date, "车号", no, "费用名称", "项目" + no, "辅助", "维修厂", "金额", "100" },
                 new[] { "费用名称", "项目" + no, "辅助", "维修厂", "金额", "50" });
             Assert.Equal(new[] { "导入成功" }, Import(uc, file, listed));
             Assert.Empty(listed);
@@ -501,7 +480,7 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "维修厂 50", "维修厂 100" }, DbHelperOra.Query(details).Tables[0].Rows.Cast<DataRow>().Select(r => r[0] + " " + ((decimal)r[1]).ToString("0")));
             Assert.Equal(0m, DbHelperOra.GetSingle("SELECT I_STATE FROM T_BS_DATEEND WHERE I_ID_CAR = " + car));
 
-            file = ImportFile("费用录入", new[] { "业务日期", date, "车号", no, "费用名称", "项目" + no, "辅助", "洗车场", "金额", "30" });
+            file = ImportFile(no, "费用录入", new[] { "业务日期", date, "车号", no, "费用名称", "项目" + no, "辅助", "洗车场", "金额", "30" });
             Assert.Equal(new[] { "导入完成，有1条提示，请查看" }, Import(uc, file, listed));
             Assert.Equal(new[] { "【辅助】错误" }, listed);
             Assert.Equal(2, DbHelperOra.Query(details).Tables[0].Rows.Count);
@@ -514,7 +493,7 @@ namespace Enterprise.Tests
             DbHelperOra.ExecuteSql("UPDATE T_BS_STATIONTICKET SET N_RATESXF = 0.025 WHERE I_ID_STATION IN (SELECT ID FROM T_BS_STATION WHERE VC_NO = @p0)", no);
             PostMonthEnd(car);
             Control uc = Open<UserControl>("InOutForm.TicketForm");
-            string file = ImportFile("票款录入", new[] { "业务日期", PublicFuncEx.str_month + "-01", "车号", no, "车站名称", "站" + no, "票款名称", "项目" + no, "金额", "100" });
+            string file = ImportFile(no, "票款录入", new[] { "业务日期", PublicFuncEx.str_month + "-01", "车号", no, "车站名称", "站" + no, "票款名称", "项目" + no, "金额", "100" });
             Assert.Equal(new[] { "导入成功" }, Import(uc, file, new List<string>()));
             DataRow detail = DbHelperOra.Query("SELECT D.N_RATE, D.N_MONEYSX FROM T_BS_TICKETSDETAIL D INNER JOIN T_BS_TICKETS M ON M.ID = D.I_ID_MAIN WHERE M.I_ID_CAR = " + car).Tables[0].Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { 0.025m, 2.5m }, detail.ItemArray);
@@ -529,7 +508,7 @@ namespace Enterprise.Tests
         {
             string car = Setup(page, no, 2);
             Control uc = Open<UserControl>("InOutForm." + page);
-            string file = ImportFile(template, new[] { "业务日期", PublicFuncEx.str_month + "-01", "车号", no, "线路", "L" + no, "车站名称", "站" + no, "票款名称", "项目" + no, "费用名称", "项目" + no, "金额", "100" });
+            string file = ImportFile(no, template, new[] { "业务日期", PublicFuncEx.str_month + "-01", "车号", no, "线路", "L" + no, "车站名称", "站" + no, "票款名称", "项目" + no, "费用名称", "项目" + no, "金额", "100" });
             Assert.Equal(new[] { "导入成功" }, Import(uc, file, new List<string>()));
             DbHelperOra.ExecuteSql("UPDATE " + table + " SET I_STATE = 1 WHERE I_ID_CAR = " + car);
             List<string> listed = new List<string>();
